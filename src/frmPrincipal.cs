@@ -1,0 +1,65 @@
+using System;
+using System.Windows.Forms;
+using Devart.Data.PostgreSql;
+
+namespace SistemaLealtad
+{
+    /// <summary>
+    /// The main window: an MDI container with one menu entry for each form that nothing else in
+    /// the program opens. Each entry opens its form with a new open connection, the configured
+    /// branch and the current user.
+    /// </summary>
+    public class frmPrincipal : Form
+    {
+        private MenuStrip menuPrincipal;
+
+        public frmPrincipal()
+        {
+            this.Text = "Sistema de Lealtad - Sucursal " + Program.Sucursal;
+            this.IsMdiContainer = true;
+            this.WindowState = FormWindowState.Maximized;
+            this.menuPrincipal = new MenuStrip();
+            this.MainMenuStrip = this.menuPrincipal;
+            this.Controls.Add(this.menuPrincipal);
+
+            ToolStripMenuItem mercadeo = AgregarMenu("Mercadeo");
+            ToolStripMenuItem clientes = AgregarMenu("Clientes");
+            ToolStripMenuItem talleres = AgregarMenu("Talleres");
+            ToolStripMenuItem mapas = AgregarMenu("Mapas");
+            ToolStripMenuItem reportes = AgregarMenu("Reportes");
+            ToolStripMenuItem salir = AgregarMenu("Salir");
+            salir.Click += (s, e) => this.Close();
+        }
+
+        private ToolStripMenuItem AgregarMenu(string pTexto)
+        {
+            ToolStripMenuItem menu = new ToolStripMenuItem(pTexto);
+            this.menuPrincipal.Items.Add(menu);
+            return menu;
+        }
+
+        /// <summary>Adds an entry that opens, as an MDI child, the form that pCrear makes.</summary>
+        private void AgregarEntrada(ToolStripMenuItem pMenu, string pTexto, Func<PgSqlConnection, Form> pCrear)
+        {
+            ToolStripMenuItem entrada = new ToolStripMenuItem(pTexto);
+            entrada.Click += (s, e) => AbrirForma(pCrear);
+            pMenu.DropDownItems.Add(entrada);
+        }
+
+        private void AbrirForma(Func<PgSqlConnection, Form> pCrear)
+        {
+            try
+            {
+                Form forma = pCrear(Program.NuevaConexion());
+                if (forma == null)
+                    return;
+                forma.MdiParent = this;
+                forma.Show();
+            }
+            catch (Exception ex)
+            {
+                Core.Clases.CajaDialogo.CajaDialogo.Error("¡No se pudo abrir la ventana!", ex);
+            }
+        }
+    }
+}
