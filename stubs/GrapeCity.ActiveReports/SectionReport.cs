@@ -110,7 +110,6 @@ namespace GrapeCity.ActiveReports
                 using (Graphics g = Graphics.FromImage(bmp))
                 {
                     g.Clear(Color.White);
-                    g.PageUnit = GraphicsUnit.Inch;
                     g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                     foreach (var dibujo in paginas[i]) dibujo(g, i + 1, total);
                 }
@@ -144,14 +143,14 @@ namespace GrapeCity.ActiveReports
             }
         }
 
-        /// <summary>Fixes the section's contents now and returns how to draw them at top y (inches).</summary>
+        /// <summary>Fixes the section's contents now and returns how to draw them (in pixels) at top y (inches).</summary>
         private Action<Graphics, int, int> Banda(Section s, float y)
         {
             float x0 = PageSettings.Margins.Left;
             var dibujos = new List<Action<Graphics, int, int>>();
             foreach (ARControl c in s.Controls.Where(c => c.Visible))
             {
-                RectangleF r = new RectangleF(x0 + c.Left, y + c.Top, c.Width, c.Height);
+                RectangleF r = new RectangleF((x0 + c.Left) * Resolucion, (y + c.Top) * Resolucion, c.Width * Resolucion, c.Height * Resolucion);
                 if (c is Picture p)
                 {
                     Image img = p.Image;
@@ -185,7 +184,7 @@ namespace GrapeCity.ActiveReports
                 g.DrawImage(img, r.X + (r.Width - w) / 2, r.Y + (r.Height - h) / 2, w, h);
             }
             else
-                g.DrawImage(img, r.X, r.Y, img.Width / img.HorizontalResolution, img.Height / img.VerticalResolution);
+                g.DrawImage(img, r.X, r.Y, img.Width * Resolucion / img.HorizontalResolution, img.Height * Resolucion / img.VerticalResolution);
             g.Restore(estado);
         }
 
@@ -199,7 +198,7 @@ namespace GrapeCity.ActiveReports
             if (estilo.TryGetValue("text-decoration", out v) && v == "underline") fs |= FontStyle.Underline;
             Color color = Color.Black;
             if (estilo.TryGetValue("color", out v)) { Color c = Color.FromName(v); if (c.IsKnownColor) color = c; }
-            using (Font fuente = new Font(estilo.TryGetValue("font-family", out v) ? v : "Arial", tam, fs, GraphicsUnit.Point))
+            using (Font fuente = new Font(estilo.TryGetValue("font-family", out v) ? v : "Arial", tam * Resolucion / 72F, fs, GraphicsUnit.Pixel))
             using (Brush b = new SolidBrush(color))
             using (StringFormat sf = new StringFormat { Trimming = StringTrimming.Character })
             {
