@@ -17,6 +17,7 @@ namespace SistemaLealtad
         {
             this.Text = "Sistema de Lealtad - Sucursal " + Program.Sucursal;
             this.IsMdiContainer = true;
+            this.Size = new System.Drawing.Size(1260, 780);
             this.WindowState = FormWindowState.Maximized;
             this.menuPrincipal = new MenuStrip();
             this.MainMenuStrip = this.menuPrincipal;
