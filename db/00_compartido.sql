@@ -56,3 +56,129 @@ BEGIN
     RETURN v_id;
 END;
 $$ LANGUAGE plpgsql;
+
+-- Branches: what Galnelin.Core.Sucursal and the map code read.
+CREATE TABLE public.localidades (
+    sucursal    varchar(10) PRIMARY KEY,
+    descripcion varchar(100) NOT NULL,
+    direccion   varchar(250),
+    latitud     numeric(12,8),
+    longitud    numeric(12,8),
+    activa      boolean NOT NULL DEFAULT true
+);
+
+-- Products: what Galnelin.Core.Producto reads.
+CREATE TABLE public.productos (
+    codigoproducto varchar(30) PRIMARY KEY,
+    descripcion    varchar(200) NOT NULL,
+    inhabilitado   boolean NOT NULL DEFAULT false
+);
+
+-- Loyalty customers (Core.Lealtad.Clases.ClienteLealtad). tipo_cliente: 1 Exclusivo, 2 Experto.
+CREATE TABLE lealtad.clientes (
+    clienteid                   serial PRIMARY KEY,
+    tarjetaid                   int,
+    tipo_cliente                int NOT NULL DEFAULT 0,
+    nombres                     varchar(100) NOT NULL,
+    apellido1                   varchar(60),
+    apellido2                   varchar(60),
+    cedula                      varchar(30),
+    fecha_nacimiento            date,
+    correo_electronico          varchar(150),
+    genero                      varchar(1),
+    ocupacion                   varchar(100),
+    recibe_campania             boolean NOT NULL DEFAULT false,
+    telefono_movil              varchar(30),
+    celular2                    varchar(30),
+    celular3                    varchar(30),
+    bb_pin                      varchar(30),
+    telefono_fijo               varchar(30),
+    telefono_oficina            varchar(30),
+    direccion_calle             varchar(250),
+    direccion_referencia        varchar(250),
+    ciudad                      varchar(100),
+    departamento                varchar(100),
+    pais                        varchar(100),
+    coloniaid                   int REFERENCES lealtad.direcciones_ciudades_barrios_colonias,
+    marca_vehiculo_posee        varchar(250),
+    modelo_vehiculo_posee       varchar(250),
+    uso_vehiculo                varchar(250),
+    cantidad_vehiculos          varchar(250),
+    anio_vehiculo               int,
+    preferencia_pasatiempo      varchar(250),
+    redes_sociales              varchar(250),
+    empresa_taller              varchar(250),
+    cargo                       varchar(250),
+    duenio_taller               varchar(250),
+    anios_experiencia           int,
+    area_laboral_experiencia    varchar(250),
+    interesado_capacitaciones   boolean NOT NULL DEFAULT false,
+    temas_interes               varchar(250),
+    sucursal                    varchar(10),
+    codigo_publico              varchar(30),
+    sincronizado_con_mis_puntos boolean NOT NULL DEFAULT false,
+    script_insert_mis_puntos    text,
+    madre_validada              boolean NOT NULL DEFAULT false,
+    cliente_activo              boolean NOT NULL DEFAULT true,
+    fecha_hora_posteo           timestamp NOT NULL DEFAULT now()
+);
+CREATE INDEX ON lealtad.clientes (tarjetaid);
+
+-- A customer's points: what each sale earns (puntos > 0) and each redemption spends (puntos < 0).
+CREATE TABLE lealtad.movimientos_puntos (
+    movimientoid  serial PRIMARY KEY,
+    clienteid     int NOT NULL REFERENCES lealtad.clientes,
+    sucursal      varchar(10),
+    fecha_hora    timestamp NOT NULL DEFAULT now(),
+    numerofactura varchar(30),
+    concepto      varchar(100),
+    puntos        int NOT NULL
+);
+CREATE INDEX ON lealtad.movimientos_puntos (clienteid);
+
+-- Workshops (Core.Lealtad.Clases.TallerClienteExperto, the workshop form, the maps).
+CREATE TABLE lealtad.talleres_tipo_establecimiento (
+    tipo        int PRIMARY KEY,
+    descripcion varchar(100) NOT NULL,
+    orden       int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE lealtad.talleres (
+    tallerid                    serial PRIMARY KEY,
+    nombretaller                varchar(150) NOT NULL,
+    ciudadid                    int REFERENCES crm.paises_departamentos_ciudades,
+    coloniaid                   int REFERENCES lealtad.direcciones_ciudades_barrios_colonias,
+    colonia_digitada            varchar(150),
+    calle                       varchar(150),
+    avenida                     varchar(150),
+    direccion_calle1            varchar(250),
+    direccion_calle2            varchar(250),
+    latitud                     numeric(12,8),
+    longitud                    numeric(12,8),
+    tipo_establecimiento        int REFERENCES lealtad.talleres_tipo_establecimiento,
+    categoria_id                int,
+    cantidad_empleados          int NOT NULL DEFAULT 0,
+    cantidad_vehiculos_atencion int NOT NULL DEFAULT 0,
+    cantidad_elevadores         int NOT NULL DEFAULT 0,
+    cantidad_parqueos           int NOT NULL DEFAULT 0,
+    servicios_disponibles       int[],
+    acepta_tarjetas_credito     boolean NOT NULL DEFAULT false,
+    dias_atencion               int[],
+    es_competidor               boolean NOT NULL DEFAULT false,
+    poligono_id                 int
+);
+
+CREATE TABLE lealtad.talleres_telefonos (
+    telefonoid serial PRIMARY KEY,
+    tallerid   int NOT NULL REFERENCES lealtad.talleres,
+    telefono   varchar(30) NOT NULL,
+    tipo       varchar(30)
+);
+
+-- The expert customers who work at a workshop.
+CREATE TABLE lealtad.talleres_miembros (
+    tallerid           int NOT NULL REFERENCES lealtad.talleres,
+    cliente_experto_id int NOT NULL REFERENCES lealtad.clientes,
+    cargo              varchar(100),
+    PRIMARY KEY (tallerid, cliente_experto_id)
+);

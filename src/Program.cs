@@ -11,12 +11,14 @@ namespace SistemaLealtad
         public static string CadenaConexion;
         public static string Sucursal;
         public static string CodigoEmpleado;
+        public static Galnelin.Core.Users_Login.UsersLogin UsuarioActual;
 
         public static void LeerConfiguracion()
         {
             CadenaConexion = ConfigurationManager.ConnectionStrings["lealtad"].ConnectionString;
             Sucursal = ConfigurationManager.AppSettings["sucursal"];
             CodigoEmpleado = ConfigurationManager.AppSettings["codigo_empleado"];
+            UsuarioActual = new Galnelin.Core.Users_Login.UsersLogin(CodigoEmpleado);
         }
 
         /// <summary>A new open connection to the program's database.</summary>

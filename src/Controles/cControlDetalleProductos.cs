@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Galnelin.Core;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Infragistics.Win.UltraWinGrid;
 using Devart.Data.PostgreSql;
 using SistemaLealtad.Datasets;
