@@ -41,6 +41,11 @@ namespace Devart.Data.PostgreSql
             set { var b = new NpgsqlConnectionStringBuilder(connectionString) { Password = value }; connectionString = b.ConnectionString; }
         }
 
+        public string UserId
+        {
+            get { object u; return new NpgsqlConnectionStringBuilder(connectionString).TryGetValue("Username", out u) ? Convert.ToString(u) : null; }
+        }
+
         public override string Database { get { return Inner.Database; } }
         public override string DataSource { get { return Inner.DataSource; } }
         public override string ServerVersion { get { return Inner.ServerVersion; } }
