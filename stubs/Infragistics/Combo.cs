@@ -1,0 +1,152 @@
+// Stands in for Infragistics.Win.UltraWinGrid.UltraCombo, built on ComboBox: DataSource and
+// DataMember give the list, ValueMember/DisplayMember map Value and Text, SelectedRow wraps the
+// picked item.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraCombo : ComboBox, ISupportInitialize, UltraGridBase
+    {
+        readonly UltraGridLayout layout = new UltraGridLayout();
+        readonly CheckedListSettings marcado = new CheckedListSettings();
+        object origen;
+        string miembro = "";
+        bool iniciando, enlazando, soloLectura;
+        UltraGridBand banda;
+
+        public UltraCombo() { layout.Grid = this; }
+
+        public UltraGridLayout DisplayLayout { get { return layout; } }
+        public CheckedListSettings CheckedListSettings { get { return marcado; } }
+        public Size PreferredDropDownSize { get; set; }
+        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+        public Appearance Appearance { get; set; }
+        public CharacterCasing CharacterCasing { get; set; }
+        public bool ReadOnly { get { return soloLectura; } set { soloLectura = value; Enabled = !value; } }
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event EventHandler ValueChanged;
+
+        public new UltraComboStyle DropDownStyle
+        {
+            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? UltraComboStyle.DropDownList : UltraComboStyle.DropDown; }
+            set { base.DropDownStyle = value == UltraComboStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+
+        public new object DataSource { get { return origen; } set { origen = value; Enlazar(); } }
+        public string DataMember { get { return miembro; } set { miembro = value ?? ""; Enlazar(); } }
+        public new string ValueMember { get { return base.ValueMember; } set { base.ValueMember = value; } }
+        public new string DisplayMember { get { return base.DisplayMember; } set { base.DisplayMember = value; } }
+
+        public void BeginInit() { iniciando = true; }
+        public void EndInit() { iniciando = false; Enlazar(); }
+
+        void Enlazar()
+        {
+            if (iniciando || enlazando) return;
+            enlazando = true;
+            try
+            {
+                object lista = origen;
+                DataSet ds = origen as DataSet;
+                if (ds != null)
+                {
+                    string m = miembro != "" ? miembro : (ds.Tables.Count > 0 ? ds.Tables[0].TableName : "");
+                    lista = ds.Tables.Contains(m) ? ds.Tables[m] : null;
+                }
+                string v = base.ValueMember, d = base.DisplayMember;
+                base.DataSource = null;
+                if (lista != null) { base.DataSource = lista; }
+                try { if (v != "") base.ValueMember = v; if (d != "") base.DisplayMember = d; } catch (ArgumentException) { }
+                SelectedIndex = -1;
+                banda = null;
+                foreach (UltraGridBand b in layout.Bands) if (b.ParentIndex < 0) { banda = b; break; }
+                if (banda == null) { banda = new UltraGridBand(miembro, -1); layout.Bands.Add(banda); }
+                ITypedList tipos = base.DataSource as ITypedList ?? (base.DataSource is DataTable ? ((DataTable)base.DataSource).DefaultView : null);
+                if (tipos != null)
+                    foreach (PropertyDescriptor p in tipos.GetItemProperties(null))
+                        if (!banda.Columns.Exists(p.Name)) banda.Columns.Add(p.Name).DataType = p.PropertyType;
+                if (lista != null && InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
+            }
+            finally { enlazando = false; }
+        }
+
+        /// <summary>The ValueMember value of the picked item; null when none is picked.</summary>
+        public object Value
+        {
+            get
+            {
+                if (SelectedIndex < 0) return base.DropDownStyle == ComboBoxStyle.DropDown && Text != "" ? Text : null;
+                return ValueMember == "" ? SelectedItem : SelectedValue;
+            }
+            set
+            {
+                int i = Indice(value);
+                if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown && value != null && !(value is DBNull)) { SelectedIndex = -1; Text = value.ToString(); return; }
+                if (i != SelectedIndex) SelectedIndex = i;
+                else if (i < 0) Text = "";
+            }
+        }
+
+        int Indice(object valor)
+        {
+            if (valor == null || valor is DBNull) return -1;
+            for (int pasada = 0; pasada < 2; pasada++)
+                for (int i = 0; i < Items.Count; i++)
+                {
+                    object v = ValueMember == "" ? Items[i] : FilterItemOnProperty(Items[i], ValueMember);
+                    if (pasada == 0 ? Equals(v, valor) : (v != null && v.ToString() == valor.ToString())) return i;
+                }
+            return -1;
+        }
+
+        public UltraGridRow SelectedRow
+        {
+            get { return SelectedIndex < 0 ? null : new UltraGridRow(this, banda, SelectedItem); }
+            set { SelectedIndex = value == null ? -1 : Items.IndexOf(value.ListObject); }
+        }
+
+        public RowsCollection Rows
+        {
+            get
+            {
+                System.Collections.Generic.List<UltraGridRow> lista = new System.Collections.Generic.List<UltraGridRow>();
+                foreach (object o in Items) lista.Add(new UltraGridRow(this, banda, o));
+                return new RowsCollection(lista);
+            }
+        }
+
+        public void PerformAction(UltraComboAction accion)
+        {
+            if (accion == UltraComboAction.ToggleDropdown) DroppedDown = !DroppedDown;
+            else DroppedDown = accion == UltraComboAction.Dropdown;
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (!enlazando && ValueChanged != null) ValueChanged(this, e);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (CharacterCasing != CharacterCasing.Normal && base.DropDownStyle == ComboBoxStyle.DropDown)
+            {
+                string t = CharacterCasing == CharacterCasing.Upper ? Text.ToUpper() : Text.ToLower();
+                if (t != Text) { int p = SelectionStart; Text = t; SelectionStart = p; }
+            }
+        }
+
+        void UltraGridBase.LayoutCambio() { }
+        void UltraGridBase.ColumnaCambio(UltraGridColumn c) { }
+        void UltraGridBase.Refiltrar() { }
+        void UltraGridBase.RefrescarFila(UltraGridRow fila) { RefreshItems(); }
+        int UltraGridBase.IndiceDe(UltraGridRow fila) { return Items.IndexOf(fila.ListObject); }
+    }
+}

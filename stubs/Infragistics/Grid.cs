@@ -1,0 +1,420 @@
+// Stands in for Infragistics.Win.UltraWinGrid.UltraGrid, built on DataGridView. It binds
+// DataSource/DataMember through a BindingSource, builds its columns from the band the designer
+// declares, shows a child band (a DataRelation) in a second DataGridView below, and raises the
+// grid events the code handles.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGrid : UserControl, ISupportInitialize, UltraGridBase
+    {
+        readonly UltraGridLayout layout = new UltraGridLayout();
+        readonly DataGridView vista = new DataGridView();
+        readonly Dictionary<object, UltraGridRow> filas = new Dictionary<object, UltraGridRow>();
+        readonly Dictionary<DataGridView, UltraGridBand> bandaDe = new Dictionary<DataGridView, UltraGridBand>();
+        readonly Dictionary<DataGridView, BindingSource> fuenteDe = new Dictionary<DataGridView, BindingSource>();
+        DataGridView hija;
+        Splitter separador;
+        BindingSource fuente;
+        object origen;
+        string miembro = "";
+        bool iniciando, enlazando;
+        object ultimaActiva;
+
+        public UltraGrid()
+        {
+            layout.Grid = this;
+            vista.Dock = DockStyle.Fill;
+            Preparar(vista);
+            Controls.Add(vista);
+            Size = new Size(300, 150);
+        }
+
+        public UltraGridLayout DisplayLayout { get { return layout; } }
+        public UpdateMode UpdateMode { get; set; }
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event CellEventHandler ClickCellButton;
+        public event CellEventHandler AfterCellUpdate;
+        public event BeforeCellUpdateEventHandler BeforeCellUpdate;
+        public event EventHandler AfterRowActivate;
+
+        public object DataSource { get { return origen; } set { origen = value; Enlazar(); } }
+        public string DataMember { get { return miembro; } set { miembro = value ?? ""; Enlazar(); } }
+
+        internal IList Lista { get { return fuente == null ? null : fuente.List; } }
+
+        public void BeginInit() { iniciando = true; }
+        public void EndInit() { iniciando = false; Enlazar(); }
+
+        UltraGridBand Banda0
+        {
+            get
+            {
+                foreach (UltraGridBand b in layout.Bands) if (b.ParentIndex < 0) return b;
+                return null;
+            }
+        }
+
+        /// <summary>The rows of the top band, in the order of the bound list.</summary>
+        public RowsCollection Rows
+        {
+            get
+            {
+                List<UltraGridRow> lista = new List<UltraGridRow>();
+                if (fuente != null) foreach (object item in fuente.List) lista.Add(Fila(item, Banda0));
+                return new RowsCollection(lista);
+            }
+        }
+
+        public UltraGridRow ActiveRow
+        {
+            get
+            {
+                DataGridViewRow r = vista.CurrentRow;
+                if (r == null || r.IsNewRow || fuente == null || r.Index >= fuente.Count) return null;
+                return Fila(fuente.List[r.Index], Banda0);
+            }
+            set
+            {
+                int i = value == null ? -1 : IndiceDe(value);
+                if (i < 0 || i >= vista.Rows.Count) { vista.CurrentCell = null; return; }
+                foreach (DataGridViewCell c in vista.Rows[i].Cells)
+                    if (c.Visible) { vista.CurrentCell = c; break; }
+            }
+        }
+
+        UltraGridRow Fila(object item, UltraGridBand banda)
+        {
+            DataRowView drv = item as DataRowView;
+            object llave = drv != null ? (object)drv.Row : item;
+            UltraGridRow f;
+            if (!filas.TryGetValue(llave, out f) || f.Band != banda)
+                filas[llave] = f = new UltraGridRow(this, banda, item);
+            f.Item = item;
+            return f;
+        }
+
+        int UltraGridBase.IndiceDe(UltraGridRow fila) { return IndiceDe(fila); }
+
+        internal int IndiceDe(UltraGridRow fila)
+        {
+            BindingSource bs = fuente;
+            if (fila.Band != null && hija != null && bandaDe[hija] == fila.Band) bs = fuenteDe[hija];
+            if (bs == null) return -1;
+            DataRowView drv = fila.Item as DataRowView;
+            for (int i = 0; i < bs.Count; i++)
+            {
+                object o = bs.List[i];
+                if (o == fila.Item || (drv != null && o is DataRowView && ((DataRowView)o).Row == drv.Row)) return i;
+            }
+            return -1;
+        }
+
+        // ---- binding -------------------------------------------------------------------------
+
+        void Enlazar()
+        {
+            if (iniciando || enlazando) return;
+            enlazando = true;
+            try
+            {
+                QuitarHija();
+                vista.DataSource = null;
+                vista.Columns.Clear();
+                filas.Clear();
+                fuente = null;
+                if (origen == null) return;
+                string m = miembro;
+                DataSet ds = origen as DataSet;
+                if (ds != null && m == "" && ds.Tables.Count > 0) m = ds.Tables[0].TableName;
+                if (ds != null && m != "" && !ds.Tables.Contains(m) && m.IndexOf('.') < 0) return;
+                fuente = new BindingSource(origen, m);
+                UltraGridBand b0 = Banda0;
+                if (b0 == null) { b0 = new UltraGridBand(m, -1); layout.Bands.Add(b0); }
+                Completar(b0, fuente);
+                UltraGridBand b1 = null;
+                foreach (UltraGridBand b in layout.Bands)
+                    if (b.ParentIndex >= 0 && Relacion(fuente, b.Key)) { b1 = b; break; }
+                BindingSource fh = null;
+                if (b1 != null) { fh = new BindingSource(fuente, b1.Key); Completar(b1, fh); }
+                if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
+                Columnas(vista, b0);
+                bandaDe[vista] = b0;
+                fuenteDe[vista] = fuente;
+                vista.DataSource = fuente;
+                if (b1 != null) PonerHija(b1, fh);
+            }
+            finally { enlazando = false; }
+            Refiltrar();
+        }
+
+        static bool Relacion(BindingSource bs, string nombre)
+        {
+            PropertyDescriptor p = ((ITypedList)bs).GetItemProperties(null).Find(nombre, true);
+            return p != null && typeof(IList).IsAssignableFrom(p.PropertyType);
+        }
+
+        /// <summary>Adds to the band the data columns it does not declare, in the list's order.</summary>
+        static void Completar(UltraGridBand banda, BindingSource bs)
+        {
+            int n = 0;
+            foreach (UltraGridColumn c in banda.Columns) n = Math.Max(n, c.Header.VisiblePosition + 1);
+            foreach (PropertyDescriptor p in ((ITypedList)bs).GetItemProperties(null))
+            {
+                if (typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(byte[])) continue;
+                UltraGridColumn c = banda.Columns.Exists(p.Name) ? banda.Columns[p.Name] : banda.Columns.Add(p.Name);
+                if (!banda.Columns.Lista.Contains(c)) continue;
+                if (c.Header.VisiblePosition == 0 && banda.Columns.IndexOf(c) >= n) c.Header.VisiblePosition = n++;
+                c.Enlazada = true;
+                if (c.DataType == null) c.DataType = p.PropertyType;
+            }
+        }
+
+        void PonerHija(UltraGridBand banda, BindingSource bs)
+        {
+            hija = new DataGridView();
+            hija.Dock = DockStyle.Bottom;
+            hija.Height = Math.Max(60, Height / 3);
+            Preparar(hija);
+            separador = new Splitter();
+            separador.Dock = DockStyle.Bottom;
+            Columnas(hija, banda);
+            bandaDe[hija] = banda;
+            fuenteDe[hija] = bs;
+            hija.DataSource = bs;
+            Controls.Add(separador);
+            Controls.Add(hija);
+            vista.BringToFront();
+        }
+
+        void QuitarHija()
+        {
+            if (hija == null) return;
+            Controls.Remove(hija);
+            Controls.Remove(separador);
+            bandaDe.Remove(hija);
+            fuenteDe.Remove(hija);
+            hija.Dispose();
+            separador.Dispose();
+            hija = null;
+        }
+
+        bool Override(UltraGridBand b, Func<UltraGridOverride, bool> si)
+        {
+            return si(b.Override) || si(layout.Override);
+        }
+
+        void Columnas(DataGridView dgv, UltraGridBand banda)
+        {
+            dgv.Columns.Clear();
+            dgv.AutoGenerateColumns = false;
+            List<UltraGridColumn> orden = new List<UltraGridColumn>(banda.Columns.Lista);
+            orden.Sort(delegate(UltraGridColumn a, UltraGridColumn b)
+            {
+                int r = a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition);
+                return r != 0 ? r : a.Index.CompareTo(b.Index);
+            });
+            foreach (UltraGridColumn c in orden)
+            {
+                DataGridViewColumn d;
+                bool logica = c.Style == ColumnStyle.CheckBox || c.DataType == typeof(bool);
+                if (c.Style == ColumnStyle.Button) d = new DataGridViewButtonColumn();
+                else if (logica) d = new DataGridViewCheckBoxColumn();
+                else d = new DataGridViewTextBoxColumn();
+                d.Name = c.Key;
+                if (c.Enlazada) d.DataPropertyName = c.Key;
+                else if (c.DataType != null) d.ValueType = c.DataType;
+                d.Tag = c;
+                d.SortMode = d is DataGridViewTextBoxColumn ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                dgv.Columns.Add(d);
+                Mostrar(c, d);
+            }
+            bool agregar = banda.Override.AllowAddNew == AllowAddNew.Yes || (banda.Override.AllowAddNew == AllowAddNew.Default && layout.Override.AllowAddNew == AllowAddNew.Yes);
+            dgv.AllowUserToAddRows = agregar;
+            dgv.AllowUserToDeleteRows = banda.Override.AllowDelete == DefaultableBoolean.True || layout.Override.AllowDelete == DefaultableBoolean.True;
+            dgv.ReadOnly = layout.Override.AllowUpdate == DefaultableBoolean.False || banda.Override.AllowUpdate == DefaultableBoolean.False;
+            CellClickAction accion = banda.Override.CellClickAction != CellClickAction.Default ? banda.Override.CellClickAction : layout.Override.CellClickAction;
+            dgv.SelectionMode = accion == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+            dgv.RowHeadersVisible = layout.Override.RowSelectors != DefaultableBoolean.False;
+            dgv.AutoSizeColumnsMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+        }
+
+        static void Mostrar(UltraGridColumn c, DataGridViewColumn d)
+        {
+            d.HeaderText = c.Header.Caption;
+            d.Visible = !c.Hidden;
+            if (c.Width > 0) d.Width = c.Width;
+            d.ReadOnly = c.CellActivation == Activation.NoEdit || c.CellActivation == Activation.Disabled;
+            if (c.Style == ColumnStyle.Button) d.ReadOnly = false;
+            d.DefaultCellStyle.Format = c.Format;
+            Appearance a = c.CellAppearance;
+            if (a != null && !a.BackColor.IsEmpty) d.DefaultCellStyle.BackColor = a.BackColor;
+            if (a != null && !a.ForeColor.IsEmpty) d.DefaultCellStyle.ForeColor = a.ForeColor;
+        }
+
+        void UltraGridBase.ColumnaCambio(UltraGridColumn c)
+        {
+            foreach (DataGridView dgv in bandaDe.Keys)
+                if (bandaDe[dgv] == c.Band && dgv.Columns.Contains(c.Key)) Mostrar(c, dgv.Columns[c.Key]);
+        }
+
+        void UltraGridBase.LayoutCambio()
+        {
+            foreach (DataGridView dgv in new List<DataGridView>(bandaDe.Keys))
+            {
+                dgv.AutoSizeColumnsMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            }
+        }
+
+        void UltraGridBase.RefrescarFila(UltraGridRow fila)
+        {
+            int i = IndiceDe(fila);
+            foreach (DataGridView dgv in bandaDe.Keys)
+                if (bandaDe[dgv] == fila.Band && i >= 0 && i < dgv.Rows.Count) dgv.InvalidateRow(i);
+        }
+
+        /// <summary>Shows the rows that are neither Hidden nor filtered out.</summary>
+        void UltraGridBase.Refiltrar() { Refiltrar(); }
+
+        internal void Refiltrar()
+        {
+            foreach (DataGridView dgv in bandaDe.Keys)
+            {
+                BindingSource bs = fuenteDe[dgv];
+                UltraGridBand banda = bandaDe[dgv];
+                bool limpio = false;
+                int n = Math.Min(bs.Count, dgv.Rows.Count);
+                for (int i = 0; i < n; i++)
+                {
+                    UltraGridRow f = Fila(bs.List[i], banda);
+                    bool ver = !f.Hidden && !f.IsFilteredOut;
+                    if (dgv.Rows[i].Visible == ver) continue;
+                    if (!ver && !limpio) { try { dgv.CurrentCell = null; } catch (InvalidOperationException) { } limpio = true; }
+                    try { dgv.Rows[i].Visible = ver; } catch (InvalidOperationException) { }
+                }
+            }
+        }
+
+        // ---- DataGridView events ----------------------------------------------------------
+
+        void Preparar(DataGridView dgv)
+        {
+            dgv.VirtualMode = true;
+            dgv.AllowUserToAddRows = false;
+            dgv.AllowUserToDeleteRows = false;
+            dgv.BackgroundColor = SystemColors.Window;
+            dgv.MultiSelect = true;
+            dgv.CellValueNeeded += ValorNecesario;
+            dgv.CellValuePushed += ValorPuesto;
+            dgv.CellContentClick += ClicContenido;
+            dgv.CurrentCellDirtyStateChanged += delegate(object s, EventArgs e)
+            {
+                DataGridView g = (DataGridView)s;
+                if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            dgv.CellValidating += Validando;
+            dgv.CellValueChanged += ValorCambiado;
+            dgv.CellFormatting += Formato;
+            dgv.CurrentCellChanged += delegate(object s, EventArgs e) { if (s == vista) RevisarActiva(); };
+            dgv.DataBindingComplete += delegate { if (!enlazando) Refiltrar(); };
+            dgv.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
+            dgv.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
+        }
+
+        UltraGridCell Celda(DataGridView dgv, int fila, int columna)
+        {
+            BindingSource bs;
+            if (fila < 0 || columna < 0 || !fuenteDe.TryGetValue(dgv, out bs) || fila >= bs.Count) return null;
+            UltraGridColumn c = dgv.Columns[columna].Tag as UltraGridColumn;
+            return c == null ? null : Fila(bs.List[fila], bandaDe[dgv]).Cells[c];
+        }
+
+        void ValorNecesario(object s, DataGridViewCellValueEventArgs e)
+        {
+            UltraGridCell c = Celda((DataGridView)s, e.RowIndex, e.ColumnIndex);
+            if (c != null) e.Value = c.Value;
+        }
+
+        void ValorPuesto(object s, DataGridViewCellValueEventArgs e)
+        {
+            UltraGridCell c = Celda((DataGridView)s, e.RowIndex, e.ColumnIndex);
+            if (c != null) c.Row.Escribir(c.Column.Key, e.Value, false);
+        }
+
+        void ClicContenido(object s, DataGridViewCellEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)s;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
+            if (c == null) return;
+            if (dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(c));
+        }
+
+        void Validando(object s, DataGridViewCellValidatingEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)s;
+            if (!dgv.IsCurrentCellDirty || BeforeCellUpdate == null) return;
+            UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
+            if (c == null) return;
+            object nuevo = e.FormattedValue;
+            if (nuevo is CheckState) nuevo = (CheckState)nuevo == CheckState.Checked;
+            Type t = c.Column.DataType;
+            try
+            {
+                if (nuevo is string && (string)nuevo == "" && t != typeof(string)) nuevo = DBNull.Value;
+                else if (t != null && nuevo != null && !(nuevo is DBNull) && t != typeof(object)) nuevo = Convert.ChangeType(nuevo, Nullable.GetUnderlyingType(t) ?? t);
+            }
+            catch (FormatException) { }
+            catch (InvalidCastException) { }
+            BeforeCellUpdateEventArgs a = new BeforeCellUpdateEventArgs(c, nuevo);
+            BeforeCellUpdate(this, a);
+            if (a.Cancel) { dgv.CancelEdit(); e.Cancel = true; }
+        }
+
+        void ValorCambiado(object s, DataGridViewCellEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)s;
+            UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
+            if (c == null) return;
+            if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
+            {
+                DataRowView drv = c.Row.Item as DataRowView;
+                if (drv != null && drv.IsEdit) BeginInvoke((MethodInvoker)delegate { try { if (drv.IsEdit) drv.EndEdit(); } catch (Exception) { } });
+            }
+            if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
+        }
+
+        void Formato(object s, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)s;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            UltraGridColumn col = dgv.Columns[e.ColumnIndex].Tag as UltraGridColumn;
+            if (col != null && col.Style == ColumnStyle.Button && (e.Value == null || e.Value is DBNull || e.Value.ToString() == ""))
+            {
+                e.Value = col.Header.Caption;
+                e.FormattingApplied = true;
+            }
+            BindingSource bs = fuenteDe.ContainsKey(dgv) ? fuenteDe[dgv] : null;
+            if (bs == null || e.RowIndex >= bs.Count) return;
+            UltraGridRow f = Fila(bs.List[e.RowIndex], bandaDe[dgv]);
+            if (f.TieneApariencia && !f.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = f.Appearance.BackColor;
+            if (f.TieneApariencia && !f.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = f.Appearance.ForeColor;
+        }
+
+        void RevisarActiva()
+        {
+            UltraGridRow r = ActiveRow;
+            object item = r == null ? null : r.Item;
+            DataRowView a = item as DataRowView, b = ultimaActiva as DataRowView;
+            if (item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
+            ultimaActiva = item;
+            if (r != null && AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
+        }
+    }
+}
