@@ -136,6 +136,20 @@ CREATE TABLE lealtad.movimientos_puntos (
 );
 CREATE INDEX ON lealtad.movimientos_puntos (clienteid);
 
+-- The sales invoices of the branches, with the loyalty customers and the credit account they name.
+CREATE TABLE lealtad.facturas (
+    numerofactura  varchar(30) NOT NULL,
+    sucursal       varchar(10) NOT NULL,
+    fechaemision   timestamp NOT NULL DEFAULT now(),
+    nombrecliente  varchar(150),
+    total          numeric(14, 2) NOT NULL DEFAULT 0,
+    nula           boolean NOT NULL DEFAULT false,
+    exclusivoid    int REFERENCES lealtad.clientes,
+    expertoid      int REFERENCES lealtad.clientes,
+    cuentacredito  varchar(20),
+    PRIMARY KEY (sucursal, numerofactura)
+);
+
 -- Workshops (Core.Lealtad.Clases.TallerClienteExperto, the workshop form, the maps).
 CREATE TABLE lealtad.talleres_tipo_establecimiento (
     tipo        int PRIMARY KEY,
