@@ -453,7 +453,7 @@ namespace SistemaLealtad.Mantenimiento_Categoria_Clientes_Lealtad___Credito
             ultraGridColumn1.CellActivation = Infragistics.Win.UltraWinGrid.Activation.NoEdit;
             appearance4.TextHAlignAsString = "Right";
             ultraGridColumn1.CellAppearance = appearance4;
-            ultraGridColumn1.Formula = "dd/MM/yyyy";
+            ultraGridColumn1.Format = "dd/MM/yyyy";
             ultraGridColumn1.Header.Caption = "Fecha";
             ultraGridColumn1.Header.VisiblePosition = 0;
             ultraGridColumn1.Width = 75;
