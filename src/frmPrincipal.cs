@@ -30,6 +30,17 @@ namespace SistemaLealtad
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
             ToolStripMenuItem salir = AgregarMenu("Salir");
             salir.Click += (s, e) => this.Close();
+
+            AgregarEntrada(reportes, "Puntos Acumulados por Ventas", c =>
+            {
+                Reportes.frmRangoFechas rango = new Reportes.frmRangoFechas();
+                if (rango.ShowDialog(this) != DialogResult.OK)
+                {
+                    c.Close();
+                    return null;
+                }
+                return new Core.frmReporteador(new Reportes.rptDetallePuntosAcumuladosClientesPorVentas(c, rango.Desde, rango.Hasta, Program.Sucursal));
+            });
         }
 
         private ToolStripMenuItem AgregarMenu(string pTexto)
