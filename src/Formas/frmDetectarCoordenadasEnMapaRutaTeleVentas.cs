@@ -443,8 +443,8 @@ namespace SistemaLealtad.Formas
 
         private void frmDetectarCoordenadasEnMapaRutaTeleVentas_Load(object sender, EventArgs e)
         {
-            // Keeps only marker 0 and draws the route again.
-            limpiar_mapa();
+            // Clears every stop and draws the route again.
+            gMapControl1.Overlays[0].Markers.Clear();
             dibujar_ruta(ruta_id);
         }
 
