@@ -147,6 +147,18 @@ CREATE TABLE lealtad.facturas (
     exclusivoid    int REFERENCES lealtad.clientes,
     expertoid      int REFERENCES lealtad.clientes,
     cuentacredito  varchar(20),
+    -- what the customer's purchase history shows (frmMegaConsultaClientesLealtad)
+    codigovendedor   varchar(20),
+    nombre_vendedor  varchar(100),
+    ticketid         int,
+    subtotal         numeric(14, 2) NOT NULL DEFAULT 0,
+    descuento        numeric(14, 2) NOT NULL DEFAULT 0,
+    impuesto         numeric(14, 2) NOT NULL DEFAULT 0,
+    formapago_id     int,
+    formapago        varchar(50),
+    tipofactura      varchar(30),
+    ordenid          int,
+    numerocotizacion varchar(30),
     PRIMARY KEY (sucursal, numerofactura)
 );
 
