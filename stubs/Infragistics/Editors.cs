@@ -13,7 +13,6 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinEditors
 {
     public enum NumericType { Integer, Double, Decimal }
-    public enum SpinButtonDisplayStyle { None, OnRight, OnLeft }
 
     public class EditorButtonEventArgs : EventArgs
     {
@@ -81,7 +80,7 @@ namespace Infragistics.Win.UltraWinEditors
         public string MaskInput { get { return mascara; } set { mascara = value; Mostrar(); } }
         public object MinValue { get; set; }
         public object MaxValue { get; set; }
-        public SpinButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
+        public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
         public object SpinIncrement { get; set; }
         public bool SpinWrap { get; set; }
         public bool Nullable { get; set; }

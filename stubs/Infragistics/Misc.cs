@@ -52,8 +52,8 @@ namespace Infragistics.Win.Misc
     {
         Appearance apariencia = new Appearance();
         public Appearance Appearance { get { return apariencia; } set { apariencia = value ?? new Appearance(); } }
-        public bool UseFlatMode { get; set; }
-        public bool UseOsThemes { get; set; }
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public AlphaBlendMode AlphaBlendMode { get; set; }
         public UIElementBorderStyle ButtonStyle { get; set; }
 

@@ -95,7 +95,7 @@ namespace Infragistics.Win
     }
 
     /// <summary>Items of an option set or a combo editor, kept in step with the list the control shows.</summary>
-    public class ValueListItemsCollection : IEnumerable
+    public class ValueListItemsCollection : IEnumerable<ValueListItem>
     {
         readonly List<ValueListItem> lista = new List<ValueListItem>();
         internal event EventHandler Cambio;
@@ -109,7 +109,8 @@ namespace Infragistics.Win
         public void Clear() { lista.Clear(); Avisar(); }
         public void Remove(ValueListItem item) { lista.Remove(item); Avisar(); }
         public int IndexOf(ValueListItem item) { return lista.IndexOf(item); }
-        public IEnumerator GetEnumerator() { return lista.ToArray().GetEnumerator(); }
+        public IEnumerator<ValueListItem> GetEnumerator() { return new List<ValueListItem>(lista).GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
         internal List<ValueListItem> Lista { get { return lista; } }
 
         internal int IndiceDeValor(object valor)
