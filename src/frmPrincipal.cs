@@ -31,6 +31,19 @@ namespace SistemaLealtad
             ToolStripMenuItem salir = AgregarMenu("Salir");
             salir.Click += (s, e) => this.Close();
 
+            AgregarEntrada(clientes, "Consulta de Clientes", c => new Formas.frmMegaConsultaClientesLealtad(c, Program.UsuarioActual, Program.Sucursal));
+            AgregarEntrada(clientes, "Reemplazo de Tarjeta", c => new Formas.frmReemplazoTarjeta(c, Program.Sucursal, Program.UsuarioActual));
+            AgregarEntrada(clientes, "Resumen de Cliente (deslizar tarjeta)", c =>
+            {
+                Formas.frmDetectarClienteTarjeta detectar = new Formas.frmDetectarClienteTarjeta(c);
+                if (detectar.ShowDialog(this) != DialogResult.OK)
+                {
+                    c.Close();
+                    return null;
+                }
+                return new Galnelin.Lealtad.frmResumenDatosClienteLealtad(c, detectar.Cliente_Lealtad_Encontrado.Cliente_Lealtad_Asociado, Program.Sucursal);
+            });
+
             AgregarEntrada(reportes, "Puntos Acumulados por Ventas", c =>
             {
                 Reportes.frmRangoFechas rango = new Reportes.frmRangoFechas();

@@ -1,13 +1,10 @@
 using Galnelin.Core;
-using Galnelin.Core.Servicios;
 using Galnelin.Core.Users_Login;
 using Galnelin.Reportes.Lealtad;
 using Core;
 using Core.Clases;
 using Core.Clases.CajaDialogo;
-using Core.Clases.FuncionesUniversales;
 using Core.Lealtad.Clases;
-using Core.Servicios;
 using Devart.Data.PostgreSql;
 using SistemaLealtad.Datasets;
 using SistemaLealtad.Properties;
@@ -428,13 +425,13 @@ namespace SistemaLealtad.Formas
 		{
 			if (frmMapa != null)
 			{
-				// The workshop code takes precedence. Zero coordinates with no code fall back to
-				// the branch location.
-				if (txtCodigoTaller.Value != null && txtCodigoTaller.Value != (object)"")
+				// The workshop code takes precedence. No or zero coordinates with no workshop fall
+				// back to the branch location.
+				if (Convert.ToInt32(txtCodigoTaller.Value) > 0)
 				{
 					frmMapa.OrientarANuevasCoordenadas(Convert.ToDouble(txtLatitud.Value), Convert.ToDouble(txtLongitud.Value), Convert.ToInt32(txtCodigoTaller.Value));
 				}
-				else if ((double)txtLatitud.Value == 0.0 && (double)txtLongitud.Value == 0.0)
+				else if (txtLatitud.Text == "" || (Convert.ToDouble(txtLatitud.Value) == 0.0 && Convert.ToDouble(txtLongitud.Value) == 0.0))
 				{
 					Sucursal sucursal = new Sucursal(psConnection);
 					sucursal.RecuperarRegistro(sSucursal);

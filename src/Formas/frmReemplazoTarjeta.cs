@@ -76,6 +76,46 @@ namespace SistemaLealtad.Formas
             txtTarjetaVieja.Focus();
         }
 
+        private void cmdReemplazo_Click(object sender, EventArgs e)
+        {
+            // Both cards must have been read and accepted, and the new card must be of the
+            // customer's tier.
+            if (TarjetaVieja == TipoTarjeta.NoDefinido || TarjetaNueva == TipoTarjeta.NoDefinido
+                || string.IsNullOrEmpty(txtTarjetaVieja.Text) || string.IsNullOrEmpty(txtTarjetaNueva.Text))
+            {
+                CajaDialogo.Error("Debe leer la tarjeta vieja y la tarjeta nueva.");
+                return;
+            }
+            if (TarjetaVieja != TarjetaNueva)
+            {
+                CajaDialogo.Error("La tarjeta nueva no es del mismo tipo de cliente que la tarjeta vieja.");
+                return;
+            }
+            int iTarjetaVieja = Convert.ToInt32(txtTarjetaVieja.Value);
+            int iTarjetaNueva = Convert.ToInt32(txtTarjetaNueva.Value);
+            PgSqlTransaction transaccion = psConnection.BeginTransaction();
+            try
+            {
+                PgSqlCommand cmd = new PgSqlCommand("select lealtad.sp_reemplazar_tarjeta_cliente(:p_tarjeta_vieja, :p_tarjeta_nueva, :p_usuario, :p_sucursal)", psConnection);
+                cmd.Parameters.Add("p_tarjeta_vieja", PgSqlType.Int).Value = iTarjetaVieja;
+                cmd.Parameters.Add("p_tarjeta_nueva", PgSqlType.Int).Value = iTarjetaNueva;
+                cmd.Parameters.Add("p_usuario", PgSqlType.VarChar).Value = ulUserLogin.CodigoEmpleado;
+                cmd.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = sSucursalActual;
+                if (cmd.ExecuteScalar() is DBNull)
+                    throw new Exception("La tarjeta " + iTarjetaVieja + " no tiene cliente asignado.");
+                // Mis Puntos keeps the customer under its card, so the customer moves there too.
+                new MisPuntosProxy(psConnection, sSucursalActual).ReemplazarTarjeta(iTarjetaVieja, iTarjetaNueva);
+                transaccion.Commit();
+                CajaDialogo.Information("La tarjeta " + iTarjetaVieja + " fue reemplazada por la tarjeta " + iTarjetaNueva + ".");
+                cmdLimpiar_Click(sender, e);
+            }
+            catch (Exception ex)
+            {
+                transaccion.Rollback();
+                CajaDialogo.Error("No se pudo reemplazar la tarjeta!", ex);
+            }
+        }
+
         private void txtTarjetaVieja_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)

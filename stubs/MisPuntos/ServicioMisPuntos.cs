@@ -65,6 +65,17 @@ namespace MisPuntos
             return Convert.ToInt32(tipo);
         }
 
+        /// <summary>Moves the customer enrolled on the old card to the new card, when the new card is issued and free.</summary>
+        public bool ReemplazarTarjeta(int pTarjetaVieja, int pTarjetaNueva)
+        {
+            return Ejecutar(@"update mispuntos.afiliados set tarjetaid = :nueva::int
+                               where tarjetaid = :vieja::int
+                                 and exists (select 1 from mispuntos.tarjetas where tarjetaid = :nueva::int)
+                                 and not exists (select 1 from mispuntos.afiliados where tarjetaid = :nueva::int)
+                              returning tarjetaid",
+                "vieja", pTarjetaVieja.ToString(), "nueva", pTarjetaNueva.ToString()) != null;
+        }
+
         /// <summary>The points credited to the customer.</summary>
         public int ConsultaPuntos(string pClienteID)
         {

@@ -169,9 +169,9 @@ namespace Galnelin.Lealtad
             MisPuntosProxy clProxy = new MisPuntosProxy(connection, sSucursal);
             int iPuntos;
             iPuntos = clProxy.ConsultaPuntos(clClienteLealtad.ClienteID.ToString());
-            // "0,0" groups thousands with the current culture, so 1234567 shows as "1,234,567
+            // "#,0" groups thousands with the current culture, so 1234567 shows as "1,234,567
             // Puntos" under en-US.
-            lblPuntos.Text = iPuntos.ToString("0,0") + " Puntos";
+            lblPuntos.Text = iPuntos.ToString("#,0") + " Puntos";
             connection.Close();
             connection.Dispose();
         }

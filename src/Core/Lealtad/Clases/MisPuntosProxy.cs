@@ -33,6 +33,12 @@ namespace Core.Lealtad.Clases
             return (ClienteLealtad.TipoCliente_Lealtad)Servicio.TipoTarjeta(pTarjetaID);
         }
 
+        /// <summary>Moves the customer of the old card to the new card; false when the service has no customer to move.</summary>
+        public bool ReemplazarTarjeta(int pTarjetaVieja, int pTarjetaNueva)
+        {
+            return Servicio.ReemplazarTarjeta(pTarjetaVieja, pTarjetaNueva);
+        }
+
         public int ConsultaPuntos(string pClienteID)
         {
             return Servicio.ConsultaPuntos(pClienteID);
