@@ -193,7 +193,8 @@ namespace Infragistics.Win.UltraWinEditors
             get { return indice; }
             set
             {
-                if (value < -1 || value >= items.Count) value = -1;
+                // The designer may set the index before it adds the items: it is kept for them.
+                if (value < -1 || (value >= items.Count && items.Count > 0)) value = -1;
                 if (value == indice) return;
                 indice = value;
                 for (int i = 0; i < botones.Count; i++) botones[i].Checked = i == indice;
@@ -201,9 +202,9 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public ValueListItem CheckedItem { get { return indice >= 0 ? items[indice] : null; } }
-        public object Value { get { return indice >= 0 ? items[indice].DataValue : null; } set { CheckedIndex = items.IndiceDeValor(value); } }
-        public override string Text { get { return indice >= 0 ? items[indice].DisplayText : ""; } set { } }
+        public ValueListItem CheckedItem { get { return indice >= 0 && indice < items.Count ? items[indice] : null; } }
+        public object Value { get { return CheckedItem != null ? CheckedItem.DataValue : null; } set { CheckedIndex = items.IndiceDeValor(value); } }
+        public override string Text { get { return CheckedItem != null ? CheckedItem.DisplayText : ""; } set { } }
 
         void Rehacer()
         {

@@ -1,0 +1,282 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Devart.Data.PostgreSql;
+using Galnelin.Lealtad;
+using Galnelin.Reportes.Lealtad;
+using SistemaLealtad.Formas;
+using SistemaLealtad.LectorTarjetaCliente;
+using Xunit;
+
+namespace SistemaLealtad.Tests
+{
+    /// <summary>Loyalty customers and their cards, each test on customers and cards of its own.</summary>
+    public class ClientesTests
+    {
+        static readonly Random Azar = new Random();
+        static int Tarjeta() { return 700000000 + Azar.Next(200000000); }
+
+        static int Cliente(PgSqlConnection c, int pTarjeta, int pTipo, bool pActivo = true)
+        {
+            return Convert.ToInt32(Bd.Escalar(c, @"insert into lealtad.clientes (tarjetaid, tipo_cliente, nombres, apellido1, cliente_activo, fecha_nacimiento)
+                values (:p0::int, :p1::int, 'CLI' || :p0, 'PRUEBA', :p2::boolean, '1980-05-01') returning clienteid", pTarjeta.ToString(), pTipo.ToString(), pActivo.ToString()));
+        }
+
+        static object Campo(object o, string pNombre)
+        {
+            return o.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Llamar(object o, string pMetodo, params object[] pArgumentos)
+        {
+            o.GetType().GetMethod(pMetodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, pArgumentos);
+        }
+
+        /// <summary>The consulta form sets up its map on a worker over the same connection: wait for it.</summary>
+        static frmMegaConsultaClientesLealtad Consulta(PgSqlConnection c)
+        {
+            var forma = new frmMegaConsultaClientesLealtad(c, Program.UsuarioActual, Program.Sucursal);
+            bool listo = false;
+            ((frmDetectarCoordenadasEnMapa)Campo(forma, "frmMapa")).MapasCargados += (s, e) => listo = true;
+            for (int i = 0; i < 60 && !listo; i++) System.Threading.Thread.Sleep(50);
+            return forma;
+        }
+
+        /// <summary>A swipe: the reader stand-in of the form (or of its reader control) reads the card.</summary>
+        static void Deslizar(object pForma, string pDatos)
+        {
+            ((AxctlUSBHID.AxUSBHID)Campo(pForma, "axUSBHID1")).CardData = pDatos;
+        }
+
+        [Fact]
+        public void DeslizarTarjetaDevuelveElClienteDelTipoPedido()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int tarjeta = Tarjeta(), id = Cliente(c, tarjeta, 2);
+                var forma = new frmDeslizarTarjetaLealtad(c, Core.Lealtad.Clases.ClienteLealtad.TipoCliente_Lealtad.Experto_Lealtad);
+                forma.Show();
+                Deslizar(forma, ";" + tarjeta + "?");
+                Assert.Equal(id, forma.ClienteID_Encontrado);
+                Assert.Equal(DialogResult.OK, forma.DialogResult);
+                Assert.Equal(id, forma.Cliente_Lealtad_Encontrado.Cliente_Lealtad_Asociado.ClienteID);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DeslizarTarjetaRechazaOtroTipoYClienteInhabilitado()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int exclusivo = Tarjeta(), inactivo = Tarjeta();
+                Cliente(c, exclusivo, 1);
+                Cliente(c, inactivo, 2, false);
+                var forma = new frmDeslizarTarjetaLealtad(c, Core.Lealtad.Clases.ClienteLealtad.TipoCliente_Lealtad.Experto);
+                forma.Show();
+                Deslizar(forma, exclusivo.ToString());
+                Assert.Contains("Debe pasar una tarjeta de cliente experto.", ((ErrorProvider)Campo(forma, "errorProvider1")).GetError((Control)Campo(forma, "txtNumeroTarjeta")));
+                Deslizar(forma, inactivo.ToString());
+                Assert.Equal(-1, forma.ClienteID_Encontrado);
+                Assert.Null(forma.Cliente_Lealtad_Encontrado);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DetectarClienteTarjetaDiceElTipoEncontrado()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int tarjeta = Tarjeta(), id = Cliente(c, tarjeta, 2);
+                var forma = new frmDetectarClienteTarjeta(c);
+                forma.Show();
+                Assert.DoesNotContain("Cliente", forma.Text);
+                Deslizar(forma, tarjeta.ToString());
+                Assert.Equal(id, forma.ClienteID_Encontrado);
+                Assert.EndsWith(" - Cliente Experto.", forma.Text);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void LectorTarjetaClienteDevuelveElNumeroAntesDelGuion()
+        {
+            using (var c = Bd.Conexion())
+            {
+                var forma = new frmLectorTarjetaCliente(c);
+                forma.Show();
+                Deslizar(forma, "%12345678_0099?");
+                Assert.Equal(DialogResult.OK, forma.DialogResult);
+                Assert.Equal("12345678", forma.proNumeroTarjetaLeido);
+            }
+        }
+
+        [Fact]
+        public void ReemplazoDeTarjetaMueveAlClienteEnLaBaseYEnMisPuntos()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int vieja = Tarjeta(), nueva = Tarjeta(), id = Cliente(c, vieja, 1);
+                Bd.Escalar(c, "insert into mispuntos.tarjetas values (:p0::int, 1), (:p1::int, 1)", vieja.ToString(), nueva.ToString());
+                Bd.Escalar(c, "insert into mispuntos.afiliados (tarjetaid, nombres) values (:p0::int, 'CLI')", vieja.ToString());
+                var forma = new frmReemplazoTarjeta(c, Program.Sucursal, Program.UsuarioActual);
+                Deslizar(Campo(forma, "cAbrirLectorModoHID1"), ";" + vieja + "?");
+                Llamar(forma, "txtTarjetaVieja_Validating", forma, new CancelEventArgs());
+                Assert.Equal("CLI" + vieja + " PRUEBA ", ((Control)Campo(forma, "lblNombreClienteTarjetaViera")).Text);
+                Deslizar(Campo(forma, "cAbrirLectorModoHID1"), ";" + nueva + "?");
+                Llamar(forma, "txtTarjetaNueva_Validating", forma, new CancelEventArgs());
+                Llamar(forma, "cmdReemplazo_Click", forma, EventArgs.Empty);
+
+                Assert.Equal(nueva, Convert.ToInt32(Bd.Escalar(c, "select tarjetaid from lealtad.clientes where clienteid = :p0::int", id.ToString())));
+                Assert.Equal(vieja, Convert.ToInt32(Bd.Escalar(c, "select tarjeta_vieja from lealtad.clientes_reemplazos_tarjeta where clienteid = :p0::int", id.ToString())));
+                Assert.Equal("CLI", Bd.Escalar(c, "select nombres from mispuntos.afiliados where tarjetaid = :p0::int", nueva.ToString()));
+            }
+        }
+
+        [Fact]
+        public void ReemplazoRechazaTarjetaNuevaYaAsignadaOTipoDistinto()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int vieja = Tarjeta(), usada = Tarjeta(), experto = Tarjeta();
+                Cliente(c, vieja, 1);
+                Cliente(c, usada, 1);
+                Bd.Escalar(c, "insert into mispuntos.tarjetas values (:p0::int, 1), (:p1::int, 2)", usada.ToString(), experto.ToString());
+                var forma = new frmReemplazoTarjeta(c, Program.Sucursal, Program.UsuarioActual);
+                var txtVieja = (Infragistics.Win.UltraWinEditors.UltraTextEditor)Campo(forma, "txtTarjetaVieja");
+                var txtNueva = (Infragistics.Win.UltraWinEditors.UltraTextEditor)Campo(forma, "txtTarjetaNueva");
+                txtVieja.Value = vieja;
+                Llamar(forma, "txtTarjetaVieja_Validating", forma, new CancelEventArgs());
+
+                txtNueva.Value = usada;
+                var cancelar = new CancelEventArgs();
+                Llamar(forma, "txtTarjetaNueva_Validating", forma, cancelar);
+                Assert.True(cancelar.Cancel);
+                Assert.Contains("Esta tarjeta esta asociada al cliente CLI" + usada, Bd.Mensajes.FindLast(m => m.Contains(usada.ToString())));
+
+                txtNueva.Value = experto;
+                Llamar(forma, "txtTarjetaNueva_Validating", forma, new CancelEventArgs());
+                Llamar(forma, "cmdReemplazo_Click", forma, EventArgs.Empty);
+                Assert.Equal(vieja, Convert.ToInt32(Bd.Escalar(c, "select tarjetaid from lealtad.clientes where tarjetaid = :p0::int", vieja.ToString())));
+            }
+        }
+
+        [Fact]
+        public void ConsultaClientesDevuelveElClienteEscogido()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int tarjeta = Tarjeta(), id = Cliente(c, tarjeta, 1);
+                var forma = new frmConsultaClientes(c);
+                ((Control)Campo(forma, "txtBuscar")).Text = "CLI" + tarjeta;
+                forma.CargarDatos();
+                forma.Show();
+                Llamar(forma, "cmdAceptar_Click", forma, EventArgs.Empty);
+                Assert.Equal(id, forma.ClienteIDSeleccionado);
+                Assert.Equal(tarjeta, forma.TarjetaIDSeleccionada);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void MegaConsultaMuestraDatosMovimientosYPremiosAlcanzables()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int tarjeta = Tarjeta(), id = Cliente(c, tarjeta, 1);
+                string f = "T" + tarjeta;
+                Bd.Escalar(c, "insert into lealtad.facturas (numerofactura, sucursal, total, exclusivoid) values (:p0, '001', 500, :p1::int)", f, id.ToString());
+                Bd.Escalar(c, "insert into lealtad.movimientos_puntos (clienteid, sucursal, numerofactura, puntos) values (:p0::int, '001', :p1, 120)", id.ToString(), f);
+                Bd.Escalar(c, "insert into public.productos (codigoproducto, descripcion) values (:p0, 'PREMIO'), (:p0 || 'X', 'PREMIO CARO')", f);
+                Bd.Escalar(c, "insert into lealtad_premios.canje_detalle (codigo_producto, puntos) values (:p0, 100), (:p0 || 'X', 121)", f);
+                var forma = Consulta(c);
+                Llamar(forma, "CargarDatos", id);
+                Llamar(forma, "CargarMovimientosCliente", id, frmMegaConsultaClientesLealtad.TipoClienteEncontrado.Exclusivo);
+                Llamar(forma, "CargarDetallePremiosSinAutorizar", id);
+
+                Assert.Equal("CLI" + tarjeta + " PRUEBA ", ((Control)Campo(forma, "txtNombreCliente")).Text);
+                var consulta = ((Datasets.dsConsultaMegaVentana)Campo(forma, "dsConsultaMegaVentana1")).consulta;
+                Assert.Equal(120, consulta.Rows[0]["puntos_obtenidos"]);
+                var premios = ((Infragistics.Win.UltraWinGrid.UltraGrid)Campo(forma, "grdPremiso")).Rows;
+                foreach (Infragistics.Win.UltraWinGrid.UltraGridRow fila in premios)
+                    if (fila.Cells["codigo_producto"].Text.StartsWith(f))
+                        Assert.Equal(fila.Cells["codigo_producto"].Text == f + "X", fila.Hidden);
+            }
+        }
+
+        [Fact]
+        public void MapaDelExpertoSinTallerVaALaSucursal()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int id = Cliente(c, Tarjeta(), 2);
+                var forma = Consulta(c);
+                Llamar(forma, "CargarDatos", id);
+                var mapa = (frmDetectarCoordenadasEnMapa)Campo(forma, "frmMapa");
+                var cerrar = new Timer { Interval = 500 };
+                cerrar.Tick += (s, e) => { cerrar.Stop(); mapa.Close(); };
+                cerrar.Start();
+                Llamar(forma, "linkLabel1_LinkClicked", forma, null);
+
+                var sucursal = new Galnelin.Core.Sucursal(c);
+                sucursal.RecuperarRegistro(Program.Sucursal);
+                Assert.Equal((double)sucursal.Latitud, mapa.overlay1.Markers[0].Position.Lat, 6);
+            }
+        }
+
+        [Fact]
+        public void EstadoDeCuentaTraeLosMovimientosDelRangoConSuSaldo()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int id = Cliente(c, Tarjeta(), 1);
+                Bd.Escalar(c, @"insert into lealtad.movimientos_puntos (clienteid, puntos, fecha_hora) values
+                                (:p0::int, 50, '2026-01-10'), (:p0::int, 30, '2026-02-10'), (:p0::int, -20, '2026-02-20'), (:p0::int, 7, '2026-03-10')", id.ToString());
+                var reporte = new rptEstadoDeCuenta_Core(c, Program.Sucursal, id, new DateTime(2026, 2, 1), new DateTime(2026, 2, 28));
+                reporte.Run();
+                var filas = (System.Data.DataTable)reporte.DataSource;
+                Assert.Equal(2, filas.Rows.Count);
+                Assert.Equal(60, filas.Rows[1]["saldo"]);
+                Assert.Single(reporte.Document.Pages);
+            }
+        }
+
+        [Fact]
+        public void EnviarPorCorreoDejaElMensajeEnLaCarpeta()
+        {
+            using (var c = Bd.Conexion())
+            {
+                string asunto = "Premios Autorizados " + Tarjeta();
+                var forma = new frmEnviarPorCorreo(c, Program.Sucursal, "TERMO", Program.UsuarioActual);
+                forma.txtDe.Text = "lealtad@example.com";
+                forma.txtPara.Text = "gerencia@example.com";
+                forma.txtAsunto.Text = asunto;
+                forma.cmdEnviar_Click(forma, EventArgs.Empty);
+                Assert.Contains(Directory.GetFiles(System.Configuration.ConfigurationManager.AppSettings["carpeta_correos"], "*.eml"),
+                    archivo => File.ReadAllText(archivo).Contains(asunto));
+            }
+        }
+
+        [Fact]
+        public void ResumenDelClienteConSusPuntosDeMisPuntos()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int tarjeta = Tarjeta(), id = Cliente(c, tarjeta, 1);
+                Bd.Escalar(c, "insert into mispuntos.acreditaciones (solicitud_id, cliente_id, puntos) values ('RES' || :p0, :p0, 5)", id.ToString());
+                var cliente = new Core.Lealtad.Clases.ClienteLealtad(c);
+                cliente.RecuperarRegistro(id);
+                var forma = new frmResumenDatosClienteLealtad(c, cliente, Program.Sucursal);
+                forma.Show();
+                var puntos = (Control)Campo(forma, "lblPuntos");
+                for (int i = 0; i < 50 && puntos.Text == "0 Puntos"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.Equal("5 Puntos", puntos.Text);
+                Assert.Equal("0 compras en 0 visitas", ((Control)Campo(forma, "lblCompraTantodeTotalVisitas")).Text);
+                forma.Close();
+            }
+        }
+    }
+}
