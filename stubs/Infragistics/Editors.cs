@@ -36,7 +36,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         public object Value
         {
-            get { return valor ?? Text; }
+            // An editor left empty holds no value (null), as the callers' null checks expect.
+            get { return valor ?? (Text.Length == 0 ? null : Text); }
             set
             {
                 poniendo = true;

@@ -235,7 +235,9 @@ namespace Infragistics.Win.UltraWinGrid
                 dgv.Columns.Add(d);
                 Mostrar(c, d);
             }
-            bool agregar = banda.Override.AllowAddNew == AllowAddNew.Yes || (banda.Override.AllowAddNew == AllowAddNew.Default && layout.Override.AllowAddNew == AllowAddNew.Yes);
+            // Only the template kinds show an add row; Yes lets code and the add-new box add rows.
+            AllowAddNew nueva = banda.Override.AllowAddNew != AllowAddNew.Default ? banda.Override.AllowAddNew : layout.Override.AllowAddNew;
+            bool agregar = nueva != AllowAddNew.Default && nueva != AllowAddNew.No && nueva != AllowAddNew.Yes;
             dgv.AllowUserToAddRows = agregar;
             dgv.AllowUserToDeleteRows = banda.Override.AllowDelete == DefaultableBoolean.True || layout.Override.AllowDelete == DefaultableBoolean.True;
             dgv.ReadOnly = layout.Override.AllowUpdate == DefaultableBoolean.False || banda.Override.AllowUpdate == DefaultableBoolean.False;
@@ -290,6 +292,13 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridBand banda = bandaDe[dgv];
                 bool limpio = false;
                 int n = Math.Min(bs.Count, dgv.Rows.Count);
+                // The row at the list's position can't be hidden: the position moves to the first row shown.
+                UltraGridRow actual = bs.Position >= 0 && bs.Position < n ? Fila(bs.List[bs.Position], banda) : null;
+                for (int i = 0; actual != null && (actual.Hidden || actual.IsFilteredOut) && i < n; i++)
+                {
+                    UltraGridRow f = Fila(bs.List[i], banda);
+                    if (!f.Hidden && !f.IsFilteredOut) { try { dgv.CurrentCell = null; } catch (InvalidOperationException) { } bs.Position = i; break; }
+                }
                 for (int i = 0; i < n; i++)
                 {
                     UltraGridRow f = Fila(bs.List[i], banda);

@@ -204,6 +204,7 @@ namespace SistemaLealtad.Tests
                 foreach (Infragistics.Win.UltraWinGrid.UltraGridRow fila in premios)
                     if (fila.Cells["codigo_producto"].Text.StartsWith(f))
                         Assert.Equal(fila.Cells["codigo_producto"].Text == f + "X", fila.Hidden);
+                Bd.Escalar(c, "update lealtad_premios.canje_detalle set activo = false where codigo_producto like :p0 || '%'", f);
             }
         }
 
