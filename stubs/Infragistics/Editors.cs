@@ -26,7 +26,7 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraTextEditor : TextBox, ISupportInitialize
     {
         object valor;
-        bool poniendo;
+        bool poniendo, puesto;
         Appearance apariencia = new Appearance();
         public Appearance Appearance { get { return apariencia; } set { apariencia = value ?? new Appearance(); } }
         public Appearance NullTextAppearance { get; set; }
@@ -34,15 +34,18 @@ namespace Infragistics.Win.UltraWinEditors
         public event EventHandler ValueChanged;
         public event EditorButtonEventHandler EditorButtonClick;
 
+        /// <summary>The text, or the null/DBNull the code set until the text is edited. ValueChanged
+        /// is raised only when the value really changes.</summary>
         public object Value
         {
-            get { return valor ?? Text; }
+            get { return puesto ? valor : Text; }
             set
             {
+                object antes = Value;
                 poniendo = true;
-                try { valor = value; Text = value == null || value is DBNull ? "" : Convert.ToString(value); }
+                try { valor = value; puesto = true; Text = value == null || value is DBNull ? "" : Convert.ToString(value); }
                 finally { poniendo = false; }
-                OnValueChanged(EventArgs.Empty);
+                if (!Equals(antes, Value)) OnValueChanged(EventArgs.Empty);
             }
         }
 
@@ -50,7 +53,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             base.OnTextChanged(e);
             if (poniendo) return;
-            valor = null;
+            puesto = false;
             OnValueChanged(EventArgs.Empty);
         }
 
@@ -188,12 +191,13 @@ namespace Infragistics.Win.UltraWinEditors
         public int ItemSpacingHorizontal { get; set; }
         public event EventHandler ValueChanged;
 
+        /// <summary>The checked item's index; one set before the items are added waits for them.</summary>
         public int CheckedIndex
         {
-            get { return indice; }
+            get { return indice < items.Count ? indice : -1; }
             set
             {
-                if (value < -1 || value >= items.Count) value = -1;
+                if (value < -1 || (value >= items.Count && items.Count > 0)) value = -1;
                 if (value == indice) return;
                 indice = value;
                 for (int i = 0; i < botones.Count; i++) botones[i].Checked = i == indice;
@@ -201,21 +205,24 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public ValueListItem CheckedItem { get { return indice >= 0 ? items[indice] : null; } }
-        public object Value { get { return indice >= 0 ? items[indice].DataValue : null; } set { CheckedIndex = items.IndiceDeValor(value); } }
-        public override string Text { get { return indice >= 0 ? items[indice].DisplayText : ""; } set { } }
+        public ValueListItem CheckedItem { get { return CheckedIndex >= 0 ? items[indice] : null; } }
+        public object Value { get { return CheckedItem == null ? null : CheckedItem.DataValue; } set { CheckedIndex = items.IndiceDeValor(value); } }
+        public override string Text
+        {
+            get { return CheckedItem == null ? "" : CheckedItem.DisplayText; }
+            set { for (int i = 0; i < items.Count; i++) if (items[i].DisplayText == value) { CheckedIndex = i; return; } }
+        }
 
         void Rehacer()
         {
             SuspendLayout();
             foreach (RadioButton b in botones) { Controls.Remove(b); b.Dispose(); }
             botones.Clear();
-            if (indice >= items.Count) indice = -1;
             for (int i = 0; i < items.Count; i++)
             {
                 RadioButton b = new RadioButton();
                 b.Text = items[i].DisplayText;
-                b.AutoSize = true;
+                b.Size = new Size(TextRenderer.MeasureText(b.Text, Font).Width + 24, Math.Max(17, Font.Height + 4));
                 b.Checked = i == indice;
                 b.AutoCheck = false;
                 int n = i;
@@ -230,14 +237,14 @@ namespace Infragistics.Win.UltraWinEditors
         void Acomodar()
         {
             // Top to bottom; side by side when the set is too low for a column of them.
-            int alto = botones.Count == 0 ? 0 : botones[0].PreferredSize.Height;
+            int alto = botones.Count == 0 ? 0 : botones[0].Height;
             bool columna = botones.Count * (alto + ItemSpacingVertical) <= Height + 2;
             int x = 2, y = 2;
             foreach (RadioButton b in botones)
             {
                 b.Location = new Point(x, y);
                 if (columna) y += alto + ItemSpacingVertical;
-                else x += b.PreferredSize.Width + 8 + ItemSpacingHorizontal;
+                else x += b.Width + 4 + ItemSpacingHorizontal;
             }
         }
 
@@ -361,6 +368,12 @@ namespace Infragistics.Win.UltraWinEditors
             if (Marcable) { DrawMode = DrawMode.OwnerDrawFixed; DropDownStyle = ComboBoxStyle.DropDownList; }
         }
 
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Marcable && DrawMode == DrawMode.Normal) Rehacer();
+        }
+
         protected override void OnSelectionChangeCommitted(EventArgs e)
         {
             if (Marcable && SelectedItem != null)
@@ -415,24 +428,38 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         public event MaskChangedEventHandler MaskChanged;
         public event EventHandler ValueChanged;
 
+        bool EsFecha { get { return EditAs == EditAsType.Time || EditAs == EditAsType.Date || EditAs == EditAsType.DateTime; } }
+
+        /// <summary>The text; for EditAs Time/Date a DateTime. Empty input gives DBNull.</summary>
         public object Value
         {
             get
             {
-                if (EditAs == EditAsType.Time || EditAs == EditAsType.Date || EditAs == EditAsType.DateTime)
-                {
-                    DateTime d;
-                    if (!DateTime.TryParse(Text, out d)) return DBNull.Value;
-                    return EditAs == EditAsType.Time ? DateTime.Today.Add(d.TimeOfDay) : d;
-                }
-                return Text;
+                if (Text.Trim() == "") return DBNull.Value;
+                if (!EsFecha) return Text;
+                DateTime d;
+                if (!DateTime.TryParse(Text, out d)) return DBNull.Value;
+                return EditAs == EditAsType.Time ? DateTime.Today.Add(d.TimeOfDay) : d;
             }
+            set { Text = value == null || value is DBNull ? "" : (value is DateTime ? Formatear((DateTime)value) : value.ToString()); }
+        }
+
+        string Formatear(DateTime d)
+        {
+            return EditAs == EditAsType.Time ? d.ToString("HH:mm:ss") : EditAs == EditAsType.Date ? d.ToShortDateString() : d.ToString();
+        }
+
+        /// <summary>Text that does not fit a time or date editor is dropped, as the mask would.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
             set
             {
-                if (value == null || value is DBNull) Text = "";
-                else if (value is DateTime) Text = EditAs == EditAsType.Time ? ((DateTime)value).ToString("HH:mm:ss") : ((DateTime)value).ToString();
-                else if (value is TimeSpan) Text = ((TimeSpan)value).ToString(@"hh\:mm\:ss");
-                else Text = value.ToString();
+                DateTime d;
+                TimeSpan t;
+                if (!EsFecha || string.IsNullOrEmpty(value)) base.Text = value;
+                else if (EditAs == EditAsType.Time && TimeSpan.TryParse(value, out t)) base.Text = Formatear(DateTime.Today.Add(t));
+                else base.Text = DateTime.TryParse(value, out d) ? Formatear(d) : "";
             }
         }
 

@@ -132,10 +132,10 @@ namespace Infragistics.Win.UltraWinGrid
                 if (origen == null) return;
                 string m = miembro;
                 DataSet ds = origen as DataSet;
-                if (ds != null && m == "" && ds.Tables.Count > 0) m = ds.Tables[0].TableName;
+                UltraGridBand b0 = Banda0;
+                if (ds != null && m == "" && ds.Tables.Count > 0) m = b0 != null && ds.Tables.Contains(b0.Key) ? b0.Key : ds.Tables[0].TableName;
                 if (ds != null && m != "" && !ds.Tables.Contains(m) && m.IndexOf('.') < 0) return;
                 fuente = new BindingSource(origen, m);
-                UltraGridBand b0 = Banda0;
                 if (b0 == null) { b0 = new UltraGridBand(m, -1); layout.Bands.Add(b0); }
                 Completar(b0, fuente);
                 UltraGridBand b1 = null;
@@ -356,10 +356,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(c));
         }
 
+        /// <summary>Raises BeforeCellUpdate when an edit would change the cell; Cancel keeps the old value.</summary>
         void Validando(object s, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView dgv = (DataGridView)s;
-            if (!dgv.IsCurrentCellDirty || BeforeCellUpdate == null) return;
+            if (BeforeCellUpdate == null || !dgv.IsCurrentCellInEditMode) return;
             UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
             object nuevo = e.FormattedValue;
@@ -372,9 +373,11 @@ namespace Infragistics.Win.UltraWinGrid
             }
             catch (FormatException) { }
             catch (InvalidCastException) { }
+            object antes = c.Value;
+            if (Equals(nuevo, antes) || ((antes == null || antes is DBNull) && (nuevo == null || nuevo is DBNull || "".Equals(nuevo)))) return;
             BeforeCellUpdateEventArgs a = new BeforeCellUpdateEventArgs(c, nuevo);
             BeforeCellUpdate(this, a);
-            if (a.Cancel) { dgv.CancelEdit(); e.Cancel = true; }
+            if (a.Cancel) { e.Cancel = true; dgv.CancelEdit(); }
         }
 
         void ValorCambiado(object s, DataGridViewCellEventArgs e)
@@ -412,9 +415,11 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridRow r = ActiveRow;
             object item = r == null ? null : r.Item;
             DataRowView a = item as DataRowView, b = ultimaActiva as DataRowView;
-            if (item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
+            if (r == null || item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
             ultimaActiva = item;
-            if (r != null && AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
+            int i = IndiceDe(r);
+            if (hija != null && i >= 0 && fuente.Position != i) fuente.Position = i;
+            if (AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Infragistics.Win.UltraWinTabControl
         }
         public string Text { get { return texto; } set { texto = value ?? ""; if (pagina != null) pagina.Text = texto; } }
         public bool Visible { get { return visible; } set { visible = value; if (Control != null) Control.Acomodar(); } }
-        public bool Enabled { get { return habilitada; } set { habilitada = value; if (pagina != null) pagina.Enabled = value; } }
+        public bool Enabled { get { return pagina != null ? pagina.Enabled : habilitada; } set { habilitada = value; if (pagina != null) pagina.Enabled = value; } }
         public bool Selected { get { return Control != null && Control.SelectedTab == this; } set { if (value && Control != null) Control.SelectedTab = this; } }
     }
 
@@ -96,7 +96,14 @@ namespace Infragistics.Win.UltraWinTabControl
         public new UltraTab SelectedTab
         {
             get { UltraTabPageControl p = base.SelectedTab as UltraTabPageControl; return p == null ? null : p.Tab; }
-            set { if (value != null && value.TabPage != null && TabPages.Contains(value.TabPage)) base.SelectedTab = value.TabPage; }
+            set
+            {
+                if (value == null || value.TabPage == null || !TabPages.Contains(value.TabPage)) return;
+                acomodando = true;
+                try { base.SelectedTab = value.TabPage; }
+                finally { acomodando = false; }
+                RevisarCambio();
+            }
         }
 
         /// <summary>Shows the visible tabs' pages in the order of Tabs.</summary>
