@@ -22,6 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
         DataGridView hija;
         Splitter separador;
         BindingSource fuente;
+        DataRelation relacion;
         object origen;
         string miembro = "";
         bool iniciando, enlazando;
@@ -139,10 +140,12 @@ namespace Infragistics.Win.UltraWinGrid
                 if (b0 == null) { b0 = new UltraGridBand(m, -1); layout.Bands.Add(b0); }
                 Completar(b0, fuente);
                 UltraGridBand b1 = null;
+                DataView vistaPadre = fuente.List as DataView;
+                relacion = null;
                 foreach (UltraGridBand b in layout.Bands)
-                    if (b.ParentIndex >= 0 && Relacion(fuente, b.Key)) { b1 = b; break; }
+                    if (b.ParentIndex >= 0 && vistaPadre != null && vistaPadre.Table.ChildRelations.Contains(b.Key)) { b1 = b; relacion = vistaPadre.Table.ChildRelations[b.Key]; break; }
                 BindingSource fh = null;
-                if (b1 != null) { fh = new BindingSource(fuente, b1.Key); Completar(b1, fh); }
+                if (b1 != null) { fh = new BindingSource(VistaHija(null), ""); Completar(b1, fh); }
                 if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
                 Columnas(vista, b0);
                 bandaDe[vista] = b0;
@@ -154,10 +157,13 @@ namespace Infragistics.Win.UltraWinGrid
             Refiltrar();
         }
 
-        static bool Relacion(BindingSource bs, string nombre)
+        /// <summary>The child band's rows: those of the active row, or none.</summary>
+        DataView VistaHija(DataRowView padre)
         {
-            PropertyDescriptor p = ((ITypedList)bs).GetItemProperties(null).Find(nombre, true);
-            return p != null && typeof(IList).IsAssignableFrom(p.PropertyType);
+            if (padre != null && padre.Row.RowState != DataRowState.Deleted && padre.Row.RowState != DataRowState.Detached) return padre.CreateChildView(relacion);
+            DataView v = new DataView(relacion.ChildTable);
+            v.RowFilter = "false";
+            return v;
         }
 
         /// <summary>Adds to the band the data columns it does not declare, in the list's order.</summary>
@@ -321,7 +327,11 @@ namespace Infragistics.Win.UltraWinGrid
             dgv.CellValidating += Validando;
             dgv.CellValueChanged += ValorCambiado;
             dgv.CellFormatting += Formato;
-            dgv.CurrentCellChanged += delegate(object s, EventArgs e) { if (s == vista) RevisarActiva(); };
+            dgv.CurrentCellChanged += delegate(object s, EventArgs e)
+            {
+                // Checked once the bound list has settled (a delete moves the current cell first).
+                if (s == vista && IsHandleCreated) BeginInvoke((MethodInvoker)RevisarActiva);
+            };
             dgv.DataBindingComplete += delegate { if (!enlazando) Refiltrar(); };
             dgv.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             dgv.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
@@ -353,6 +363,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
+            if (dgv == vista) RevisarActiva();
             if (dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(c));
         }
 
@@ -417,8 +428,7 @@ namespace Infragistics.Win.UltraWinGrid
             DataRowView a = item as DataRowView, b = ultimaActiva as DataRowView;
             if (r == null || item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
             ultimaActiva = item;
-            int i = IndiceDe(r);
-            if (hija != null && i >= 0 && fuente.Position != i) fuente.Position = i;
+            if (hija != null) fuenteDe[hija].DataSource = VistaHija(item as DataRowView);
             if (AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
         }
     }
