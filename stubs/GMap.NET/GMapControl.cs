@@ -132,10 +132,10 @@ namespace GMap.NET.WindowsForms
                 MercatorProjection.APixel(new PointLatLng(norte, oeste), z, out x1, out y1);
                 MercatorProjection.APixel(new PointLatLng(sur, este), z, out x2, out y2);
                 // Room is left for the pins, drawn above their points.
-                if ((x2 - x1 <= Width - 30 && y2 - y1 <= Height - 50) || z == MinZoom) break;
+                if ((x2 - x1 <= Width - 40 && y2 - y1 <= Height - 80) || z == MinZoom) break;
             }
             double lat, lng;
-            MercatorProjection.ALatLng((x1 + x2) / 2, (y1 + y2) / 2, z, out lat, out lng);
+            MercatorProjection.ALatLng((x1 + x2) / 2, (y1 + y2) / 2 - 16, z, out lat, out lng);
             Position = new PointLatLng(lat, lng);
             Zoom = z;
             return true;
