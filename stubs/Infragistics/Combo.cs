@@ -70,7 +70,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ITypedList tipos = base.DataSource as ITypedList ?? (base.DataSource is DataTable ? ((DataTable)base.DataSource).DefaultView : null);
                 if (tipos != null)
                     foreach (PropertyDescriptor p in tipos.GetItemProperties(null))
-                        if (!banda.Columns.Exists(p.Name)) banda.Columns.Add(p.Name).DataType = p.PropertyType;
+                        if (!banda.Columns.Exists(p.Name)) banda.Columns.Agregar(p.Name).DataType = p.PropertyType;
                 if (lista != null && InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
             }
             finally { enlazando = false; }

@@ -23,6 +23,7 @@ namespace Infragistics.Win.UltraWinGrid
         Splitter separador;
         BindingSource fuente;
         DataRelation relacion;
+        UltraGridBand bandaPropia;
         object origen;
         string miembro = "";
         bool iniciando, enlazando;
@@ -170,13 +171,13 @@ namespace Infragistics.Win.UltraWinGrid
         static void Completar(UltraGridBand banda, BindingSource bs)
         {
             int n = 0;
-            foreach (UltraGridColumn c in banda.Columns) n = Math.Max(n, c.Header.VisiblePosition + 1);
+            foreach (UltraGridColumn c in banda.Columns) { n = Math.Max(n, c.Header.VisiblePosition + 1); c.Enlazada = false; }
             foreach (PropertyDescriptor p in ((ITypedList)bs).GetItemProperties(null))
             {
                 if (typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(byte[])) continue;
-                UltraGridColumn c = banda.Columns.Exists(p.Name) ? banda.Columns[p.Name] : banda.Columns.Add(p.Name);
-                if (!banda.Columns.Lista.Contains(c)) continue;
-                if (c.Header.VisiblePosition == 0 && banda.Columns.IndexOf(c) >= n) c.Header.VisiblePosition = n++;
+                bool nueva = !banda.Columns.Exists(p.Name);
+                UltraGridColumn c = nueva ? banda.Columns.Agregar(p.Name) : banda.Columns[p.Name];
+                if (nueva) c.Header.VisiblePosition = n++;
                 c.Enlazada = true;
                 if (c.DataType == null) c.DataType = p.PropertyType;
             }
@@ -228,6 +229,7 @@ namespace Infragistics.Win.UltraWinGrid
             });
             foreach (UltraGridColumn c in orden)
             {
+                if (!c.Enlazada && !c.Libre) continue;
                 DataGridViewColumn d;
                 bool logica = c.Style == ColumnStyle.CheckBox || c.DataType == typeof(bool);
                 if (c.Style == ColumnStyle.Button) d = new DataGridViewButtonColumn();

@@ -137,7 +137,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridBand Band;
         internal bool Enlazada;
         public UltraGridColumn(string key) { Key = key; cabecera.Column = this; }
-        public UltraGridColumn(string key, int posicion) : this(key) { cabecera.VisiblePosition = posicion; }
+        /// <summary>An unbound column (the designer's form for columns the data does not hold).</summary>
+        public UltraGridColumn(string key, int indice) : this(key) { Libre = true; }
+        internal bool Libre;
         public string Key { get; private set; }
         public int Index { get { return Band == null ? -1 : Band.Columns.IndexOf(this); } }
         public ColumnHeader Header { get { return cabecera; } }
@@ -190,7 +192,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public bool Exists(string key) { return lista.Exists(delegate(UltraGridColumn x) { return string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase); }); }
         public int IndexOf(UltraGridColumn c) { return lista.IndexOf(c); }
-        public UltraGridColumn Add(string key) { UltraGridColumn c = new UltraGridColumn(key, lista.Count); AddRange(new object[] { c }); return c; }
+        public UltraGridColumn Add(string key) { UltraGridColumn c = new UltraGridColumn(key, lista.Count); c.Header.VisiblePosition = lista.Count; AddRange(new object[] { c }); return c; }
+        internal UltraGridColumn Agregar(string key) { UltraGridColumn c = new UltraGridColumn(key); AddRange(new object[] { c }); return c; }
         public void AddRange(object[] columnas)
         {
             foreach (object o in columnas)
