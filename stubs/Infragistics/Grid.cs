@@ -24,6 +24,8 @@ namespace Infragistics.Win.UltraWinGrid
         BindingSource fuente;
         DataRelation relacion;
         UltraGridBand bandaPropia;
+        bool filtrando, pendiente;
+        DataTable tablaPropia;
         object origen;
         string miembro = "";
         bool iniciando, enlazando;
@@ -137,7 +139,12 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridBand b0 = Banda0;
                 if (ds != null && m == "" && ds.Tables.Count > 0) m = b0 != null && ds.Tables.Contains(b0.Key) ? b0.Key : ds.Tables[0].TableName;
                 if (ds != null && m != "" && !ds.Tables.Contains(m) && m.IndexOf('.') < 0) return;
-                fuente = new BindingSource(origen, m);
+                // The grid sorts and filters a view of its own, not the table's shared default view.
+                DataTable tabla = origen as DataTable ?? (ds != null && ds.Tables.Contains(m) ? ds.Tables[m] : null);
+                if (tablaPropia != null) tablaPropia.RowChanged -= FilaCambiada;
+                tablaPropia = tabla;
+                if (tabla != null) tabla.RowChanged += FilaCambiada;
+                fuente = tabla != null ? new BindingSource(new DataView(tabla), "") : new BindingSource(origen, m);
                 if (b0 == null) { b0 = new UltraGridBand(m, -1); layout.Bands.Add(b0); }
                 Completar(b0, fuente);
                 UltraGridBand b1 = null;
@@ -290,22 +297,54 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Shows the rows that are neither Hidden nor filtered out.</summary>
         void UltraGridBase.Refiltrar() { Refiltrar(); }
 
+        /// <summary>Rows added while every row was filtered out are checked against the filters.</summary>
+        void FilaCambiada(object s, DataRowChangeEventArgs e)
+        {
+            DataView v = fuente == null ? null : fuente.List as DataView;
+            if (v != null && v.RowFilter == "false" && IsHandleCreated && !pendiente)
+            {
+                pendiente = true;
+                BeginInvoke((MethodInvoker)delegate { pendiente = false; Refiltrar(); });
+            }
+        }
+
         internal void Refiltrar()
         {
-            foreach (DataGridView dgv in bandaDe.Keys)
+            if (filtrando) return;
+            filtrando = true;
+            try { Filtrar(); }
+            finally { filtrando = false; }
+        }
+
+        void Filtrar()
+        {
+            foreach (DataGridView dgv in new List<DataGridView>(bandaDe.Keys))
             {
                 BindingSource bs = fuenteDe[dgv];
                 UltraGridBand banda = bandaDe[dgv];
-                bool limpio = false;
+                DataView vista = bs.List as DataView;
+                if (vista != null && vista.RowFilter == "false") vista.RowFilter = "";
                 int n = Math.Min(bs.Count, dgv.Rows.Count);
+                bool[] ver = new bool[n];
+                int primera = -1;
                 for (int i = 0; i < n; i++)
                 {
                     UltraGridRow f = Fila(bs.List[i], banda);
-                    bool ver = !f.Hidden && !f.IsFilteredOut;
-                    if (dgv.Rows[i].Visible == ver) continue;
-                    if (!ver && !limpio) { try { dgv.CurrentCell = null; } catch (InvalidOperationException) { } limpio = true; }
-                    try { dgv.Rows[i].Visible = ver; } catch (InvalidOperationException) { }
+                    ver[i] = !f.Hidden && !f.IsFilteredOut;
+                    if (ver[i] && primera < 0) primera = i;
                 }
+                // The row at the binding's position cannot be hidden: the first row that stays
+                // becomes current; when none stays, the grid's own view is emptied instead.
+                if (primera < 0 && n > 0 && vista != null) { vista.RowFilter = "false"; continue; }
+                CurrencyManager cm = dgv.BindingContext == null ? null : dgv.BindingContext[dgv.DataSource, dgv.DataMember] as CurrencyManager;
+                if (cm != null && cm.Position >= 0 && cm.Position < n && !ver[cm.Position])
+                {
+                    foreach (DataGridViewCell c in dgv.Rows[primera].Cells) if (c.Visible) { try { dgv.CurrentCell = c; } catch (InvalidOperationException) { } break; }
+                    cm.Position = primera;
+                }
+                for (int i = 0; i < n; i++)
+                    if (dgv.Rows[i].Visible != ver[i])
+                        try { dgv.Rows[i].Visible = ver[i]; } catch (InvalidOperationException) { }
             }
         }
 
