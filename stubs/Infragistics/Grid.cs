@@ -370,8 +370,10 @@ namespace Infragistics.Win.UltraWinGrid
             dgv.CellFormatting += Formato;
             dgv.CurrentCellChanged += delegate(object s, EventArgs e)
             {
-                // Checked once the bound list has settled (a delete moves the current cell first).
-                if (s == vista && IsHandleCreated) BeginInvoke((MethodInvoker)RevisarActiva);
+                if (s != vista) return;
+                RevisarActiva();
+                // Checked again once the bound list has settled (a delete moves the current cell first).
+                if (IsHandleCreated) BeginInvoke((MethodInvoker)RevisarActiva);
             };
             dgv.DataBindingComplete += delegate { if (!enlazando) Refiltrar(); };
             dgv.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
@@ -474,6 +476,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         void RevisarActiva()
         {
+            // While the grid and its list are out of step (a row being removed) nothing is decided.
+            if (fuente == null || vista.Rows.Count - (vista.AllowUserToAddRows ? 1 : 0) != fuente.Count) return;
             UltraGridRow r = ActiveRow;
             object item = r == null ? null : r.Item;
             DataRowView a = item as DataRowView, b = ultimaActiva as DataRowView;
