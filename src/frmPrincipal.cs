@@ -28,6 +28,8 @@ namespace SistemaLealtad
             ToolStripMenuItem talleres = AgregarMenu("Talleres");
             ToolStripMenuItem mapas = AgregarMenu("Mapas");
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
+            AgregarEntrada(mercadeo, "Detalle de productos", c => FormaConControl("Detalle de productos", new Controles.cControlDetalleProductos { psConnection = c, sSucursal = Program.Sucursal }));
+            AgregarEntrada(mercadeo, "Sucursales de un sorteo", c => SucursalesSorteo(c));
             ToolStripMenuItem salir = AgregarMenu("Salir");
             salir.Click += (s, e) => this.Close();
         }
@@ -61,6 +63,31 @@ namespace SistemaLealtad
             {
                 Core.Clases.CajaDialogo.CajaDialogo.Error("¡No se pudo abrir la ventana!", ex);
             }
+        }
+
+        /// <summary>Shows a user control, as it is, on a plain form.</summary>
+        private static Form FormaConControl(string pTexto, Control pControl)
+        {
+            Form forma = new Form();
+            forma.Text = pTexto;
+            forma.ClientSize = pControl.Size;
+            pControl.Dock = DockStyle.Fill;
+            forma.Controls.Add(pControl);
+            return forma;
+        }
+
+        /// <summary>Asks the raffle's number, then shows its branches; nothing when no number is given.</summary>
+        private static Form SucursalesSorteo(PgSqlConnection pConexion)
+        {
+            int sorteo;
+            if (!int.TryParse(Microsoft.VisualBasic.Interaction.InputBox("Número de sorteo:", "Sucursales de un sorteo", ""), out sorteo))
+            {
+                pConexion.Close();
+                return null;
+            }
+            Controles.ctl_mantenimiento_sorteo_sucursales control = new Controles.ctl_mantenimiento_sorteo_sucursales();
+            control.construir_control(pConexion, sorteo);
+            return FormaConControl("Sucursales del sorteo " + sorteo, control);
         }
     }
 }

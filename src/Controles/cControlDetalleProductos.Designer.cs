@@ -65,6 +65,7 @@ namespace SistemaLealtad.Controles
             this.grdDetalle.DataMember = "detalleArticulos";
             this.grdDetalle.DataSource = this.dsDetalleControlDetalleArticulos2;
             this.grdDetalle.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
+            this.grdDetalle.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.Yes;
             ultraGridColumn7.Header.VisiblePosition = 0;
             ultraGridColumn7.Hidden = true;
             ultraGridColumn7.Width = 50;
