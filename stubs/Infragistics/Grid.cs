@@ -22,6 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
         DataGridView hija;
         Splitter separador;
         BindingSource fuente;
+        DataRelation relacion;
         object origen;
         string miembro = "";
         bool iniciando, enlazando;
@@ -132,17 +133,19 @@ namespace Infragistics.Win.UltraWinGrid
                 if (origen == null) return;
                 string m = miembro;
                 DataSet ds = origen as DataSet;
-                if (ds != null && m == "" && ds.Tables.Count > 0) m = ds.Tables[0].TableName;
+                UltraGridBand b0 = Banda0;
+                if (ds != null && m == "" && ds.Tables.Count > 0) m = b0 != null && ds.Tables.Contains(b0.Key) ? b0.Key : ds.Tables[0].TableName;
                 if (ds != null && m != "" && !ds.Tables.Contains(m) && m.IndexOf('.') < 0) return;
                 fuente = new BindingSource(origen, m);
-                UltraGridBand b0 = Banda0;
                 if (b0 == null) { b0 = new UltraGridBand(m, -1); layout.Bands.Add(b0); }
                 Completar(b0, fuente);
                 UltraGridBand b1 = null;
+                DataView vistaPadre = fuente.List as DataView;
+                relacion = null;
                 foreach (UltraGridBand b in layout.Bands)
-                    if (b.ParentIndex >= 0 && Relacion(fuente, b.Key)) { b1 = b; break; }
+                    if (b.ParentIndex >= 0 && vistaPadre != null && vistaPadre.Table.ChildRelations.Contains(b.Key)) { b1 = b; relacion = vistaPadre.Table.ChildRelations[b.Key]; break; }
                 BindingSource fh = null;
-                if (b1 != null) { fh = new BindingSource(fuente, b1.Key); Completar(b1, fh); }
+                if (b1 != null) { fh = new BindingSource(VistaHija(null), ""); Completar(b1, fh); }
                 if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
                 Columnas(vista, b0);
                 bandaDe[vista] = b0;
@@ -154,10 +157,13 @@ namespace Infragistics.Win.UltraWinGrid
             Refiltrar();
         }
 
-        static bool Relacion(BindingSource bs, string nombre)
+        /// <summary>The child band's rows: those of the active row, or none.</summary>
+        DataView VistaHija(DataRowView padre)
         {
-            PropertyDescriptor p = ((ITypedList)bs).GetItemProperties(null).Find(nombre, true);
-            return p != null && typeof(IList).IsAssignableFrom(p.PropertyType);
+            if (padre != null && padre.Row.RowState != DataRowState.Deleted && padre.Row.RowState != DataRowState.Detached) return padre.CreateChildView(relacion);
+            DataView v = new DataView(relacion.ChildTable);
+            v.RowFilter = "false";
+            return v;
         }
 
         /// <summary>Adds to the band the data columns it does not declare, in the list's order.</summary>
@@ -321,7 +327,11 @@ namespace Infragistics.Win.UltraWinGrid
             dgv.CellValidating += Validando;
             dgv.CellValueChanged += ValorCambiado;
             dgv.CellFormatting += Formato;
-            dgv.CurrentCellChanged += delegate(object s, EventArgs e) { if (s == vista) RevisarActiva(); };
+            dgv.CurrentCellChanged += delegate(object s, EventArgs e)
+            {
+                // Checked once the bound list has settled (a delete moves the current cell first).
+                if (s == vista && IsHandleCreated) BeginInvoke((MethodInvoker)RevisarActiva);
+            };
             dgv.DataBindingComplete += delegate { if (!enlazando) Refiltrar(); };
             dgv.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             dgv.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
@@ -353,13 +363,15 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
+            if (dgv == vista) RevisarActiva();
             if (dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(c));
         }
 
+        /// <summary>Raises BeforeCellUpdate when an edit would change the cell; Cancel keeps the old value.</summary>
         void Validando(object s, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView dgv = (DataGridView)s;
-            if (!dgv.IsCurrentCellDirty || BeforeCellUpdate == null) return;
+            if (BeforeCellUpdate == null || !dgv.IsCurrentCellInEditMode) return;
             UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
             object nuevo = e.FormattedValue;
@@ -372,9 +384,11 @@ namespace Infragistics.Win.UltraWinGrid
             }
             catch (FormatException) { }
             catch (InvalidCastException) { }
+            object antes = c.Value;
+            if (Equals(nuevo, antes) || ((antes == null || antes is DBNull) && (nuevo == null || nuevo is DBNull || "".Equals(nuevo)))) return;
             BeforeCellUpdateEventArgs a = new BeforeCellUpdateEventArgs(c, nuevo);
             BeforeCellUpdate(this, a);
-            if (a.Cancel) { dgv.CancelEdit(); e.Cancel = true; }
+            if (a.Cancel) { e.Cancel = true; dgv.CancelEdit(); }
         }
 
         void ValorCambiado(object s, DataGridViewCellEventArgs e)
@@ -384,8 +398,18 @@ namespace Infragistics.Win.UltraWinGrid
             if (c == null) return;
             if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
             {
+                // The row is committed first, and AfterCellUpdate runs after it: a handler may
+                // then reload the grid's table.
                 DataRowView drv = c.Row.Item as DataRowView;
-                if (drv != null && drv.IsEdit) BeginInvoke((MethodInvoker)delegate { try { if (drv.IsEdit) drv.EndEdit(); } catch (Exception) { } });
+                if (drv != null && drv.IsEdit)
+                {
+                    BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { if (drv.IsEdit) drv.EndEdit(); } catch (Exception) { }
+                        if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
+                    });
+                    return;
+                }
             }
             if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
         }
@@ -412,9 +436,10 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridRow r = ActiveRow;
             object item = r == null ? null : r.Item;
             DataRowView a = item as DataRowView, b = ultimaActiva as DataRowView;
-            if (item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
+            if (r == null || item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
             ultimaActiva = item;
-            if (r != null && AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
+            if (hija != null) fuenteDe[hija].DataSource = VistaHija(item as DataRowView);
+            if (AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
         }
     }
 }
