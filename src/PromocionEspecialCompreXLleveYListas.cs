@@ -94,6 +94,7 @@ namespace SistemaLealtad
                 pscCommand1.Parameters.Add("p_habilitada", PgSqlType.Boolean).Value = Valor;
                 pscCommand1.ExecuteScalar();
                 myTrans.Commit();
+                resultado = true;
             }
             catch (Exception ex)
             {
@@ -131,6 +132,7 @@ namespace SistemaLealtad
                 pscCommand1.Parameters.Add("p_promocion_id", PgSqlType.VarChar).Value = PromocionID_;
                 pscCommand1.ExecuteScalar();
                 myTrans.Commit();
+                resultado = true;
                 // The success message appears only after the commit has gone through.
                 MessageBox.Show("¡Configuración de Promoción Actualizada con Éxito!");
             }
