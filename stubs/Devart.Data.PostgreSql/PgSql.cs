@@ -130,12 +130,13 @@ namespace Devart.Data.PostgreSql
                 p.NpgsqlDbType = NpgsqlDbType.Array | Tipo(arreglo.ElementType);
                 p.Value = arreglo.IsNull ? (object)DBNull.Value : arreglo.Valores;
             }
-            else if (valor is string)
+            else if (valor is string || (PgSqlType == PgSqlType.VarChar && valor != DBNull.Value))
             {
                 // Devart writes an unprepared value into the statement as a literal: the server
-                // gives it the type that the function or column expects.
+                // gives it the type that the function or column expects. A number bound as VarChar
+                // goes as its text.
                 p.NpgsqlDbType = NpgsqlDbType.Unknown;
-                p.Value = valor;
+                p.Value = Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
             }
             else if (valor != DBNull.Value && PgSqlType != PgSqlType.Array)
             {
@@ -389,9 +390,10 @@ namespace Devart.Data.PostgreSql
 
         public bool IsNull { get { return Valores == null; } }
 
-        public void SetValue(object value, params int[] indices) { Valores.SetValue(Convert.ChangeType(value, Valores.GetType().GetElementType()), indices[0]); }
+        // Subscripts start at 1, as in PostgreSQL.
+        public void SetValue(object value, params int[] indices) { Valores.SetValue(Convert.ChangeType(value, Valores.GetType().GetElementType()), indices[0] - 1); }
 
-        public object GetValue(params int[] indices) { return Valores.GetValue(indices[0]); }
+        public object GetValue(params int[] indices) { return Valores.GetValue(indices[0] - 1); }
 
         public IEnumerator GetEnumerator() { return (Valores ?? new object[0]).GetEnumerator(); }
     }
