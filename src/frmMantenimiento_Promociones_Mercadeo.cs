@@ -5,9 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinGrid;
-using Core.Clases.Login;
 using Core.Clases.CajaDialogo;
-using Core.Clases.Conversiones;
 using SistemaLealtad.Formas;
 using SistemaLealtad.Datasets;
 
@@ -183,7 +181,7 @@ namespace SistemaLealtad
             }
             else
             {
-                CajaDialogo.Error("No se pudo recuperar la promoción No. " + psPromocion.PromocionID);
+                CajaDialogo.Error("No se pudo recuperar la promoción No. " + pPromocionID);
             }
         }
 

@@ -29,6 +29,7 @@ namespace SistemaLealtad
             ToolStripMenuItem mapas = AgregarMenu("Mapas");
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
             ToolStripMenuItem salir = AgregarMenu("Salir");
+            AgregarEntrada(mercadeo, "Mantenimiento de Promociones", c => new frmMantenimiento_Promociones_Mercadeo(c));
             salir.Click += (s, e) => this.Close();
         }
 

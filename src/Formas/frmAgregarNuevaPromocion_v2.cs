@@ -270,7 +270,7 @@ namespace SistemaLealtad.Formas
                     // whatever the hour editors show.
                     if (TipoPromo == Tipos_Promociones_Mercadeo.Promocion_Compre_X_Unidades_Lleve_Z)
                     {
-                      if (!string.IsNullOrEmpty(txtHoraFin.Text.ToString())
+                      if (!string.IsNullOrEmpty(txtHoraInicio.Text.ToString())
                             && (txtHoraInicio.Value != null)
                             && (txtHoraInicio.Value != DBNull.Value)
                           )
