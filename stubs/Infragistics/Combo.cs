@@ -96,11 +96,13 @@ namespace Infragistics.Win.UltraWinGrid
         int Indice(object valor)
         {
             if (valor == null || valor is DBNull) return -1;
+            // An enum value matches the number it stands for.
+            string texto = valor is Enum ? Convert.ToInt64(valor).ToString() : valor.ToString();
             for (int pasada = 0; pasada < 2; pasada++)
                 for (int i = 0; i < Items.Count; i++)
                 {
                     object v = ValueMember == "" ? Items[i] : FilterItemOnProperty(Items[i], ValueMember);
-                    if (pasada == 0 ? Equals(v, valor) : (v != null && v.ToString() == valor.ToString())) return i;
+                    if (pasada == 0 ? Equals(v, valor) : (v != null && v.ToString() == texto)) return i;
                 }
             return -1;
         }
