@@ -460,7 +460,7 @@ namespace Infragistics.Win.UltraWinSchedule
     public class UltraCalendarCombo : DateTimePicker, ISupportInitialize
     {
         readonly DateButtonsCollection botones = new DateButtonsCollection();
-        public UltraCalendarCombo() { Format = DateTimePickerFormat.Short; }
+        public UltraCalendarCombo() { Format = DateTimePickerFormat.Short; base.Value = DateTime.Today; }
         public DateButtonsCollection DateButtons { get { return botones; } }
         public int NonAutoSizeHeight { get; set; }
         public bool ReadOnly { get { return soloLectura; } set { soloLectura = value; Enabled = !value; } }
