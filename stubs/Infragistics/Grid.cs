@@ -384,8 +384,18 @@ namespace Infragistics.Win.UltraWinGrid
             if (c == null) return;
             if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
             {
+                // The row is committed first, and AfterCellUpdate runs after it: a handler may
+                // then reload the grid's table.
                 DataRowView drv = c.Row.Item as DataRowView;
-                if (drv != null && drv.IsEdit) BeginInvoke((MethodInvoker)delegate { try { if (drv.IsEdit) drv.EndEdit(); } catch (Exception) { } });
+                if (drv != null && drv.IsEdit)
+                {
+                    BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { if (drv.IsEdit) drv.EndEdit(); } catch (Exception) { }
+                        if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
+                    });
+                    return;
+                }
             }
             if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
         }
