@@ -466,7 +466,6 @@ namespace SistemaLealtad.Formas
       this.txtCodigoProductoQuery.TabIndex = 56;
       this.txtCodigoProductoQuery.ValueChanged += new System.EventHandler(this.txtCodigoProductoQuery_ValueChanged);
       this.txtCodigoProductoQuery.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCodigoProducto_KeyDown);
-      this.txtCodigoProductoQuery.Validating += new System.ComponentModel.CancelEventHandler(this.txtCodigoProducto_Validating);
       // 
       // txtLleveYUnidades
       // 

@@ -201,7 +201,6 @@ namespace SistemaLealtad.Formas
             this.txtCodigoProductoQuery.TabIndex = 11;
             this.txtCodigoProductoQuery.ValueChanged += new System.EventHandler(this.txtCodigoProducto_ValueChanged);
             this.txtCodigoProductoQuery.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCodigoProducto_KeyDown);
-            this.txtCodigoProductoQuery.Validating += new System.ComponentModel.CancelEventHandler(this.txtCodigoProducto_Validating);
             // 
             // ultraLabel14
             // 
