@@ -31,6 +31,7 @@ namespace SistemaLealtad
             AgregarEntrada(mercadeo, "Detalle de productos", c => FormaConControl("Detalle de productos", new Controles.cControlDetalleProductos { psConnection = c, sSucursal = Program.Sucursal }));
             AgregarEntrada(mercadeo, "Sucursales de un sorteo", c => SucursalesSorteo(c));
             ToolStripMenuItem salir = AgregarMenu("Salir");
+            AgregarEntrada(mercadeo, "Mantenimiento de Promociones", c => new frmMantenimiento_Promociones_Mercadeo(c));
             salir.Click += (s, e) => this.Close();
         }
 
