@@ -35,7 +35,7 @@ CREATE TABLE lealtad.direcciones_ciudades_barrios_colonias (
     nombre_colonia varchar(150) NOT NULL,
     sectorid       int REFERENCES lealtad.direccion_barrios_sectores,
     ciudadid       int NOT NULL REFERENCES crm.paises_departamentos_ciudades,
-    tipo           int,
+    tipo           varchar(20),
     no_definida    boolean NOT NULL DEFAULT false
 );
 

@@ -72,3 +72,12 @@ BEGIN
     RETURN FOUND;
 END;
 $$ LANGUAGE plpgsql;
+
+-- The fixed catalogues that the map code names: país 97 (Honduras), where the cascades start,
+-- and the establishment types 1 to 8 that frmMapearTalleres gives a marker each.
+INSERT INTO crm.paises (paisid, nombrepais) VALUES (97, 'HONDURAS') ON CONFLICT DO NOTHING;
+SELECT setval(pg_get_serial_sequence('crm.paises', 'paisid'), (SELECT max(paisid) FROM crm.paises));
+INSERT INTO lealtad.talleres_tipo_establecimiento (tipo, descripcion, orden) VALUES
+    (1, 'BODEGA', 1), (2, 'TRUCK', 2), (3, 'SUBASTA', 3), (4, 'CLINICA', 4),
+    (5, 'OFICINA', 5), (6, 'MISCELANEOS', 6), (7, 'GASOLINERA', 7), (8, 'FARMACIA', 8)
+ON CONFLICT DO NOTHING;

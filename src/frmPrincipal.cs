@@ -27,6 +27,8 @@ namespace SistemaLealtad
             ToolStripMenuItem clientes = AgregarMenu("Clientes");
             ToolStripMenuItem talleres = AgregarMenu("Talleres");
             ToolStripMenuItem mapas = AgregarMenu("Mapas");
+            AgregarEntrada(mapas, "Mapear talleres", c => new Formas.frmMapearTalleres(c));
+            AgregarEntrada(mapas, "Nueva colonia o barrio", c => new Mantenimiento_de_Colonias.frmAgregrarNuevaColonia(c));
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
             ToolStripMenuItem salir = AgregarMenu("Salir");
             salir.Click += (s, e) => this.Close();
