@@ -1,0 +1,174 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Devart.Data.PostgreSql;
+using GMap.NET;
+using GMap.NET.WindowsForms;
+using SistemaLealtad.Formas;
+using SistemaLealtad.Mantenimiento_de_Colonias;
+using Xunit;
+
+namespace SistemaLealtad.Tests
+{
+    public class MapasTests
+    {
+        // A place of its own for each test (open sea), so other rows are never near.
+        static readonly Random Azar = new Random();
+        readonly double Lat = Math.Round(-45 + Azar.NextDouble() * 5, 6), Lon = Math.Round(160 + Azar.NextDouble() * 5, 6);
+        static readonly string Id = "MAP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+
+        static object Llamar(object o, string metodo, params object[] args)
+        {
+            return o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+        }
+
+        static string[] Textos(GMapControl mapa)
+        {
+            return mapa.Overlays[0].Markers.Select(m => m.ToolTipText ?? "").ToArray();
+        }
+
+        /// <summary>A workshop of type pTipo at (pLat, pLon) in colonia pColonia; returns its id.</summary>
+        static int Taller(PgSqlConnection c, string pNombre, int pTipo, double pLat, double pLon, object pColonia = null)
+        {
+            return Convert.ToInt32(Bd.Escalar(c, @"insert into lealtad.talleres (nombretaller, tipo_establecimiento, latitud, longitud, coloniaid)
+                values (:p0, :p1::int, :p2::numeric, :p3::numeric, :p4::int) returning tallerid",
+                pNombre, pTipo.ToString(), pLat.ToString("R", System.Globalization.CultureInfo.InvariantCulture),
+                pLon.ToString("R", System.Globalization.CultureInfo.InvariantCulture), pColonia == null ? null : pColonia.ToString()));
+        }
+
+        /// <summary>A sector of a new ciudad and departamento of país 97; returns (sectorid, ciudadid).</summary>
+        static int[] Sector(PgSqlConnection c)
+        {
+            object ciudad = Bd.Escalar(c, @"with d as (insert into crm.paises_departamentos (nombre_departamento, paisid) values (:p0, 97) returning departamentoid)
+                insert into crm.paises_departamentos_ciudades (descripcion_ciudad, departamentoid) select :p0, departamentoid from d returning ciudadid", Id);
+            object sector = Bd.Escalar(c, "insert into lealtad.direccion_barrios_sectores (nombre_sector, ciudadid) values (:p0, :p1::int) returning sectorid", Id, ciudad.ToString());
+            return new[] { Convert.ToInt32(sector), Convert.ToInt32(ciudad) };
+        }
+
+        [Fact]
+        public void MapearTalleresGraficaLosTalleresDeLasColoniasYTiposMarcadosYLasSucursales()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int[] sector = Sector(c);
+                object colonia = Bd.Escalar(c, "insert into lealtad.direcciones_ciudades_barrios_colonias (nombre_colonia, sectorid, ciudadid) values (:p0, :p1::int, :p2::int) returning coloniaid", Id, sector[0].ToString(), sector[1].ToString());
+                Taller(c, Id + " BODEGA", 1, Lat, Lon, colonia);
+                Taller(c, Id + " FARMACIA", 8, Lat, Lon, colonia);
+                Bd.Escalar(c, "insert into public.localidades (sucursal, descripcion, latitud, longitud) values (:p1, :p0, 15.5, -88)", Id, Id.Substring(0, 10));
+                var forma = new frmMapearTalleres(c);
+                forma.Show();
+                forma.CargarColonias(new ArrayList { sector[0] }, true);
+                var tipos = ((Datasets.dsMapas)forma.GetType().GetField("dsMapas1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(forma)).establecimiento;
+                tipos.Select("tipo = 8")[0]["marcado"] = false;
+                Llamar(forma, "ultraButton2_Click", forma, EventArgs.Empty);
+                var textos = Textos(forma.gMapControl1);
+                Assert.Contains(Id + " BODEGA", textos);
+                Assert.DoesNotContain(Id + " FARMACIA", textos);
+                Assert.Contains("GALNELIN - " + Id, textos);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DialogoDeUbicacionMuestraLosNegociosCercanosYDevuelveElElegido()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int actual = Taller(c, Id + " ACTUAL", 1, Lat, Lon);
+                int cercano = Taller(c, Id + " CERCANO", 1, Lat + 0.005, Lon + 0.003);
+                Taller(c, Id + " LEJANO", 1, Lat + 0.1, Lon);
+                var forma = new frmDetectarCoordenadasEnMapa(Lat, Lon, c, null);
+                forma.OrientarANuevasCoordenadas(Lat, Lon, actual);
+                forma.Show();
+                var marcas = forma.gMapControl1.Overlays[0].Markers;
+                Assert.Equal(new[] { Id + " CERCANO" }, Textos(forma.gMapControl1).Skip(1).Where(t => t.StartsWith(Id)).Select(t => t.Split('\n')[0]));
+
+                // Picking the workshop it already is: refused.
+                Bd.Mensajes.Clear();
+                Llamar(forma, "gMapControl1_OnMarkerClick_1", marcas[0], null);
+                Assert.Contains("Error: Actualmente trabaja en el taller seleccionado.", Bd.Mensajes);
+                Assert.Equal(-1, forma.TallerID_Seleccionado);
+
+                Bd.Respuesta = DialogResult.Yes;
+                Llamar(forma, "gMapControl1_OnMarkerClick_1", marcas.First(m => cercano.Equals(m.Tag)), null);
+                Assert.Equal(cercano, forma.TallerID_Seleccionado);
+                Assert.Equal(DialogResult.Yes, forma.DialogResult);
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DobleClicMueveElPuntoVerdeYBuscaAlrededorDelNuevo()
+        {
+            using (var c = Bd.Conexion())
+            {
+                Taller(c, Id + " NORTE", 2, Lat + 0.1, Lon);
+                var forma = new frmDetectarCoordenadasEnMapa(Lat, Lon, c, null);
+                forma.Show();
+                Assert.DoesNotContain(Textos(forma.gMapControl1), t => t.StartsWith(Id + " NORTE"));
+                var mapa = forma.gMapControl1;
+                var punto = mapa.FromLatLngToLocal(new PointLatLng(Lat + 0.1, Lon + 0.001));
+                Llamar(forma, "gMapControl1_MouseDoubleClick_1", mapa, new MouseEventArgs(MouseButtons.Left, 2, punto.X, punto.Y, 0));
+                Assert.InRange(mapa.Overlays[0].Markers[0].Position.Lat, Lat + 0.09, Lat + 0.11);
+                Assert.Contains(Textos(mapa), t => t.StartsWith(Id + " NORTE"));
+                forma.Close();
+            }
+        }
+
+        [Fact]
+        public void DialogoV2MuestraElTallerYEntregaLaImagenDelMapa()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int taller = Taller(c, Id + " V2", 1, Lat, Lon);
+                var forma = new frmDetectarCoordenadasEnMapav2(Lat, Lon, c, taller);
+                forma.Show();
+                Assert.Single(forma.gMapControl1.Overlays[0].Markers);
+                Assert.StartsWith(Id + " V2\nDirección:", forma.gMapControl1.Overlays[0].Markers[0].ToolTipText);
+                Llamar(forma, "ultraButton1_Click", forma, EventArgs.Empty);
+                Assert.True(forma.IsDisposed);
+                Assert.Equal(forma.gMapControl1.Width, forma.Imagen_Mapa.Width);
+            }
+        }
+
+        [Fact]
+        public void DialogoDeRutaNumeraLasParadasEnOrdenYEntregaLaImagen()
+        {
+            using (var c = Bd.Conexion())
+            {
+                object ruta = Bd.Escalar(c, "insert into televentas.rutas (nombre_ruta) values (:p0) returning ruta_id", Id);
+                for (int i = 1; i <= 3; i++)
+                    Bd.Escalar(c, "insert into televentas.rutas_nodos values (:p0::int, :p1::int, :p2::int)", ruta.ToString(), i.ToString(),
+                        Taller(c, Id + " PARADA " + i, 1, Lat + i * 0.01, Lon).ToString());
+                var forma = new frmDetectarCoordenadasEnMapaRutaTeleVentas(0, 0, c, Convert.ToInt32(ruta));
+                forma.Show();
+                Assert.Equal(new[] { "1", "2", "3" }, Textos(forma.gMapControl1));
+                Assert.Equal(Lat + 0.02, forma.gMapControl1.Overlays[0].Markers[1].Position.Lat, 6);
+                Llamar(forma, "ultraButton1_Click", forma, EventArgs.Empty);
+                Assert.NotNull(forma.Imagen_Mapa);
+            }
+        }
+
+        [Fact]
+        public void ColoniaNuevaSeGuardaEnMayusculasYLuegoSeCorrige()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int[] sector = Sector(c);
+                var colonia = new ObjColonia(c) { NombreColonia = "  colonia " + Id + " ", SectorID = sector[0], CiudadID = sector[1], TipoColonia = "colonia" };
+                Assert.True(colonia.InsertarRegistroDeColonia());
+                object id = Bd.Escalar(c, "select coloniaid from lealtad.direcciones_ciudades_barrios_colonias where nombre_colonia = :p0 and tipo = 'COLONIA'", "COLONIA " + Id);
+                Assert.NotNull(id);
+
+                colonia.ColoniaID = Convert.ToInt32(id);
+                colonia.NombreColonia = "barrio " + Id;
+                colonia.TipoColonia = "barrio";
+                colonia.CiudadID = 0;
+                Assert.True(colonia.ActualizadDatosDeColonia());
+                Assert.Equal("BARRIO BARRIO " + Id + " " + sector[1], Bd.Escalar(c, "select tipo || ' ' || nombre_colonia || ' ' || ciudadid from lealtad.direcciones_ciudades_barrios_colonias where coloniaid = :p0::int", id.ToString()));
+            }
+        }
+    }
+}
