@@ -38,13 +38,12 @@ namespace SistemaLealtad.Tests
                 pLon.ToString("R", System.Globalization.CultureInfo.InvariantCulture), pColonia == null ? null : pColonia.ToString()));
         }
 
-        /// <summary>A sector of a new ciudad and departamento of país 97; returns (sectorid, ciudadid).</summary>
+        /// <summary>A sector of the test's own ciudad; returns (sectorid, ciudadid).</summary>
         static int[] Sector(PgSqlConnection c)
         {
-            object ciudad = Bd.Escalar(c, @"with d as (insert into crm.paises_departamentos (nombre_departamento, paisid) values (:p0, 97) returning departamentoid)
-                insert into crm.paises_departamentos_ciudades (descripcion_ciudad, departamentoid) select :p0, departamentoid from d returning ciudadid", Id);
+            int ciudad = EsqueletoTests.Ciudad(c, Id);
             object sector = Bd.Escalar(c, "insert into lealtad.direccion_barrios_sectores (nombre_sector, ciudadid) values (:p0, :p1::int) returning sectorid", Id, ciudad.ToString());
-            return new[] { Convert.ToInt32(sector), Convert.ToInt32(ciudad) };
+            return new[] { Convert.ToInt32(sector), ciudad };
         }
 
         [Fact]
