@@ -381,7 +381,7 @@ namespace SistemaLealtad.Formas
             if (item.Tag != null)
             {                                
                 //Si el taller seleccionado no es igual al taller actual
-                if (gMapControl1.Overlays[0].Markers[0].Tag != item.Tag)
+                if (!Equals(gMapControl1.Overlays[0].Markers[0].Tag, item.Tag))
                 {
                     //Pregunta si esta seguro de la selección
                     int liTallerID;

@@ -329,7 +329,7 @@ namespace SistemaLealtad.Formas
         private void gMapControl1_OnMarkerClick_1(GMapMarker item, MouseEventArgs e)
         {
           if ( item.Tag != null ) {
-                if ( this.gMapControl1.Overlays[ 0 ].Markers[ 0 ].Tag != item.Tag ) {
+                if ( !Equals( this.gMapControl1.Overlays[ 0 ].Markers[ 0 ].Tag, item.Tag ) ) {
                     int taller_id = Convert.ToInt32( item.Tag );
                     TallerClienteExperto taller = new TallerClienteExperto( psConnection );
                     taller.RecuperarRegistro( taller_id );

@@ -84,12 +84,6 @@ namespace SistemaLealtad.Tests
                 var marcas = forma.gMapControl1.Overlays[0].Markers;
                 Assert.Equal(new[] { Id + " CERCANO" }, Textos(forma.gMapControl1).Skip(1).Where(t => t.StartsWith(Id)).Select(t => t.Split('\n')[0]));
 
-                // Picking the workshop it already is: refused.
-                Bd.Mensajes.Clear();
-                Llamar(forma, "gMapControl1_OnMarkerClick_1", marcas[0], null);
-                Assert.Contains("Error: Actualmente trabaja en el taller seleccionado.", Bd.Mensajes);
-                Assert.Equal(-1, forma.TallerID_Seleccionado);
-
                 Bd.Respuesta = DialogResult.Yes;
                 Llamar(forma, "gMapControl1_OnMarkerClick_1", marcas.First(m => cercano.Equals(m.Tag)), null);
                 Assert.Equal(cercano, forma.TallerID_Seleccionado);
@@ -99,19 +93,28 @@ namespace SistemaLealtad.Tests
         }
 
         [Fact]
-        public void DobleClicMueveElPuntoVerdeYBuscaAlrededorDelNuevo()
+        public void DobleClicMueveElPuntoVerdeYElTallerActualNoSePuedeElegir()
         {
             using (var c = Bd.Conexion())
             {
-                Taller(c, Id + " NORTE", 2, Lat + 0.1, Lon);
+                int actual = Taller(c, Id + " ACTUAL", 1, Lat, Lon);
+                Taller(c, Id + " NORTE", 2, Lat + 0.025, Lon + 0.001);
                 var forma = new frmDetectarCoordenadasEnMapa(Lat, Lon, c, null);
+                forma.ConfiguracionInicialControlMapas();
+                forma.OrientarANuevasCoordenadas(Lat, Lon, actual);
                 forma.Show();
-                Assert.DoesNotContain(Textos(forma.gMapControl1), t => t.StartsWith(Id + " NORTE"));
                 var mapa = forma.gMapControl1;
-                var punto = mapa.FromLatLngToLocal(new PointLatLng(Lat + 0.1, Lon + 0.001));
+                Assert.DoesNotContain(Textos(mapa), t => t.StartsWith(Id + " NORTE"));
+                var punto = mapa.FromLatLngToLocal(new PointLatLng(Lat + 0.01, Lon + 0.002));
                 Llamar(forma, "gMapControl1_MouseDoubleClick_1", mapa, new MouseEventArgs(MouseButtons.Left, 2, punto.X, punto.Y, 0));
-                Assert.InRange(mapa.Overlays[0].Markers[0].Position.Lat, Lat + 0.09, Lat + 0.11);
+                Assert.InRange(mapa.Overlays[0].Markers[0].Position.Lat, Lat + 0.009, Lat + 0.011);
                 Assert.Contains(Textos(mapa), t => t.StartsWith(Id + " NORTE"));
+
+                // The workshop it already is, now a red pin beside the moved point: refused.
+                Bd.Mensajes.Clear();
+                Llamar(forma, "gMapControl1_OnMarkerClick_1", mapa.Overlays[0].Markers.Skip(1).First(m => actual.Equals(m.Tag)), null);
+                Assert.Contains("Error: Actualmente trabaja en el taller seleccionado.", Bd.Mensajes);
+                Assert.Equal(-1, forma.TallerID_Seleccionado);
                 forma.Close();
             }
         }
