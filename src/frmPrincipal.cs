@@ -27,6 +27,8 @@ namespace SistemaLealtad
             ToolStripMenuItem clientes = AgregarMenu("Clientes");
             ToolStripMenuItem talleres = AgregarMenu("Talleres");
             ToolStripMenuItem mapas = AgregarMenu("Mapas");
+            AgregarEntrada(mapas, "Mapear talleres", c => new Formas.frmMapearTalleres(c));
+            AgregarEntrada(mapas, "Nueva colonia o barrio", c => new Mantenimiento_de_Colonias.frmAgregrarNuevaColonia(c));
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
             AgregarEntrada(mercadeo, "Detalle de productos", c => FormaConControl("Detalle de productos", new Controles.cControlDetalleProductos { psConnection = c, sSucursal = Program.Sucursal }));
             AgregarEntrada(mercadeo, "Sucursales de un sorteo", c => SucursalesSorteo(c));
