@@ -35,6 +35,8 @@ namespace SistemaLealtad
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             LeerConfiguracion();
+            // An error that a form does not catch is shown, and the program goes on, as on Windows.
+            Application.ThreadException += (s, e) => Core.Clases.CajaDialogo.CajaDialogo.Error("¡Ocurrió un error no controlado!", e.Exception);
             Application.Run(new frmPrincipal());
         }
     }

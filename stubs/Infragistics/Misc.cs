@@ -81,6 +81,10 @@ namespace Infragistics.Win.Misc
         }
         /// <summary>The panel's inner area, where the designer puts the children.</summary>
         public Panel ClientArea { get { return area; } }
+
+        // The area follows the panel at once, so that the anchors of its children keep the
+        // distances the designer gave them.
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); area.Bounds = DisplayRectangle; }
         public Appearance Appearance { get { return apariencia; } set { apariencia = value ?? new Appearance(); } }
         public new UIElementBorderStyle BorderStyle
         {
