@@ -31,6 +31,8 @@ namespace SistemaLealtad
             ToolStripMenuItem salir = AgregarMenu("Salir");
             salir.Click += (s, e) => this.Close();
 
+            AgregarEntrada(clientes, "Clasificación Clientes Expertos - Crédito", c => new Mantenimiento_Categoria_Clientes_Lealtad___Credito.frmConsultaClasificacionClientesExpertosCredito(c, Program.UsuarioActual, Program.Sucursal));
+            AgregarEntrada(reportes, "Clientes con Puntos que no Cuadran con Mis Puntos", c => new Reportes.Comprobacion_de_Puntos.frmListadoClientesPuntosNoCuadranLocalMP(c, Program.Sucursal));
             AgregarEntrada(reportes, "Puntos Acumulados por Ventas", c =>
             {
                 Reportes.frmRangoFechas rango = new Reportes.frmRangoFechas();
