@@ -1,17 +1,9 @@
--- Categories of the expert customers and the credit accounts: the credit accounts, the scale
--- (the least 3-month purchase average of each category), the category of each customer and
--- its change log; and the points reports: points per invoice, and the local points of each
--- customer to compare with Mis Puntos.
+-- Categories of the expert customers and the credit accounts (lealtad.cuentas_credito, made by
+-- 20_talleres.sql): the scale (the least 3-month purchase average of each category), the
+-- category of each customer and its change log; and the points reports: points per invoice,
+-- and the local points of each customer to compare with Mis Puntos.
 -- In these functions p_tipo_cliente is 1 for an expert customer (its clienteid as the code) and
 -- 2 for a credit account (its cuenta).
-
-CREATE TABLE lealtad.cuentas_credito (
-    cuenta            varchar(20) PRIMARY KEY,
-    nombre_comercial  varchar(150) NOT NULL,
-    direccion         varchar(250),
-    telefono          varchar(50),
-    activa            boolean NOT NULL DEFAULT true
-);
 
 CREATE TABLE lealtad.clasificaciones_clientes (
     codigo           serial PRIMARY KEY,
