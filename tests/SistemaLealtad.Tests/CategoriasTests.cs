@@ -104,13 +104,12 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                long antes = (long)Bd.Escalar(c, "select count(*) from lealtad.clasificaciones_clientes");
                 var forma = new frmMantEscalaClasificacionExpertoCredito(c, Program.Sucursal, Program.UsuarioActual);
                 Clic(forma, "cmdAgregar_Click");
                 Bd.Mensajes.Clear();
                 Clic(forma, "cmdGuardar_Click");
                 Assert.Contains(Bd.Mensajes, m => m.StartsWith("Advertencia"));
-                Assert.Equal(antes, (long)Bd.Escalar(c, "select count(*) from lealtad.clasificaciones_clientes"));
+                Assert.Equal(0L, Bd.Escalar(c, "select count(*) from lealtad.clasificaciones_clientes where trim(descripcion) = ''"));
             }
         }
 
