@@ -35,7 +35,7 @@ CREATE TABLE lealtad.direcciones_ciudades_barrios_colonias (
     nombre_colonia varchar(150) NOT NULL,
     sectorid       int REFERENCES lealtad.direccion_barrios_sectores,
     ciudadid       int NOT NULL REFERENCES crm.paises_departamentos_ciudades,
-    tipo           int,
+    tipo           varchar(20),
     no_definida    boolean NOT NULL DEFAULT false
 );
 
@@ -207,4 +207,13 @@ CREATE TABLE lealtad.talleres_miembros (
     cliente_experto_id int NOT NULL REFERENCES lealtad.clientes,
     cargo              varchar(100),
     PRIMARY KEY (tallerid, cliente_experto_id)
+);
+
+-- Credit accounts (the workshops part links them to workshops, the categories part classifies them).
+CREATE TABLE lealtad.cuentas_credito (
+    cuenta            varchar(20) PRIMARY KEY,
+    nombre_comercial  varchar(150) NOT NULL,
+    direccion         varchar(250),
+    telefono          varchar(50),
+    activa            boolean NOT NULL DEFAULT true
 );

@@ -27,8 +27,13 @@ namespace SistemaLealtad
             ToolStripMenuItem clientes = AgregarMenu("Clientes");
             ToolStripMenuItem talleres = AgregarMenu("Talleres");
             ToolStripMenuItem mapas = AgregarMenu("Mapas");
+            AgregarEntrada(mapas, "Mapear talleres", c => new Formas.frmMapearTalleres(c));
+            AgregarEntrada(mapas, "Nueva colonia o barrio", c => new Mantenimiento_de_Colonias.frmAgregrarNuevaColonia(c));
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
+            AgregarEntrada(mercadeo, "Detalle de productos", c => FormaConControl("Detalle de productos", new Controles.cControlDetalleProductos { psConnection = c, sSucursal = Program.Sucursal }));
+            AgregarEntrada(mercadeo, "Sucursales de un sorteo", c => SucursalesSorteo(c));
             ToolStripMenuItem salir = AgregarMenu("Salir");
+            AgregarEntrada(mercadeo, "Mantenimiento de Promociones", c => new frmMantenimiento_Promociones_Mercadeo(c));
             salir.Click += (s, e) => this.Close();
 
             AgregarEntrada(clientes, "Consulta de Clientes", c => new Formas.frmMegaConsultaClientesLealtad(c, Program.UsuarioActual, Program.Sucursal));
@@ -44,6 +49,8 @@ namespace SistemaLealtad
                 return new Galnelin.Lealtad.frmResumenDatosClienteLealtad(c, detectar.Cliente_Lealtad_Encontrado.Cliente_Lealtad_Asociado, Program.Sucursal);
             });
 
+            AgregarEntrada(clientes, "Clasificación Clientes Expertos - Crédito", c => new Mantenimiento_Categoria_Clientes_Lealtad___Credito.frmConsultaClasificacionClientesExpertosCredito(c, Program.UsuarioActual, Program.Sucursal));
+            AgregarEntrada(reportes, "Clientes con Puntos que no Cuadran con Mis Puntos", c => new Reportes.Comprobacion_de_Puntos.frmListadoClientesPuntosNoCuadranLocalMP(c, Program.Sucursal));
             AgregarEntrada(reportes, "Puntos Acumulados por Ventas", c =>
             {
                 Reportes.frmRangoFechas rango = new Reportes.frmRangoFechas();
@@ -85,6 +92,31 @@ namespace SistemaLealtad
             {
                 Core.Clases.CajaDialogo.CajaDialogo.Error("¡No se pudo abrir la ventana!", ex);
             }
+        }
+
+        /// <summary>Shows a user control, as it is, on a plain form.</summary>
+        private static Form FormaConControl(string pTexto, Control pControl)
+        {
+            Form forma = new Form();
+            forma.Text = pTexto;
+            forma.ClientSize = pControl.Size;
+            pControl.Dock = DockStyle.Fill;
+            forma.Controls.Add(pControl);
+            return forma;
+        }
+
+        /// <summary>Asks the raffle's number, then shows its branches; nothing when no number is given.</summary>
+        private static Form SucursalesSorteo(PgSqlConnection pConexion)
+        {
+            int sorteo;
+            if (!int.TryParse(Microsoft.VisualBasic.Interaction.InputBox("Número de sorteo:", "Sucursales de un sorteo", ""), out sorteo))
+            {
+                pConexion.Close();
+                return null;
+            }
+            Controles.ctl_mantenimiento_sorteo_sucursales control = new Controles.ctl_mantenimiento_sorteo_sucursales();
+            control.construir_control(pConexion, sorteo);
+            return FormaConControl("Sucursales del sorteo " + sorteo, control);
         }
     }
 }

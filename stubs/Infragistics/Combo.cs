@@ -40,8 +40,18 @@ namespace Infragistics.Win.UltraWinGrid
 
         public new object DataSource { get { return origen; } set { origen = value; Enlazar(); } }
         public string DataMember { get { return miembro; } set { miembro = value ?? ""; Enlazar(); } }
-        public new string ValueMember { get { return base.ValueMember; } set { base.ValueMember = value; } }
-        public new string DisplayMember { get { return base.DisplayMember; } set { base.DisplayMember = value; } }
+        public new string ValueMember { get { return base.ValueMember; } set { Miembro(() => base.ValueMember = value); } }
+        public new string DisplayMember { get { return base.DisplayMember; } set { Miembro(() => base.DisplayMember = value); } }
+
+        /// <summary>Naming a member only maps Value and Text: the picked item stays and no ValueChanged is raised.</summary>
+        void Miembro(Action pPoner)
+        {
+            bool antes = enlazando;
+            int indice = SelectedIndex;
+            enlazando = true;
+            try { pPoner(); if (SelectedIndex != indice) SelectedIndex = indice; }
+            finally { enlazando = antes; }
+        }
 
         public void BeginInit() { iniciando = true; }
         public void EndInit() { iniciando = false; Enlazar(); }
@@ -70,7 +80,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ITypedList tipos = base.DataSource as ITypedList ?? (base.DataSource is DataTable ? ((DataTable)base.DataSource).DefaultView : null);
                 if (tipos != null)
                     foreach (PropertyDescriptor p in tipos.GetItemProperties(null))
-                        if (!banda.Columns.Exists(p.Name)) banda.Columns.Add(p.Name).DataType = p.PropertyType;
+                        if (!banda.Columns.Exists(p.Name)) banda.Columns.Agregar(p.Name).DataType = p.PropertyType;
                 if (lista != null && InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
             }
             finally { enlazando = false; }
@@ -81,13 +91,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                if (SelectedIndex < 0) return base.DropDownStyle == ComboBoxStyle.DropDown && Text != "" ? Text : null;
+                if (SelectedIndex < 0) return base.DropDownStyle == ComboBoxStyle.DropDown && escrito && Text != "" ? Text : null;
                 return ValueMember == "" ? SelectedItem : SelectedValue;
             }
             set
             {
                 int i = Indice(value);
-                if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown && value != null && !(value is DBNull)) { SelectedIndex = -1; Text = value.ToString(); return; }
+                if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown && value != null && !(value is DBNull)) { SelectedIndex = -1; Text = value.ToString(); escrito = true; return; }
                 if (i != SelectedIndex) SelectedIndex = i;
                 else if (i < 0) Text = "";
             }
@@ -96,11 +106,13 @@ namespace Infragistics.Win.UltraWinGrid
         int Indice(object valor)
         {
             if (valor == null || valor is DBNull) return -1;
+            // An enum value matches the number it stands for.
+            string texto = valor is Enum ? Convert.ToInt64(valor).ToString() : valor.ToString();
             for (int pasada = 0; pasada < 2; pasada++)
                 for (int i = 0; i < Items.Count; i++)
                 {
                     object v = ValueMember == "" ? Items[i] : FilterItemOnProperty(Items[i], ValueMember);
-                    if (pasada == 0 ? Equals(v, valor) : (v != null && v.ToString() == valor.ToString())) return i;
+                    if (pasada == 0 ? Equals(v, valor) : (v != null && v.ToString() == texto)) return i;
                 }
             return -1;
         }
@@ -127,8 +139,18 @@ namespace Infragistics.Win.UltraWinGrid
             else DroppedDown = accion == UltraComboAction.Dropdown;
         }
 
+        // True when the text was typed or set as a value, not shown by the binding.
+        bool escrito;
+
+        protected override void OnTextUpdate(EventArgs e)
+        {
+            escrito = true;
+            base.OnTextUpdate(e);
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            escrito = false;
             base.OnSelectedIndexChanged(e);
             if (!enlazando && ValueChanged != null) ValueChanged(this, e);
         }

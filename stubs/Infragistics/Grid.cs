@@ -22,6 +22,10 @@ namespace Infragistics.Win.UltraWinGrid
         DataGridView hija;
         Splitter separador;
         BindingSource fuente;
+        DataRelation relacion;
+        UltraGridBand bandaPropia;
+        bool filtrando, pendiente;
+        DataTable tablaPropia;
         object origen;
         string miembro = "";
         bool iniciando, enlazando;
@@ -132,45 +136,76 @@ namespace Infragistics.Win.UltraWinGrid
                 if (origen == null) return;
                 string m = miembro;
                 DataSet ds = origen as DataSet;
-                if (ds != null && m == "" && ds.Tables.Count > 0) m = ds.Tables[0].TableName;
-                if (ds != null && m != "" && !ds.Tables.Contains(m) && m.IndexOf('.') < 0) return;
-                fuente = new BindingSource(origen, m);
                 UltraGridBand b0 = Banda0;
+                if (ds != null && m == "" && ds.Tables.Count > 0) m = b0 != null && ds.Tables.Contains(b0.Key) ? b0.Key : ds.Tables[0].TableName;
+                if (ds != null && m != "" && !ds.Tables.Contains(m) && m.IndexOf('.') < 0) return;
+                // The grid sorts and filters a view of its own, not the table's shared default view.
+                DataTable tabla = origen as DataTable ?? (ds != null && ds.Tables.Contains(m) ? ds.Tables[m] : null);
+                if (tablaPropia != null) tablaPropia.RowChanged -= FilaCambiada;
+                tablaPropia = tabla;
+                if (tabla != null) tabla.RowChanged += FilaCambiada;
+                fuente = tabla != null ? new BindingSource(new DataView(tabla), "") : new BindingSource(origen, m);
                 if (b0 == null) { b0 = new UltraGridBand(m, -1); layout.Bands.Add(b0); }
                 Completar(b0, fuente);
                 UltraGridBand b1 = null;
+                DataView vistaPadre = fuente.List as DataView;
+                relacion = null;
                 foreach (UltraGridBand b in layout.Bands)
-                    if (b.ParentIndex >= 0 && Relacion(fuente, b.Key)) { b1 = b; break; }
+                    if (b.ParentIndex >= 0 && vistaPadre != null && vistaPadre.Table.ChildRelations.Contains(b.Key)) { b1 = b; relacion = vistaPadre.Table.ChildRelations[b.Key]; break; }
                 BindingSource fh = null;
-                if (b1 != null) { fh = new BindingSource(fuente, b1.Key); Completar(b1, fh); }
+                if (b1 != null) { fh = new BindingSource(VistaHija(null), ""); Completar(b1, fh); }
                 if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
                 Columnas(vista, b0);
                 bandaDe[vista] = b0;
                 fuenteDe[vista] = fuente;
                 vista.DataSource = fuente;
+                Resincronizar(vista, fuente);
                 if (b1 != null) PonerHija(b1, fh);
             }
             finally { enlazando = false; }
             Refiltrar();
         }
 
-        static bool Relacion(BindingSource bs, string nombre)
+        /// <summary>
+        /// Mono's grid, while it shows its add row, takes rows that code adds to the list for one the
+        /// user adds and loses some: once the code is done (idle), a grid whose rows and list differ
+        /// drops that pending row and binds again.
+        /// </summary>
+        void Resincronizar(DataGridView dgv, BindingSource bs)
         {
-            PropertyDescriptor p = ((ITypedList)bs).GetItemProperties(null).Find(nombre, true);
-            return p != null && typeof(IList).IsAssignableFrom(p.PropertyType);
+            EventHandler revisar = null;
+            revisar = delegate
+            {
+                Application.Idle -= revisar;
+                if (dgv.DataSource != bs || dgv.IsCurrentCellInEditMode || dgv.Rows.Count == bs.Count + (dgv.AllowUserToAddRows ? 1 : 0)) return;
+                bs.CancelEdit();
+                dgv.DataSource = null;
+                dgv.DataSource = bs;
+                Refiltrar();
+            };
+            bs.ListChanged += delegate { if (dgv.AllowUserToAddRows) { Application.Idle -= revisar; Application.Idle += revisar; } };
+        }
+
+        /// <summary>The child band's rows: those of the active row, or none.</summary>
+        DataView VistaHija(DataRowView padre)
+        {
+            if (padre != null && padre.Row.RowState != DataRowState.Deleted && padre.Row.RowState != DataRowState.Detached) return padre.CreateChildView(relacion);
+            DataView v = new DataView(relacion.ChildTable);
+            v.RowFilter = "false";
+            return v;
         }
 
         /// <summary>Adds to the band the data columns it does not declare, in the list's order.</summary>
         static void Completar(UltraGridBand banda, BindingSource bs)
         {
             int n = 0;
-            foreach (UltraGridColumn c in banda.Columns) n = Math.Max(n, c.Header.VisiblePosition + 1);
+            foreach (UltraGridColumn c in banda.Columns) { n = Math.Max(n, c.Header.VisiblePosition + 1); c.Enlazada = false; }
             foreach (PropertyDescriptor p in ((ITypedList)bs).GetItemProperties(null))
             {
                 if (typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType != typeof(byte[])) continue;
-                UltraGridColumn c = banda.Columns.Exists(p.Name) ? banda.Columns[p.Name] : banda.Columns.Add(p.Name);
-                if (!banda.Columns.Lista.Contains(c)) continue;
-                if (c.Header.VisiblePosition == 0 && banda.Columns.IndexOf(c) >= n) c.Header.VisiblePosition = n++;
+                bool nueva = !banda.Columns.Exists(p.Name);
+                UltraGridColumn c = nueva ? banda.Columns.Agregar(p.Name) : banda.Columns[p.Name];
+                if (nueva) c.Header.VisiblePosition = n++;
                 c.Enlazada = true;
                 if (c.DataType == null) c.DataType = p.PropertyType;
             }
@@ -222,6 +257,7 @@ namespace Infragistics.Win.UltraWinGrid
             });
             foreach (UltraGridColumn c in orden)
             {
+                if (!c.Enlazada && !c.Libre) continue;
                 DataGridViewColumn d;
                 bool logica = c.Style == ColumnStyle.CheckBox || c.DataType == typeof(bool);
                 if (c.Style == ColumnStyle.Button) d = new DataGridViewButtonColumn();
@@ -235,9 +271,7 @@ namespace Infragistics.Win.UltraWinGrid
                 dgv.Columns.Add(d);
                 Mostrar(c, d);
             }
-            // Only the template kinds show an add row; Yes lets code and the add-new box add rows.
-            AllowAddNew nueva = banda.Override.AllowAddNew != AllowAddNew.Default ? banda.Override.AllowAddNew : layout.Override.AllowAddNew;
-            bool agregar = nueva != AllowAddNew.Default && nueva != AllowAddNew.No && nueva != AllowAddNew.Yes;
+            bool agregar = banda.Override.AllowAddNew == AllowAddNew.Yes || (banda.Override.AllowAddNew == AllowAddNew.Default && layout.Override.AllowAddNew == AllowAddNew.Yes);
             dgv.AllowUserToAddRows = agregar;
             dgv.AllowUserToDeleteRows = banda.Override.AllowDelete == DefaultableBoolean.True || layout.Override.AllowDelete == DefaultableBoolean.True;
             dgv.ReadOnly = layout.Override.AllowUpdate == DefaultableBoolean.False || banda.Override.AllowUpdate == DefaultableBoolean.False;
@@ -284,29 +318,54 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Shows the rows that are neither Hidden nor filtered out.</summary>
         void UltraGridBase.Refiltrar() { Refiltrar(); }
 
+        /// <summary>Rows added while every row was filtered out are checked against the filters.</summary>
+        void FilaCambiada(object s, DataRowChangeEventArgs e)
+        {
+            DataView v = fuente == null ? null : fuente.List as DataView;
+            if (v != null && v.RowFilter == "false" && IsHandleCreated && !pendiente)
+            {
+                pendiente = true;
+                BeginInvoke((MethodInvoker)delegate { pendiente = false; Refiltrar(); });
+            }
+        }
+
         internal void Refiltrar()
         {
-            foreach (DataGridView dgv in bandaDe.Keys)
+            if (filtrando) return;
+            filtrando = true;
+            try { Filtrar(); }
+            finally { filtrando = false; }
+        }
+
+        void Filtrar()
+        {
+            foreach (DataGridView dgv in new List<DataGridView>(bandaDe.Keys))
             {
                 BindingSource bs = fuenteDe[dgv];
                 UltraGridBand banda = bandaDe[dgv];
-                bool limpio = false;
+                DataView vista = bs.List as DataView;
+                if (vista != null && vista.RowFilter == "false") vista.RowFilter = "";
                 int n = Math.Min(bs.Count, dgv.Rows.Count);
-                // The row at the list's position can't be hidden: the position moves to the first row shown.
-                UltraGridRow actual = bs.Position >= 0 && bs.Position < n ? Fila(bs.List[bs.Position], banda) : null;
-                for (int i = 0; actual != null && (actual.Hidden || actual.IsFilteredOut) && i < n; i++)
-                {
-                    UltraGridRow f = Fila(bs.List[i], banda);
-                    if (!f.Hidden && !f.IsFilteredOut) { try { dgv.CurrentCell = null; } catch (InvalidOperationException) { } bs.Position = i; break; }
-                }
+                bool[] ver = new bool[n];
+                int primera = -1;
                 for (int i = 0; i < n; i++)
                 {
                     UltraGridRow f = Fila(bs.List[i], banda);
-                    bool ver = !f.Hidden && !f.IsFilteredOut;
-                    if (dgv.Rows[i].Visible == ver) continue;
-                    if (!ver && !limpio) { try { dgv.CurrentCell = null; } catch (InvalidOperationException) { } limpio = true; }
-                    try { dgv.Rows[i].Visible = ver; } catch (InvalidOperationException) { }
+                    ver[i] = !f.Hidden && !f.IsFilteredOut;
+                    if (ver[i] && primera < 0) primera = i;
                 }
+                // The row at the binding's position cannot be hidden: the first row that stays
+                // becomes current; when none stays, the grid's own view is emptied instead.
+                if (primera < 0 && n > 0 && vista != null) { vista.RowFilter = "false"; continue; }
+                CurrencyManager cm = dgv.BindingContext == null ? null : dgv.BindingContext[dgv.DataSource, dgv.DataMember] as CurrencyManager;
+                if (cm != null && cm.Position >= 0 && cm.Position < n && !ver[cm.Position])
+                {
+                    foreach (DataGridViewCell c in dgv.Rows[primera].Cells) if (c.Visible) { try { dgv.CurrentCell = c; } catch (InvalidOperationException) { } break; }
+                    cm.Position = primera;
+                }
+                for (int i = 0; i < n; i++)
+                    if (dgv.Rows[i].Visible != ver[i])
+                        try { dgv.Rows[i].Visible = ver[i]; } catch (InvalidOperationException) { }
             }
         }
 
@@ -330,7 +389,13 @@ namespace Infragistics.Win.UltraWinGrid
             dgv.CellValidating += Validando;
             dgv.CellValueChanged += ValorCambiado;
             dgv.CellFormatting += Formato;
-            dgv.CurrentCellChanged += delegate(object s, EventArgs e) { if (s == vista) RevisarActiva(); };
+            dgv.CurrentCellChanged += delegate(object s, EventArgs e)
+            {
+                if (s != vista) return;
+                RevisarActiva();
+                // Checked again once the bound list has settled (a delete moves the current cell first).
+                if (IsHandleCreated) BeginInvoke((MethodInvoker)RevisarActiva);
+            };
             dgv.DataBindingComplete += delegate { if (!enlazando) Refiltrar(); };
             dgv.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             dgv.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
@@ -362,13 +427,15 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
+            if (dgv == vista) RevisarActiva();
             if (dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(c));
         }
 
+        /// <summary>Raises BeforeCellUpdate when an edit would change the cell; Cancel keeps the old value.</summary>
         void Validando(object s, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView dgv = (DataGridView)s;
-            if (!dgv.IsCurrentCellDirty || BeforeCellUpdate == null) return;
+            if (BeforeCellUpdate == null || !dgv.IsCurrentCellInEditMode) return;
             UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
             object nuevo = e.FormattedValue;
@@ -381,9 +448,11 @@ namespace Infragistics.Win.UltraWinGrid
             }
             catch (FormatException) { }
             catch (InvalidCastException) { }
+            object antes = c.Value;
+            if (Equals(nuevo, antes) || ((antes == null || antes is DBNull) && (nuevo == null || nuevo is DBNull || "".Equals(nuevo)))) return;
             BeforeCellUpdateEventArgs a = new BeforeCellUpdateEventArgs(c, nuevo);
             BeforeCellUpdate(this, a);
-            if (a.Cancel) { dgv.CancelEdit(); e.Cancel = true; }
+            if (a.Cancel) { e.Cancel = true; dgv.CancelEdit(); }
         }
 
         void ValorCambiado(object s, DataGridViewCellEventArgs e)
@@ -393,8 +462,18 @@ namespace Infragistics.Win.UltraWinGrid
             if (c == null) return;
             if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
             {
+                // The row is committed first, and AfterCellUpdate runs after it: a handler may
+                // then reload the grid's table.
                 DataRowView drv = c.Row.Item as DataRowView;
-                if (drv != null && drv.IsEdit) BeginInvoke((MethodInvoker)delegate { try { if (drv.IsEdit) drv.EndEdit(); } catch (Exception) { } });
+                if (drv != null && drv.IsEdit)
+                {
+                    BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { if (drv.IsEdit) drv.EndEdit(); } catch (Exception) { }
+                        if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
+                    });
+                    return;
+                }
             }
             if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
         }
@@ -418,12 +497,15 @@ namespace Infragistics.Win.UltraWinGrid
 
         void RevisarActiva()
         {
+            // While the grid and its list are out of step (a row being removed) nothing is decided.
+            if (fuente == null || vista.Rows.Count - (vista.AllowUserToAddRows ? 1 : 0) != fuente.Count) return;
             UltraGridRow r = ActiveRow;
             object item = r == null ? null : r.Item;
             DataRowView a = item as DataRowView, b = ultimaActiva as DataRowView;
-            if (item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
+            if (r == null || item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
             ultimaActiva = item;
-            if (r != null && AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
+            if (hija != null) fuenteDe[hija].DataSource = VistaHija(item as DataRowView);
+            if (AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
         }
     }
 }
