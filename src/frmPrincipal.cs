@@ -29,6 +29,7 @@ namespace SistemaLealtad
             ToolStripMenuItem mapas = AgregarMenu("Mapas");
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
             ToolStripMenuItem salir = AgregarMenu("Salir");
+            AgregarEntrada(talleres, "Mantenimiento de Talleres", c => new Formas.frmMantenimientoTaller(c, Program.Sucursal));
             salir.Click += (s, e) => this.Close();
         }
 

@@ -2,21 +2,16 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Core.Clases.EF;
 using Core.Clases;
 using Core.Clases.CajaDialogo;
 using Core.Lealtad.Clases;
 
 using Devart.Data.PostgreSql;
 using SistemaLealtad.ClasesAfiliacion;
-using SistemaLealtad.Herramientas;
-using SistemaLealtad.Formas.Mantenimientos;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Galnelin.Core.Televentas;
 using Infragistics.Win.UltraWinMaskedEdit;
-using Galnelin.Core.Fuel.Catalogos;
-using Galnelin.Core.Fuel.Formas.Mensajeria;
 using Infragistics.Win.UltraWinEditors;
 
 namespace SistemaLealtad.Formas

@@ -77,6 +77,10 @@ namespace SistemaLealtad.Formas
 											CajaDialogo.Information("Se han acreditado " + puntos_a_acreditar + " puntos al cliente " + registro_con_fecha.Nombres + " " + registro_con_fecha.Apellido1 + ".");
 										}
 									}
+									else
+									{
+										transaccion.Rollback();
+									}
 								}
 								catch (Exception ex)
 								{

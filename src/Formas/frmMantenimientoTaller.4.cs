@@ -196,16 +196,5 @@ namespace SistemaLealtad.Formas
             // Same scalar rule as the insert: null gives 0, DBNull throws.
             return Convert.ToInt32(poSecuencia.ExecuteScalar());
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            // Designer-held components are released only on an explicit Dispose, not from the
-            // finalizer path. The base form is disposed last.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1489,9 +1489,7 @@ namespace SistemaLealtad.Formas
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtCodigoTaller;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
         private Infragistics.Win.Misc.UltraButton cmdGuardar;
-        private Infragistics.Win.Misc.UltraButton cmdNuevo;
         private Infragistics.Win.Misc.UltraButton cmdCancelar;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtNombreTaller;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
@@ -1541,7 +1539,6 @@ namespace SistemaLealtad.Formas
         private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private System.ComponentModel.BackgroundWorker bgwCargadorVentana;
-        private Infragistics.Win.UltraWinEditors.UltraTextEditor txtClienteIDExpertoLeido;
         private Infragistics.Win.Misc.UltraLabel ultraLabel18;
         private Infragistics.Win.Misc.UltraLabel ultraLabel20;
         private Infragistics.Win.UltraWinGrid.UltraCombo cmbTipoEstablecimiento_;

@@ -13,9 +13,7 @@ using Infragistics.Win.UltraWinTabControl;
 using Devart.Data.PostgreSql;
 using Galnelin.Core;
 using SistemaLealtad.Clases;
-using StaticReports;
 using System.Drawing.Printing;
-using Core.Lealtad.Ventas;
 using SistemaLealtad.ClasesAfiliacion;
 using Core.Lealtad.Clases;
 
@@ -31,92 +29,11 @@ namespace SistemaLealtad.Formas {
         private decimal Lat;
         private decimal Lon;
         public UltraTextEditor txtNombreTaller;
-        private UltraLabel lblMensaje;
 
         public bool EsReemplazoTarjeta = false;
         public int ClienteIdReemplazo = 0;
 
-        private System.ComponentModel.IContainer components;
-        private UltraPictureBox ultraPictureBox1;
-        private UltraTextEditor txtCodigoTaller;
-        private UltraLabel ultraLabel1;
-        private UltraButton cmdGuardar;
-        private UltraButton cmdCancelar;
-        private UltraLabel ultraLabel2;
-        private UltraCombo cmbPais;
-        private UltraCombo cmbDepartamento;
-        private UltraCombo cmbCiudad;
-        private UltraTextEditor txtCalle;
-        private UltraTextEditor txtDireccion2;
-        private UltraLabel ultraLabel4;
-        private UltraNumericEditor txtLongitud;
-        private UltraNumericEditor txtLatitud;
-        private LinkLabel linkCoordenadas;
-        private UltraTabControl utTabPrincipal;
-        private UltraTabSharedControlsPage ultraTabSharedControlsPage1;
-        private UltraTabPageControl ultraTabPageControl1;
-        private UltraTabPageControl ultraTabPageControl2;
-        private UltraTabPageControl ultraTabPageControl3;
-        private UltraGrid grdTelefonos;
-        private UltraPictureBox ultraPictureBox2;
-        private UltraPictureBox ultraPictureBox4;
-        private UltraPictureBox ultraPictureBox3;
-        private UltraGrid grdMiembros;
-        private SistemaLealtad.Datasets.dsMiembrosTaller dsMiembrosTaller1;
-        private UltraButton cmdBuscar;
-        private UltraButton cmdAgregarTelefono;
-        private UltraButton frmConsultaMiembrosTaller;
-        private UltraLabel ultraLabel3;
-        private UltraLabel ultraLabel5;
-        private UltraButton cmdAsociarUsandoTarjeta;
-        private MenuStrip menuStrip1;
-        private ToolStripMenuItem tallerToolStripMenuItem;
-        private ToolStripMenuItem nuevoTallerToolStripMenuItem;
-        private ToolStripMenuItem buscarTallerToolStripMenuItem;
-        private ToolStripMenuItem salirToolStripMenuItem;
-        private ToolStripMenuItem mecánicoToolStripMenuItem;
-        private ToolStripMenuItem cambiarDeTallerToolStripMenuItem;
-        private BackgroundWorker backgroundWorker1;
         private BackgroundWorker backgroundWorker2;
-        private UltraLabel ultraLabel6;
-        private UltraLabel ultraLabel8;
-        private UltraLabel ultraLabel7;
-        private UltraCombo cmbBarrioColonia;
-        private UltraLabel ultraLabel9;
-        private UltraTextEditor txtSector;
-        private UltraLabel ultraLabel10;
-        private UltraTextEditor txtAvenida;
-        private UltraLabel ultraLabel11;
-        private UltraTextEditor txtDireccion1;
-        private UltraLabel ultraLabel12;
-        private UltraTabPageControl ultraTabPageControl4;
-        private UltraPictureBox ultraPictureBox5;
-        private UltraLabel ultraLabel13;
-        private UltraLabel ultraLabel16;
-        private UltraLabel ultraLabel15;
-        private UltraLabel ultraLabel14;
-        private UltraNumericEditor txtNumeroParqueos;
-        private UltraLabel ultraLabel17;
-        private UltraNumericEditor txtCantidadElevadores;
-        private UltraNumericEditor txtCantidadInstaladasAtencionVehiculos;
-        private UltraNumericEditor txtNumeroEmpleados;
-        private UltraComboEditor cmbServiciosDisponibles;
-        private UltraLabel ultraLabel19;
-        private UltraCombo cmbTipoNegocio;
-        private UltraComboEditor cmbDiasAtencion;
-        private UltraLabel ultraLabel21;
-        private BackgroundWorker bgwCargadorVentana;
-        private UltraLabel ultraLabel18;
-        private UltraLabel ultraLabel20;
-        private UltraCombo cmbTipoEstablecimiento_;
-        private UltraLabel ultraLabel22;
-        private UltraCombo cbxCategoriaTaller;
-        private SistemaLealtad.Datasets.dsAfiliacion dsAfiliacion1;
-        private Button button1;
-        private TabControl tabControl1;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
-        private UltraGrid ultraGrid1;
         public UltraTextEditor txtClienteIDExpertoLeido;
         private bool PrimeraVez = true;
 
@@ -306,7 +223,7 @@ namespace SistemaLealtad.Formas {
                 // If a workshop code is present, the map centres on it and is given its ID.
                 // Otherwise a 0,0 position falls back to the branch location, and any other
                 // position is used as it is.
-                if (txtCodigoTaller.Value!=null && txtCodigoTaller.Value!="") {
+                if (txtCodigoTaller.Value != null && txtCodigoTaller.Value != System.DBNull.Value && txtCodigoTaller.Value.ToString() != "") {
                      frmMapa.OrientarANuevasCoordenadas(Convert.ToDouble(txtLatitud.Value),Convert.ToDouble(txtLongitud.Value), Convert.ToInt32(txtCodigoTaller.Value));
                 } else
                 
@@ -411,7 +328,7 @@ namespace SistemaLealtad.Formas {
                 this.txtCalle.Value = System.DBNull.Value;
                 this.txtDireccion2.Value = System.DBNull.Value;
                 this.txtAvenida.Value = System.DBNull.Value;
-                this.txtCalle.Value = System.DBNull.Value;
+                this.txtDireccion1.Value = System.DBNull.Value;
                 this.cmbBarrioColonia.Value = System.DBNull.Value;
                 this.txtSector.Value = System.DBNull.Value;
                 this.cmbBarrioColonia.Value = System.DBNull.Value;

@@ -7,7 +7,6 @@ using Core.Clases.CajaDialogo;
 using Core.Clases;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using Core.Data;
 using SistemaLealtad.Properties;
 namespace SistemaLealtad.Formas
 {

@@ -16,7 +16,7 @@ namespace Devart.Data.PostgreSql
 {
     public enum PgSqlType
     {
-        Int, Integer, BigInt, SmallInt, VarChar, Text, Boolean, Date, Time, TimeStamp,
+        Int, Integer, Int4, BigInt, SmallInt, VarChar, Text, Boolean, Date, Time, TimeStamp,
         Numeric, Double, Real, Array
     }
 
@@ -155,7 +155,8 @@ namespace Devart.Data.PostgreSql
             switch (tipo)
             {
                 case PgSqlType.Int:
-                case PgSqlType.Integer: return NpgsqlDbType.Integer;
+                case PgSqlType.Integer:
+                case PgSqlType.Int4: return NpgsqlDbType.Integer;
                 case PgSqlType.BigInt: return NpgsqlDbType.Bigint;
                 case PgSqlType.SmallInt: return NpgsqlDbType.Smallint;
                 case PgSqlType.Text: return NpgsqlDbType.Text;
