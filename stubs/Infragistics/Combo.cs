@@ -40,8 +40,18 @@ namespace Infragistics.Win.UltraWinGrid
 
         public new object DataSource { get { return origen; } set { origen = value; Enlazar(); } }
         public string DataMember { get { return miembro; } set { miembro = value ?? ""; Enlazar(); } }
-        public new string ValueMember { get { return base.ValueMember; } set { base.ValueMember = value; } }
-        public new string DisplayMember { get { return base.DisplayMember; } set { base.DisplayMember = value; } }
+        public new string ValueMember { get { return base.ValueMember; } set { Miembro(() => base.ValueMember = value); } }
+        public new string DisplayMember { get { return base.DisplayMember; } set { Miembro(() => base.DisplayMember = value); } }
+
+        /// <summary>Naming a member only maps Value and Text: the picked item stays and no ValueChanged is raised.</summary>
+        void Miembro(Action pPoner)
+        {
+            bool antes = enlazando;
+            int indice = SelectedIndex;
+            enlazando = true;
+            try { pPoner(); if (SelectedIndex != indice) SelectedIndex = indice; }
+            finally { enlazando = antes; }
+        }
 
         public void BeginInit() { iniciando = true; }
         public void EndInit() { iniciando = false; Enlazar(); }
