@@ -130,12 +130,13 @@ namespace Devart.Data.PostgreSql
                 p.NpgsqlDbType = NpgsqlDbType.Array | Tipo(arreglo.ElementType);
                 p.Value = arreglo.IsNull ? (object)DBNull.Value : arreglo.Valores;
             }
-            else if (valor is string)
+            else if (valor is string || ((PgSqlType == PgSqlType.VarChar || PgSqlType == PgSqlType.Text) && valor != DBNull.Value))
             {
                 // Devart writes an unprepared value into the statement as a literal: the server
-                // gives it the type that the function or column expects.
+                // gives it the type that the function or column expects. A number sent as VarChar
+                // goes as its text.
                 p.NpgsqlDbType = NpgsqlDbType.Unknown;
-                p.Value = valor;
+                p.Value = Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
             }
             else if (valor != DBNull.Value && PgSqlType != PgSqlType.Array)
             {

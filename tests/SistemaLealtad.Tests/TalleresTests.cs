@@ -1,0 +1,465 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Devart.Data.PostgreSql;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using SistemaLealtad.ClasesAfiliacion;
+using SistemaLealtad.Formas;
+using Xunit;
+
+namespace SistemaLealtad.Tests
+{
+    /// <summary>The workshop form's jobs, from its own handlers, against the database.</summary>
+    public class TalleresTests
+    {
+        static readonly string n = DateTime.Now.Ticks.ToString().Substring(8);
+
+        [Fact]
+        public void TallerNuevoConSuDireccionYLuegoModificado()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int[] g = Geografia(c, "T9G" + n);
+                int cat = Convert.ToInt32(Bd.Escalar(c, "insert into lealtad.talleres_categorias (descripcion) values (:p0) returning categoria_id", "T9 CAT " + n));
+                using (var f = Forma(c))
+                {
+                    Bd.Mensajes.Clear();
+                    Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                    Assert.Contains("Error: Debe ingresar el nombre del taller.", Bd.Mensajes);
+
+                    f.txtNombreTaller.Value = "T9 NUEVO " + n;
+                    Campo<UltraCombo>(f, "cmbPais").Value = g[0];
+                    Campo<UltraCombo>(f, "cmbDepartamento").Value = g[1];
+                    Campo<UltraCombo>(f, "cmbCiudad").Value = g[2];
+                    Campo<UltraCombo>(f, "cmbBarrioColonia").Value = g[3];
+                    Assert.Equal("T9G" + n + " SECTOR", Campo<UltraTextEditor>(f, "txtSector").Value);
+                    Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
+                    Campo<UltraCombo>(f, "cbxCategoriaTaller").Value = cat;
+                    Campo<UltraTextEditor>(f, "txtDireccion1").Value = "EDIFICIO 9";
+                    Campo<UltraNumericEditor>(f, "txtLatitud").Value = 14.07;
+                    Campo<UltraNumericEditor>(f, "txtLongitud").Value = -87.19;
+                    Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                    string id = Campo<UltraTextEditor>(f, "txtCodigoTaller").Value.ToString();
+                    string sql = "select concat_ws('|', nombretaller, ciudadid, coloniaid, tipo_establecimiento, categoria_id, direccion_calle1, latitud::float8, longitud::float8) from lealtad.talleres where tallerid = :p0::int";
+                    Assert.Equal(string.Join("|", "T9 NUEVO " + n, g[2], g[3], Tipo(c), cat, "EDIFICIO 9", "14.07", "-87.19"), Bd.Escalar(c, sql, id));
+
+                    f.txtNombreTaller.Value = "T9 MODIFICADO " + n;
+                    using (Cancelar()) Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                    Assert.Equal("T9 MODIFICADO " + n, Bd.Escalar(c, "select nombretaller from lealtad.talleres where tallerid = :p0::int", id));
+                    // Nuevo (after the update) leaves a blank workshop, the building text too.
+                    Assert.Equal(DBNull.Value, Campo<UltraTextEditor>(f, "txtDireccion1").Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void TallerBuscadoPorCodigoYPorNombre()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int a = Taller(c, "T9 CODIGO " + n), b = Taller(c, "T9 BUSCADO " + n);
+                using (var f = Forma(c))
+                {
+                    Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = a;
+                    Llamar(f, "txtCodigoTaller_Validating", f, new CancelEventArgs());
+                    Assert.Equal("T9 CODIGO " + n, f.txtNombreTaller.Value);
+
+                    using (new Modales().Con<frmConsultaTaller>(d => Elegir(d, "T9 BUSCADO " + n)))
+                        Llamar(f, "cmdBuscar_Click", f, EventArgs.Empty);
+                    Assert.Equal("T9 BUSCADO " + n, f.txtNombreTaller.Value);
+                    Assert.Equal(b, Convert.ToInt32(Campo<UltraTextEditor>(f, "txtCodigoTaller").Value));
+                }
+            }
+        }
+
+        [Fact]
+        public void NuevoHallaElTallerDelExpertoPorSuTarjetaOPorBusqueda()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int t = Taller(c, "T9 DEL EXPERTO " + n);
+                int tarjeta;
+                int cliente = Cliente(c, 30, out tarjeta);
+                Miembro(c, t, cliente);
+                using (var f = Forma(c))
+                {
+                    using (new Modales().Con<frmDeslizarTarjetaLealtad>(d => Deslizar(d, tarjeta)))
+                        Llamar(f, "cmdNuevo_Click", f, EventArgs.Empty);
+                    Assert.Equal("T9 DEL EXPERTO " + n, f.txtNombreTaller.Value);
+                    Assert.Equal(System.Drawing.Color.Yellow, Fila(Campo<UltraGrid>(f, "grdMiembros"), cliente).Appearance.BackColor);
+
+                    using (new Modales().Con("frmDeslizarTarjetaLealtad", DialogResult.Cancel).Con<frmConsultaMiembroTaller>(d => Elegir(d, tarjeta.ToString())))
+                        Llamar(f, "cmdNuevo_Click", f, EventArgs.Empty);
+                    Assert.Equal(t, Convert.ToInt32(Campo<UltraTextEditor>(f, "txtCodigoTaller").Value));
+                }
+            }
+        }
+
+        [Fact]
+        public void TelefonosDelTallerSeAgreganModificanYBorran()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int t = Taller(c, "T9 TELEFONOS " + n);
+                using (var f = Cargada(c, t))
+                {
+                    using (new Modales().Con<frmMantenimientoTelefono>(d => Telefono(d, "(+504)2222-3333", "FIJO")))
+                        Llamar(f, "cmdAgregarTelefono_Click", f, EventArgs.Empty);
+                    UltraGrid grd = Campo<UltraGrid>(f, "grdTelefonos");
+                    Assert.Equal("(+504)2222-3333", grd.Rows[0].Cells["telefono"].Value);
+
+                    grd.ActiveRow = grd.Rows[0];
+                    using (new Modales().Con<frmMantenimientoTelefono>(d => Telefono(d, "(+504)9999-0000", "CELULAR")))
+                        Llamar(f, "grdTelefonos_ClickCellButton", grd, new CellEventArgs(grd.Rows[0].Cells["editar"]));
+                    string sql = "select string_agg(telefono || ' ' || tipo, ',') from lealtad.talleres_telefonos where tallerid = :p0::int";
+                    Assert.Equal("(+504)9999-0000 CELULAR", Bd.Escalar(c, sql, t.ToString()));
+
+                    grd.ActiveRow = grd.Rows[0];
+                    Llamar(f, "grdTelefonos_ClickCellButton", grd, new CellEventArgs(grd.Rows[0].Cells["borrar"]));
+                    Assert.Equal(DBNull.Value, Bd.Escalar(c, sql, t.ToString()));
+                    Assert.Equal(0, grd.Rows.Count);
+                }
+            }
+        }
+
+        [Fact]
+        public void MiembrosSeAgreganPorBusquedaYTarjetaSeEditanYSeQuitan()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int t = Taller(c, "T9 MIEMBROS " + n);
+                int tarjeta, otra;
+                int uno = Cliente(c, 30, out otra), dos = Cliente(c, 30, out tarjeta);
+                using (var f = Cargada(c, t))
+                {
+                    using (new Modales().Con<frmConsultaMiembroTaller>(d => Elegir(d, otra.ToString())))
+                        Llamar(f, "ultraButton1_Click", f, EventArgs.Empty);
+                    using (new Modales().Con<frmDeslizarTarjetaLealtad>(d => Deslizar(d, tarjeta)))
+                        Llamar(f, "cmdAsociarUsandoTarjeta_Click", f, EventArgs.Empty);
+                    UltraGrid grd = Campo<UltraGrid>(f, "grdMiembros");
+                    Assert.Equal(2, grd.Rows.Count);
+
+                    using (new Modales().Con<frmMantenimientoMiembroTaller>(d => { d.cmbCargo.Value = "ADMINISTRADOR"; Llamar(d, "ultraButton1_Click", d, EventArgs.Empty); }))
+                        Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, uno).Cells["editar"]));
+                    Assert.Equal("ADMINISTRADOR", Fila(grd, uno).Cells["cargo"].Value);
+
+                    Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, dos).Cells["borrar"]));
+                    Assert.Equal(uno, Convert.ToInt32(Bd.Escalar(c, "select string_agg(cliente_experto_id::text, ',') from lealtad.talleres_miembros where tallerid = :p0::int", t.ToString())));
+                }
+            }
+        }
+
+        [Fact]
+        public void MiembroSeMueveAOtroTallerYNoSeAsociaDosVecesAlMismo()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int a = Taller(c, "T9 ORIGEN " + n), b = Taller(c, "T9 DESTINO " + n), d = Taller(c, "T9 TERCERO " + n);
+                int tarjeta;
+                int cliente = Cliente(c, 30, out tarjeta);
+                Miembro(c, a, cliente);
+                string sql = "select tallerid from lealtad.talleres_miembros where cliente_experto_id = :p0::int";
+                using (var f = Cargada(c, a))
+                {
+                    Bd.Mensajes.Clear();
+                    Llamar(f, "AgregarNuevoMiembroATaller", a, cliente);
+                    Assert.Contains("Error: Esta queriendo asociar el cliente experto al mismo taller.", Bd.Mensajes);
+
+                    UltraGrid grd = Campo<UltraGrid>(f, "grdMiembros");
+                    using (new Modales().Con<frmConsultaTaller>(x => Elegir(x, "T9 DESTINO " + n)))
+                        Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, cliente).Cells["cambiar_taller"]));
+                    Assert.Equal(b, Convert.ToInt32(Bd.Escalar(c, sql, cliente.ToString())));
+                    Assert.Equal(0, grd.Rows.Count);
+                }
+                using (var f = Cargada(c, d))
+                {
+                    // Linked from another workshop, the member is moved when the user agrees.
+                    Llamar(f, "AgregarNuevoMiembroATaller", d, cliente);
+                    Assert.Equal(d, Convert.ToInt32(Bd.Escalar(c, sql, cliente.ToString())));
+                }
+            }
+        }
+
+        [Fact]
+        public void PuntosPorActualizarDatosSeAcreditanUnaVezConVoucher()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int t = Taller(c, "T9 PUNTOS " + n);
+                int tarjeta;
+                int viejo = Cliente(c, 30, out tarjeta), nuevo = Cliente(c, 0, out tarjeta);
+                Miembro(c, t, viejo);
+                Miembro(c, t, nuevo);
+                string carpeta = System.Configuration.ConfigurationManager.AppSettings["carpeta_impresiones"];
+                int impresos = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta).Length : 0;
+                using (var f = Cargada(c, t))
+                {
+                    UltraGrid grd = Campo<UltraGrid>(f, "grdMiembros");
+                    Bd.Mensajes.Clear();
+                    Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, viejo).Cells["acreditar_puntos"]));
+                    Assert.Equal(1L, Bd.Escalar(c, "select count(*) from lealtad.premios_canje where clienteid = :p0::int and premioid = 1", viejo.ToString()));
+                    Assert.Equal(Bd.Escalar(c, "select puntos from lealtad.premios where premioid = 1"),
+                        Bd.Escalar(c, "select puntos from mispuntos.acreditaciones where solicitud_id = :p0", "PAD_" + viejo));
+                    Assert.Equal(impresos + 1, Directory.GetFiles(carpeta).Length);
+
+                    Bd.Respuesta = DialogResult.No;
+                    try
+                    {
+                        Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, viejo).Cells["acreditar_puntos"]));
+                        Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, nuevo).Cells["acreditar_puntos"]));
+                    }
+                    finally { Bd.Respuesta = DialogResult.Yes; }
+                    Assert.Contains(Bd.Mensajes, m => m.Contains("¿Reimprimir comprobante?"));
+                    Assert.Contains("Advertencia: La acreditación de puntos del programa de actualización de datos no es valida para clientes nuevos.", Bd.Mensajes);
+                    Assert.Equal(0L, Bd.Escalar(c, "select count(*) from lealtad.premios_canje where clienteid = :p0::int", nuevo.ToString()));
+                }
+            }
+        }
+
+        [Fact]
+        public void CuentaCreditoSeVinculaYDesvinculaDelTaller()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int t = Taller(c, "T9 CREDITO " + n);
+                string cuenta = "T9C" + n;
+                Bd.Escalar(c, "insert into lealtad.cuentas_credito (cuenta, nombre_comercial) values (:p0, 'T9 CUENTA')", cuenta);
+                string sql = "select count(*) from lealtad.talleres_cuentas_credito where cuenta = :p0";
+                using (var f = Cargada(c, t))
+                {
+                    using (new Modales().Con<frmBuscarCuentaCredito>(d => Elegir(d, cuenta)))
+                        Llamar(f, "button1_Click", f, EventArgs.Empty);
+                    UltraGrid grd = Campo<UltraGrid>(f, "ultraGrid1");
+                    Assert.Equal(cuenta, grd.Rows[0].Cells["cuenta"].Value);
+
+                    using (new Modales().Con("MessageBoxForm", DialogResult.Yes))
+                        Llamar(f, "ultraGrid1_ClickCellButton", grd, new CellEventArgs(grd.Rows[0].Cells["delete"]));
+                    Assert.Equal(0L, Bd.Escalar(c, sql, cuenta));
+                    Assert.Equal(0, grd.Rows.Count);
+                }
+            }
+        }
+
+        /// <summary>The enrolment wizard's call: a new expert saved with a new workshop, in one transaction.</summary>
+        [Fact]
+        public void ExpertoNuevoSeRegistraConTallerNuevo()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int[] g = Geografia(c, "T9X" + n);
+                var tmp = new ClienteTMP(c, Program.Sucursal)
+                {
+                    tipo_cliente = 2, tarjetaid = Tarjeta(), nombres = "T9 NUEVO", apellido1 = "EXPERTO", apellido2 = n,
+                    cedula = "T9-" + n, genero = 'M', fecha_nacimiento = new DateTime(1990, 1, 2), correo_electronico = "", CodigoPublicoAfiliador = "",
+                    ColoniaID = g[3], empresa_taller = "T9 TALLER DEL EXPERTO " + n
+                };
+                var f = new frmMantenimientoTaller(c, Program.Sucursal, tmp);
+                Esperar(f);
+                f.txtNombreTaller.Value = "T9 TALLER DEL EXPERTO " + n;
+                Campo<UltraCombo>(f, "cmbPais").Value = g[0];
+                Campo<UltraCombo>(f, "cmbDepartamento").Value = g[1];
+                Campo<UltraCombo>(f, "cmbCiudad").Value = g[2];
+                Campo<UltraCombo>(f, "cmbBarrioColonia").Value = g[3];
+                Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
+                using (new Modales().Con("MessageBoxForm", DialogResult.OK))
+                    Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                Assert.Equal("T9 TALLER DEL EXPERTO " + n, Bd.Escalar(c, @"select t.nombretaller from lealtad.clientes cl
+                    join lealtad.talleres_miembros m on m.cliente_experto_id = cl.clienteid join lealtad.talleres t on t.tallerid = m.tallerid
+                    where cl.cedula = :p0", "T9-" + n));
+                f.Dispose();
+            }
+        }
+
+        /// <summary>The televentas module's call: the ticket's workshop opens with its expert marked.</summary>
+        [Fact]
+        public void TicketDeTeleventasAbreSuTallerYVuelveConOK()
+        {
+            using (var c = Bd.Conexion())
+            {
+                int t = Taller(c, "T9 TICKET " + n);
+                int tarjeta;
+                int cliente = Cliente(c, 30, out tarjeta);
+                Miembro(c, t, cliente);
+                var ticket = new Galnelin.Core.Televentas.Ticket
+                {
+                    ClienteExperto = new Core.Lealtad.Clases.ClienteLealtad(c) { ClienteID = cliente },
+                    Taller = new Core.Lealtad.Clases.TallerClienteExperto(c) { TallerID = t }
+                };
+                var f = new frmMantenimientoTaller(c, Program.Sucursal, ticket);
+                Esperar(f);
+                Llamar(f, "cmdNuevo_Click", f, EventArgs.Empty);
+                Assert.Equal("T9 TICKET " + n, f.txtNombreTaller.Value);
+                Assert.Equal(System.Drawing.Color.Yellow, Fila(Campo<UltraGrid>(f, "grdMiembros"), cliente).Appearance.BackColor);
+                Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
+                Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                f.Dispose();
+            }
+        }
+
+        // ---- helpers -------------------------------------------------------------------------
+
+        /// <summary>The form as the menu opens it, shown, with its map loaded and Nuevo not yet run.</summary>
+        static frmMantenimientoTaller Forma(PgSqlConnection c)
+        {
+            var f = new frmMantenimientoTaller(c, Program.Sucursal);
+            Esperar(f);
+            typeof(frmMantenimientoTaller).GetField("PrimeraVez", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, false);
+            f.Show();
+            // The blank workshop that Nuevo leaves (it runs its card search too, which the tests answer themselves).
+            f.txtNombreTaller.Value = f.txtClienteIDExpertoLeido.Value = DBNull.Value;
+            Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = DBNull.Value;
+            return f;
+        }
+
+        static frmMantenimientoTaller Cargada(PgSqlConnection c, int pTaller)
+        {
+            var f = Forma(c);
+            Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = pTaller;
+            Llamar(f, "txtCodigoTaller_Validating", f, new CancelEventArgs());
+            return f;
+        }
+
+        static void Esperar(frmMantenimientoTaller f)
+        {
+            var w = Campo<BackgroundWorker>(f, "backgroundWorker1");
+            while (w.IsBusy) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        static object Llamar(object o, string pMetodo, params object[] pArgs)
+        {
+            try { return o.GetType().GetMethod(pMetodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, pArgs); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+
+        static T Campo<T>(object o, string pNombre)
+        {
+            return (T)o.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>In a search dialog: search the text, take the first row, accept.</summary>
+        static void Elegir(Form d, string pTexto)
+        {
+            Campo<UltraTextEditor>(d, "txtBuscar").Text = pTexto;
+            Llamar(d, "cmdBuscar_Click", d, EventArgs.Empty);
+            UltraGrid grd = Campo<UltraGrid>(d, "grdDetalle");
+            grd.ActiveRow = grd.Rows[0];
+            Llamar(d, "cmdAceptar_Click", d, EventArgs.Empty);
+        }
+
+        static void Deslizar(frmDeslizarTarjetaLealtad d, int pTarjeta)
+        {
+            Campo<UltraTextEditor>(d, "txtNumeroTarjeta").Value = pTarjeta.ToString();
+            Llamar(d, "ValidarTarjeta");
+        }
+
+        static void Telefono(frmMantenimientoTelefono d, string pNumero, string pTipo)
+        {
+            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(d, "txtTelefono").Value = pNumero;
+            Campo<TextBox>(d, "txt_tipo").Text = pTipo;
+            Llamar(d, "cmdAceptar_Click", d, EventArgs.Empty);
+        }
+
+        static UltraGridRow Fila(UltraGrid grd, int pCliente)
+        {
+            return grd.Rows.Cast<UltraGridRow>().First(r => Convert.ToInt32(r.Cells["cliente_experto_id"].Value) == pCliente);
+        }
+
+        /// <summary>Cancels the searches that Nuevo runs one after the other: card, member, workshop, map.</summary>
+        static Modales Cancelar()
+        {
+            return new Modales().Con("frmDeslizarTarjetaLealtad", DialogResult.Cancel).Con("frmConsultaMiembroTaller", DialogResult.Cancel)
+                .Con("frmConsultaTaller", DialogResult.Cancel).Con("frmDetectarCoordenadasEnMapa", DialogResult.Cancel);
+        }
+
+        static int Tarjeta()
+        {
+            return 700000000 + new Random().Next(99999999);
+        }
+
+        /// <summary>A new país → departamento → ciudad → sector → colonia, all named after pNombre: their ids.</summary>
+        static int[] Geografia(PgSqlConnection c, string pNombre)
+        {
+            string ids = (string)Bd.Escalar(c, @"with p as (insert into crm.paises (nombrepais) values (:p0) returning paisid),
+                d as (insert into crm.paises_departamentos (nombre_departamento, paisid) select :p0, paisid from p returning departamentoid, paisid),
+                ci as (insert into crm.paises_departamentos_ciudades (descripcion_ciudad, departamentoid) select :p0, departamentoid from d returning ciudadid),
+                s as (insert into lealtad.direccion_barrios_sectores (nombre_sector, ciudadid) select :p0 || ' SECTOR', ciudadid from ci returning sectorid, ciudadid),
+                co as (insert into lealtad.direcciones_ciudades_barrios_colonias (nombre_colonia, sectorid, ciudadid) select :p0 || ' COLONIA', sectorid, ciudadid from s returning coloniaid)
+                select concat_ws(',', d.paisid, d.departamentoid, ci.ciudadid, co.coloniaid) from d, ci, co", pNombre);
+            return ids.Split(',').Select(int.Parse).ToArray();
+        }
+
+        static int Tipo(PgSqlConnection c)
+        {
+            Bd.Escalar(c, "insert into lealtad.talleres_tipo_establecimiento values (909, 'T9 TALLER', 909) on conflict do nothing");
+            return 909;
+        }
+
+        static int Taller(PgSqlConnection c, string pNombre)
+        {
+            int[] g = Geografia(c, pNombre);
+            return Convert.ToInt32(Bd.Escalar(c, "insert into lealtad.talleres (nombretaller, ciudadid, coloniaid, tipo_establecimiento) values (:p0, :p1::int, :p2::int, :p3::int) returning tallerid",
+                pNombre, g[2].ToString(), g[3].ToString(), Tipo(c).ToString()));
+        }
+
+        /// <summary>A new expert customer with a card, posted pDias days ago.</summary>
+        static int Cliente(PgSqlConnection c, int pDias, out int pTarjeta)
+        {
+            pTarjeta = Tarjeta();
+            return Convert.ToInt32(Bd.Escalar(c, @"insert into lealtad.clientes (tarjetaid, tipo_cliente, nombres, apellido1, fecha_hora_posteo)
+                values (:p0::int, 2, 'T9 EXPERTO', :p0, now() - make_interval(days => :p1::int)) returning clienteid", pTarjeta.ToString(), pDias.ToString()));
+        }
+
+        static void Miembro(PgSqlConnection c, int pTaller, int pCliente)
+        {
+            Bd.Escalar(c, "insert into lealtad.talleres_miembros (tallerid, cliente_experto_id, cargo) values (:p0::int, :p1::int, 'MECANICO')", pTaller.ToString(), pCliente.ToString());
+        }
+
+        /// <summary>Answers the modal windows the code opens, by their type's name, each once.</summary>
+        sealed class Modales : IDisposable
+        {
+            readonly System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer { Interval = 50 };
+            readonly Dictionary<string, Action<Form>> respuestas = new Dictionary<string, Action<Form>>();
+            readonly Dictionary<Form, DateTime> atendidas = new Dictionary<Form, DateTime>();
+
+            public Modales()
+            {
+                reloj.Tick += delegate
+                {
+                    Action<Form> r;
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.Visible && !atendidas.ContainsKey(f) && respuestas.TryGetValue(f.GetType().Name, out r))
+                        {
+                            atendidas[f] = DateTime.Now;
+                            r(f);
+                            return;
+                        }
+                        else if (f.Visible && f.Modal && atendidas.ContainsKey(f) && DateTime.Now - atendidas[f] > TimeSpan.FromSeconds(3))
+                            f.Close(); // an answer that did not close its window fails the test instead of hanging it
+                };
+                reloj.Start();
+            }
+
+            public Modales Con<T>(Action<T> pRespuesta) where T : Form
+            {
+                respuestas[typeof(T).Name] = f => pRespuesta((T)f);
+                return this;
+            }
+
+            public Modales Con(string pTipo, DialogResult pResultado)
+            {
+                respuestas[pTipo] = f => f.DialogResult = pResultado;
+                return this;
+            }
+
+            public void Dispose() { reloj.Dispose(); }
+        }
+    }
+}
