@@ -35,7 +35,7 @@ CREATE TABLE lealtad.direcciones_ciudades_barrios_colonias (
     nombre_colonia varchar(150) NOT NULL,
     sectorid       int REFERENCES lealtad.direccion_barrios_sectores,
     ciudadid       int NOT NULL REFERENCES crm.paises_departamentos_ciudades,
-    tipo           int,
+    tipo           varchar(20),
     no_definida    boolean NOT NULL DEFAULT false
 );
 
@@ -136,6 +136,20 @@ CREATE TABLE lealtad.movimientos_puntos (
 );
 CREATE INDEX ON lealtad.movimientos_puntos (clienteid);
 
+-- The sales invoices of the branches, with the loyalty customers and the credit account they name.
+CREATE TABLE lealtad.facturas (
+    numerofactura  varchar(30) NOT NULL,
+    sucursal       varchar(10) NOT NULL,
+    fechaemision   timestamp NOT NULL DEFAULT now(),
+    nombrecliente  varchar(150),
+    total          numeric(14, 2) NOT NULL DEFAULT 0,
+    nula           boolean NOT NULL DEFAULT false,
+    exclusivoid    int REFERENCES lealtad.clientes,
+    expertoid      int REFERENCES lealtad.clientes,
+    cuentacredito  varchar(20),
+    PRIMARY KEY (sucursal, numerofactura)
+);
+
 -- Workshops (Core.Lealtad.Clases.TallerClienteExperto, the workshop form, the maps).
 CREATE TABLE lealtad.talleres_tipo_establecimiento (
     tipo        int PRIMARY KEY,
@@ -181,4 +195,13 @@ CREATE TABLE lealtad.talleres_miembros (
     cliente_experto_id int NOT NULL REFERENCES lealtad.clientes,
     cargo              varchar(100),
     PRIMARY KEY (tallerid, cliente_experto_id)
+);
+
+-- Credit accounts (the workshops part links them to workshops, the categories part classifies them).
+CREATE TABLE lealtad.cuentas_credito (
+    cuenta            varchar(20) PRIMARY KEY,
+    nombre_comercial  varchar(150) NOT NULL,
+    direccion         varchar(250),
+    telefono          varchar(50),
+    activa            boolean NOT NULL DEFAULT true
 );

@@ -1,7 +1,7 @@
 -- Workshops of expert customers (frmMantenimientoTaller and its dialogs): the roles of their
 -- members, their categories, the premios of the loyalty programme and each member's canje, the
--- credit accounts and their link to workshops, and the functions these forms call. The workshops,
--- their phones and members are in 00_compartido.sql.
+-- link of the credit accounts to workshops, and the functions these forms call. The workshops,
+-- their phones and members, and the credit accounts are in 00_compartido.sql.
 
 -- The roles a member can hold in a workshop.
 CREATE TABLE lealtad.talleres_cargos (
@@ -29,14 +29,6 @@ CREATE TABLE lealtad.premios_canje (
     premioid       int NOT NULL REFERENCES lealtad.premios,
     fecha_hora     timestamp NOT NULL DEFAULT now(),
     usuario_posteo varchar(60) NOT NULL DEFAULT session_user
-);
-
-CREATE TABLE lealtad.cuentas_credito (
-    cuenta            varchar(20) PRIMARY KEY,
-    nombre_comercial  varchar(150) NOT NULL,
-    direccion         varchar(250),
-    telefono          varchar(50),
-    activa            boolean NOT NULL DEFAULT true
 );
 
 -- The credit accounts that belong to a workshop.

@@ -27,10 +27,28 @@ namespace SistemaLealtad
             ToolStripMenuItem clientes = AgregarMenu("Clientes");
             ToolStripMenuItem talleres = AgregarMenu("Talleres");
             ToolStripMenuItem mapas = AgregarMenu("Mapas");
+            AgregarEntrada(mapas, "Mapear talleres", c => new Formas.frmMapearTalleres(c));
+            AgregarEntrada(mapas, "Nueva colonia o barrio", c => new Mantenimiento_de_Colonias.frmAgregrarNuevaColonia(c));
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
+            AgregarEntrada(mercadeo, "Detalle de productos", c => FormaConControl("Detalle de productos", new Controles.cControlDetalleProductos { psConnection = c, sSucursal = Program.Sucursal }));
+            AgregarEntrada(mercadeo, "Sucursales de un sorteo", c => SucursalesSorteo(c));
             ToolStripMenuItem salir = AgregarMenu("Salir");
+            AgregarEntrada(mercadeo, "Mantenimiento de Promociones", c => new frmMantenimiento_Promociones_Mercadeo(c));
             AgregarEntrada(talleres, "Mantenimiento de Talleres", c => new Formas.frmMantenimientoTaller(c, Program.Sucursal));
             salir.Click += (s, e) => this.Close();
+
+            AgregarEntrada(clientes, "Clasificación Clientes Expertos - Crédito", c => new Mantenimiento_Categoria_Clientes_Lealtad___Credito.frmConsultaClasificacionClientesExpertosCredito(c, Program.UsuarioActual, Program.Sucursal));
+            AgregarEntrada(reportes, "Clientes con Puntos que no Cuadran con Mis Puntos", c => new Reportes.Comprobacion_de_Puntos.frmListadoClientesPuntosNoCuadranLocalMP(c, Program.Sucursal));
+            AgregarEntrada(reportes, "Puntos Acumulados por Ventas", c =>
+            {
+                Reportes.frmRangoFechas rango = new Reportes.frmRangoFechas();
+                if (rango.ShowDialog(this) != DialogResult.OK)
+                {
+                    c.Close();
+                    return null;
+                }
+                return new Core.frmReporteador(new Reportes.rptDetallePuntosAcumuladosClientesPorVentas(c, rango.Desde, rango.Hasta, Program.Sucursal));
+            });
         }
 
         private ToolStripMenuItem AgregarMenu(string pTexto)
@@ -62,6 +80,31 @@ namespace SistemaLealtad
             {
                 Core.Clases.CajaDialogo.CajaDialogo.Error("¡No se pudo abrir la ventana!", ex);
             }
+        }
+
+        /// <summary>Shows a user control, as it is, on a plain form.</summary>
+        private static Form FormaConControl(string pTexto, Control pControl)
+        {
+            Form forma = new Form();
+            forma.Text = pTexto;
+            forma.ClientSize = pControl.Size;
+            pControl.Dock = DockStyle.Fill;
+            forma.Controls.Add(pControl);
+            return forma;
+        }
+
+        /// <summary>Asks the raffle's number, then shows its branches; nothing when no number is given.</summary>
+        private static Form SucursalesSorteo(PgSqlConnection pConexion)
+        {
+            int sorteo;
+            if (!int.TryParse(Microsoft.VisualBasic.Interaction.InputBox("Número de sorteo:", "Sucursales de un sorteo", ""), out sorteo))
+            {
+                pConexion.Close();
+                return null;
+            }
+            Controles.ctl_mantenimiento_sorteo_sucursales control = new Controles.ctl_mantenimiento_sorteo_sucursales();
+            control.construir_control(pConexion, sorteo);
+            return FormaConControl("Sucursales del sorteo " + sorteo, control);
         }
     }
 }

@@ -88,7 +88,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ITypedList tipos = base.DataSource as ITypedList ?? (base.DataSource is DataTable ? ((DataTable)base.DataSource).DefaultView : null);
                 if (tipos != null)
                     foreach (PropertyDescriptor p in tipos.GetItemProperties(null))
-                        if (!banda.Columns.Exists(p.Name)) banda.Columns.Add(p.Name).DataType = p.PropertyType;
+                        if (!banda.Columns.Exists(p.Name)) banda.Columns.Agregar(p.Name).DataType = p.PropertyType;
                 if (lista != null && InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
             }
             finally { enlazando = false; }
@@ -107,13 +107,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                if (SelectedIndex < 0) return base.DropDownStyle == ComboBoxStyle.DropDown && Text != "" ? Text : null;
+                if (SelectedIndex < 0) return base.DropDownStyle == ComboBoxStyle.DropDown && escrito && Text != "" ? Text : null;
                 return ValueMember == "" ? SelectedItem : SelectedValue;
             }
             set
             {
                 int i = Indice(value);
-                if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown && value != null && !(value is DBNull)) { SelectedIndex = -1; Text = value.ToString(); return; }
+                if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown && value != null && !(value is DBNull)) { SelectedIndex = -1; Text = value.ToString(); escrito = true; return; }
                 if (i != SelectedIndex) SelectedIndex = i;
                 else if (i < 0) Text = "";
             }
@@ -122,11 +122,13 @@ namespace Infragistics.Win.UltraWinGrid
         int Indice(object valor)
         {
             if (valor == null || valor is DBNull) return -1;
+            // An enum value matches the number it stands for.
+            string texto = valor is Enum ? Convert.ToInt64(valor).ToString() : valor.ToString();
             for (int pasada = 0; pasada < 2; pasada++)
                 for (int i = 0; i < Items.Count; i++)
                 {
                     object v = ValueMember == "" ? Items[i] : FilterItemOnProperty(Items[i], ValueMember);
-                    if (pasada == 0 ? Equals(v, valor) : (v != null && v.ToString() == valor.ToString())) return i;
+                    if (pasada == 0 ? Equals(v, valor) : (v != null && v.ToString() == texto)) return i;
                 }
             return -1;
         }
@@ -153,8 +155,18 @@ namespace Infragistics.Win.UltraWinGrid
             else DroppedDown = accion == UltraComboAction.Dropdown;
         }
 
+        // True when the text was typed or set as a value, not shown by the binding.
+        bool escrito;
+
+        protected override void OnTextUpdate(EventArgs e)
+        {
+            escrito = true;
+            base.OnTextUpdate(e);
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            escrito = false;
             base.OnSelectedIndexChanged(e);
             if (!enlazando && ValueChanged != null) ValueChanged(this, e);
         }
