@@ -76,12 +76,8 @@ namespace Infragistics.Win.UltraWinGrid
                     v = d = columnas.GetItemProperties(null)[0].Name;
                 base.DataSource = null;
                 if (lista != null) { base.DataSource = lista; }
-                if (vigilada != null) vigilada.ListChanged -= ListaCambio;
-                vigilada = (lista is DataTable ? ((DataTable)lista).DefaultView : lista) as IBindingList;
-                if (vigilada != null) vigilada.ListChanged += ListaCambio;
                 try { if (v != "") base.ValueMember = v; if (d != "") base.DisplayMember = d; } catch (ArgumentException) { }
                 SelectedIndex = -1;
-                Text = ""; // no item picked: no text either, or a DropDown combo would take it for its value
                 banda = null;
                 foreach (UltraGridBand b in layout.Bands) if (b.ParentIndex < 0) { banda = b; break; }
                 if (banda == null) { banda = new UltraGridBand(miembro, -1); layout.Bands.Add(banda); }
@@ -92,14 +88,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (lista != null && InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
             }
             finally { enlazando = false; }
-        }
-
-        IBindingList vigilada;
-
-        /// <summary>Rows added to the bound list pick nothing: the text the base combo shows for them goes.</summary>
-        void ListaCambio(object sender, ListChangedEventArgs e)
-        {
-            if (SelectedIndex < 0 && !enlazando && Text != "") { enlazando = true; try { Text = ""; } finally { enlazando = false; } }
         }
 
         /// <summary>The ValueMember value of the picked item; null when none is picked.</summary>

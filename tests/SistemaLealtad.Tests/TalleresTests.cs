@@ -413,8 +413,8 @@ namespace SistemaLealtad.Tests
         static int Cliente(PgSqlConnection c, int pDias, out int pTarjeta)
         {
             pTarjeta = Tarjeta();
-            return Convert.ToInt32(Bd.Escalar(c, @"insert into lealtad.clientes (tarjetaid, tipo_cliente, nombres, apellido1, fecha_hora_posteo)
-                values (:p0::int, 2, 'T9 EXPERTO', :p0, now() - make_interval(days => :p1::int)) returning clienteid", pTarjeta.ToString(), pDias.ToString()));
+            return Convert.ToInt32(Bd.Escalar(c, @"insert into lealtad.clientes (tarjetaid, tipo_cliente, nombres, apellido1, cedula, fecha_nacimiento, fecha_hora_posteo)
+                values (:p0::int, 2, 'T9 EXPERTO', :p0, 'T9-' || :p0, '1980-01-02', now() - make_interval(days => :p1::int)) returning clienteid", pTarjeta.ToString(), pDias.ToString()));
         }
 
         static void Miembro(PgSqlConnection c, int pTaller, int pCliente)
