@@ -51,8 +51,6 @@ namespace SistemaLealtad.Formas
 
                     if (lTaller.RecuperarRegistro(lTallerID))
                     {
-                        // Validating does not fill these two combos, so they are set from a second
-                        // read of the workshop after it.
                         this.cmbTipoEstablecimiento_.Value = lTaller.TipoEstablecimientoID;
                         this.cbxCategoriaTaller.Value = lTaller.CategoriaIDTaller;
                     }
@@ -398,6 +396,8 @@ namespace SistemaLealtad.Formas
                 }
                                 
                 cmbTipoNegocio.Value = pTaller.TipoEstablecimientoID;
+                cmbTipoEstablecimiento_.Value = pTaller.TipoEstablecimientoID;
+                cbxCategoriaTaller.Value = pTaller.CategoriaIDTaller;
                 txtCantidadElevadores.Value = pTaller.Cantidad_Bahias_Elevadores;
                 txtCantidadInstaladasAtencionVehiculos.Value = pTaller.Cantidad_Puestos_Trabajo_Automoviles;
                 txtNumeroEmpleados.Value = pTaller.Cantidad_Empleados;
@@ -636,8 +636,6 @@ namespace SistemaLealtad.Formas
 
                 Core.Lealtad.Clases.TallerClienteExperto pTalleres = new Core.Lealtad.Clases.TallerClienteExperto(psConnection);
 
-                // As after the other searches, type and category are filled from a separate read
-                // because Validating does not set them.
                 if (pTalleres.RecuperarRegistro(tallerid))
                 {
                     this.cmbTipoEstablecimiento_.Value = pTalleres.TipoEstablecimientoID;

@@ -69,6 +69,7 @@ namespace SistemaLealtad.Tests
                     Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = a;
                     Llamar(f, "txtCodigoTaller_Validating", f, new CancelEventArgs());
                     Assert.Equal("T9 CODIGO " + n, f.txtNombreTaller.Value);
+                    Assert.Equal(Tipo(c), Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value);
 
                     using (new Modales().Con<frmConsultaTaller>(d => Elegir(d, "T9 BUSCADO " + n)))
                         Llamar(f, "cmdBuscar_Click", f, EventArgs.Empty);
