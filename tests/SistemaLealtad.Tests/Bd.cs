@@ -2,6 +2,9 @@ using System;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 
+// The tests open windows and answer the dialogs that open: one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SistemaLealtad.Tests
 {
     /// <summary>
