@@ -21,7 +21,9 @@ CREATE TABLE crm.paises_departamentos (
 CREATE TABLE crm.paises_departamentos_ciudades (
     ciudadid           serial PRIMARY KEY,
     descripcion_ciudad varchar(100) NOT NULL,
-    departamentoid     int NOT NULL REFERENCES crm.paises_departamentos
+    departamentoid     int NOT NULL REFERENCES crm.paises_departamentos,
+    latitud            double precision,
+    longitud           double precision
 );
 
 CREATE TABLE lealtad.direccion_barrios_sectores (
