@@ -538,6 +538,7 @@ namespace SistemaLealtad.Poligonos
                                 PoligonoCreado.pais_id = Pais_id = ConfiguracionNuevoPais.PaisId;
                                 PoligonoCreado.departamento_id = Depto_id = ConfiguracionNuevoPais.DeptoId;
                                 PoligonoCreado.ciudad_id = Ciudad_id = ConfiguracionNuevoPais.CiudadId;
+                                PoligonoCreado.Sector_id = Sector_id = ConfiguracionNuevoPais.SectorId;
                                 PoligonoCreado.NombrePoligono = NombrePoligonoNew = ConfiguracionNuevoPais.NombreSector;
                                 PoligonoCreado.Poligono_id = PoligonoIdSiguiente();
 
