@@ -9,7 +9,6 @@ using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinGrid;
 
 using GrapeCity.ActiveReports;
-using GrapeCity.ActiveReports.Export.Pdf;
 
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;

@@ -4,10 +4,6 @@ using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using SistemaLealtad.Catalogos;
-using SistemaLealtad.Core.Interfaces;
-using SistemaLealtad.Core.Util;
-using SistemaLealtad.Transacciones;
 using System;
 using System.Windows.Forms;
 
