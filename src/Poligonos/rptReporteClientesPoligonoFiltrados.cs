@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.SectionReportModel;
 using Devart.Data.PostgreSql;
 
