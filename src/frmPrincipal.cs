@@ -32,6 +32,19 @@ namespace SistemaLealtad
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
             ToolStripMenuItem salir = AgregarMenu("Salir");
             salir.Click += (s, e) => this.Close();
+
+            AgregarEntrada(clientes, "Clasificación Clientes Expertos - Crédito", c => new Mantenimiento_Categoria_Clientes_Lealtad___Credito.frmConsultaClasificacionClientesExpertosCredito(c, Program.UsuarioActual, Program.Sucursal));
+            AgregarEntrada(reportes, "Clientes con Puntos que no Cuadran con Mis Puntos", c => new Reportes.Comprobacion_de_Puntos.frmListadoClientesPuntosNoCuadranLocalMP(c, Program.Sucursal));
+            AgregarEntrada(reportes, "Puntos Acumulados por Ventas", c =>
+            {
+                Reportes.frmRangoFechas rango = new Reportes.frmRangoFechas();
+                if (rango.ShowDialog(this) != DialogResult.OK)
+                {
+                    c.Close();
+                    return null;
+                }
+                return new Core.frmReporteador(new Reportes.rptDetallePuntosAcumuladosClientesPorVentas(c, rango.Desde, rango.Hasta, Program.Sucursal));
+            });
         }
 
         private ToolStripMenuItem AgregarMenu(string pTexto)
