@@ -29,6 +29,8 @@ namespace SistemaLealtad
             ToolStripMenuItem mapas = AgregarMenu("Mapas");
             AgregarEntrada(mapas, "Mapear talleres", c => new Formas.frmMapearTalleres(c));
             AgregarEntrada(mapas, "Nueva colonia o barrio", c => new Mantenimiento_de_Colonias.frmAgregrarNuevaColonia(c));
+            AgregarEntrada(mapas, "Zonas y talleres", c => new Formas.frmMapearTalleresPoligonos(c, Program.Sucursal));
+            AgregarEntrada(mapas, "Mantenimiento de zonas (polígonos)", c => new Poligonos.frmMantenimientoDePoligonos(c, Program.Sucursal));
             ToolStripMenuItem reportes = AgregarMenu("Reportes");
             ToolStripMenuItem salir = AgregarMenu("Salir");
             salir.Click += (s, e) => this.Close();

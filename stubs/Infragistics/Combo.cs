@@ -81,13 +81,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                if (SelectedIndex < 0) return base.DropDownStyle == ComboBoxStyle.DropDown && Text != "" ? Text : null;
+                if (SelectedIndex < 0) return base.DropDownStyle == ComboBoxStyle.DropDown && escrito && Text != "" ? Text : null;
                 return ValueMember == "" ? SelectedItem : SelectedValue;
             }
             set
             {
                 int i = Indice(value);
-                if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown && value != null && !(value is DBNull)) { SelectedIndex = -1; Text = value.ToString(); return; }
+                if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown && value != null && !(value is DBNull)) { SelectedIndex = -1; Text = value.ToString(); escrito = true; return; }
                 if (i != SelectedIndex) SelectedIndex = i;
                 else if (i < 0) Text = "";
             }
@@ -127,8 +127,18 @@ namespace Infragistics.Win.UltraWinGrid
             else DroppedDown = accion == UltraComboAction.Dropdown;
         }
 
+        // True when the text was typed or set as a value, not shown by the binding.
+        bool escrito;
+
+        protected override void OnTextUpdate(EventArgs e)
+        {
+            escrito = true;
+            base.OnTextUpdate(e);
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            escrito = false;
             base.OnSelectedIndexChanged(e);
             if (!enlazando && ValueChanged != null) ValueChanged(this, e);
         }
