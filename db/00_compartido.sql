@@ -21,7 +21,9 @@ CREATE TABLE crm.paises_departamentos (
 CREATE TABLE crm.paises_departamentos_ciudades (
     ciudadid           serial PRIMARY KEY,
     descripcion_ciudad varchar(100) NOT NULL,
-    departamentoid     int NOT NULL REFERENCES crm.paises_departamentos
+    departamentoid     int NOT NULL REFERENCES crm.paises_departamentos,
+    latitud            double precision,
+    longitud           double precision
 );
 
 CREATE TABLE lealtad.direccion_barrios_sectores (
@@ -167,8 +169,8 @@ CREATE TABLE lealtad.talleres (
     avenida                     varchar(150),
     direccion_calle1            varchar(250),
     direccion_calle2            varchar(250),
-    latitud                     numeric(12,8),
-    longitud                    numeric(12,8),
+    latitud                     numeric(12,8) NOT NULL DEFAULT 0,
+    longitud                    numeric(12,8) NOT NULL DEFAULT 0,
     tipo_establecimiento        int REFERENCES lealtad.talleres_tipo_establecimiento,
     categoria_id                int,
     cantidad_empleados          int NOT NULL DEFAULT 0,
