@@ -70,6 +70,10 @@ namespace Infragistics.Win.UltraWinGrid
                     lista = ds.Tables.Contains(m) ? ds.Tables[m] : null;
                 }
                 string v = base.ValueMember, d = base.DisplayMember;
+                // With no member named, the combo shows and returns its first column.
+                ITypedList columnas = lista is DataTable ? ((DataTable)lista).DefaultView : lista as ITypedList;
+                if (v == "" && d == "" && columnas != null && columnas.GetItemProperties(null).Count > 0)
+                    v = d = columnas.GetItemProperties(null)[0].Name;
                 base.DataSource = null;
                 if (lista != null) { base.DataSource = lista; }
                 try { if (v != "") base.ValueMember = v; if (d != "") base.DisplayMember = d; } catch (ArgumentException) { }
