@@ -232,6 +232,9 @@ namespace SistemaLealtad.Formas
 
         private void frmDeslizarTarjeta_Load(object sender, EventArgs e)
         {
+            // bgwErrorLectura shows lblError from its thread: the label's window is made here, on
+            // the form's thread, which paints it (made on the worker it stayed a blank box).
+            IntPtr hError = lblError.Handle;
             // The port and its handlers are set up only in reader mode; FormClosing checks the
             // same flag before closing the port.
             if (Lector_En_Modo_Teclado == false)

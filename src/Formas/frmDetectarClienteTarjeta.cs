@@ -256,6 +256,9 @@ namespace SistemaLealtad.Formas
 
         private void frmDeslizarTarjeta_Load(object sender, EventArgs e)
         {
+            // bgwErrorLectura shows lblError from its thread: the label's window is made here, on
+            // the form's thread, which paints it (made on the worker it stayed a blank box).
+            IntPtr hError = lblError.Handle;
             // The reader port is opened and its events are hooked only outside keyboard mode, so
             // closing must skip it in keyboard mode too.
             if (!Lector_En_Modo_Teclado)

@@ -206,6 +206,9 @@ namespace SistemaLealtad.LectorTarjetaCliente
 
         private void frmDeslizarTarjeta_Load(object sender, EventArgs e)
         {
+            // bgwErrorLectura shows lblError from its thread: the label's window is made here, on
+            // the form's thread, which paints it (made on the worker it stayed a blank box).
+            IntPtr hError = lblError.Handle;
             this.txtNumeroTarjeta.Value = DBNull.Value;
             this.txtNumeroTarjeta.SelectAll();
             this.txtNumeroTarjeta.Focus();
