@@ -36,7 +36,7 @@ $$ LANGUAGE sql;
 CREATE VIEW poligonos.perimetros AS
     SELECT poligono_id AS id_colonia, orden, latitud, longitud FROM poligonos.poligonos_puntos;
 
-CREATE FUNCTION poligonos.v2_ft_insert_poligono_varios(p_poligono_id bigint, p_orden int, p_latitud numeric, p_longitud numeric)
+CREATE FUNCTION poligonos.v2_ft_insert_poligono_varios(p_poligono_id bigint, p_orden int, p_latitud double precision, p_longitud double precision)
 RETURNS boolean AS $$
     INSERT INTO poligonos.poligonos_puntos (poligono_id, orden, latitud, longitud)
     VALUES (p_poligono_id, p_orden, p_latitud, p_longitud);

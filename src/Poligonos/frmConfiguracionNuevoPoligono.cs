@@ -18,6 +18,7 @@ namespace SistemaLealtad.Poligonos
 
         private PgSqlConnection psConnection;
         private readonly ComboBox[] niveles = new ComboBox[5];
+        private readonly bool[] pedidos;
 
         // The query of each level, given the id chosen in the level above.
         private static readonly string[] Consultas =
@@ -45,13 +46,13 @@ namespace SistemaLealtad.Poligonos
             this.ClientSize = new Size(360, 200);
 
             string[] textos = { "País:", "Departamento:", "Ciudad:", "Sector:", "Barrio o Colonia:" };
-            bool[] visibles = { pPais, pDepto, pCiudad, pSector, pColonia };
+            pedidos = new bool[] { pPais, pDepto, pCiudad, pSector, pColonia };
             for (int i = 0; i < niveles.Length; i++)
             {
                 int nivel = i;
-                niveles[i] = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(120, 12 + i * 30), Width = 228, Visible = visibles[i] };
+                niveles[i] = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(120, 12 + i * 30), Width = 228, Visible = pedidos[i] };
                 niveles[i].SelectedIndexChanged += (s, e) => CargarNivel(nivel + 1);
-                this.Controls.Add(new Label { Text = textos[i], Location = new Point(12, 15 + i * 30), Width = 105, Visible = visibles[i] });
+                this.Controls.Add(new Label { Text = textos[i], Location = new Point(12, 15 + i * 30), Width = 105, Visible = pedidos[i] });
                 this.Controls.Add(niveles[i]);
             }
 
@@ -68,7 +69,7 @@ namespace SistemaLealtad.Poligonos
         /// <summary>Fills a level with the places under the one chosen above it, and empties the levels below.</summary>
         private void CargarNivel(int pNivel)
         {
-            if (pNivel >= niveles.Length || !niveles[pNivel].Visible)
+            if (pNivel >= niveles.Length || !pedidos[pNivel])
                 return;
             try
             {
@@ -97,7 +98,7 @@ namespace SistemaLealtad.Poligonos
         {
             for (int i = 0; i < niveles.Length; i++)
             {
-                if (niveles[i].Visible && niveles[i].SelectedIndex < 0)
+                if (pedidos[i] && niveles[i].SelectedIndex < 0)
                 {
                     CajaDialogo.Warning("¡Seleccione el lugar de cada nivel del polígono!");
                     return;

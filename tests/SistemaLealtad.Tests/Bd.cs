@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
+using Xunit;
 
 // The tests open windows and answer the dialogs that open: one at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -29,6 +30,28 @@ namespace SistemaLealtad.Tests
         public static PgSqlConnection Conexion()
         {
             return Program.NuevaConexion();
+        }
+
+        /// <summary>
+        /// Runs pAccion and answers, in order, the windows that open while it runs (modal dialogs,
+        /// message boxes): each answer gets the window, fills it and ends it.
+        /// </summary>
+        public static void ConVentanas(Action pAccion, params Action<Form>[] pRespuestas)
+        {
+            var pendientes = new System.Collections.Generic.Queue<Action<Form>>(pRespuestas);
+            var vistas = new System.Collections.Generic.HashSet<Form>();
+            foreach (Form f in Application.OpenForms) vistas.Add(f);
+            Timer reloj = new Timer { Interval = 100 };
+            reloj.Tick += (s, e) =>
+            {
+                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                    if (f.Visible && pendientes.Count > 0 && vistas.Add(f))
+                        pendientes.Dequeue()(f);
+            };
+            reloj.Start();
+            try { pAccion(); }
+            finally { reloj.Stop(); }
+            Assert.Empty(pendientes);
         }
 
         /// <summary>Runs a statement with positional values :p0, :p1... and returns the scalar.</summary>
