@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Xunit;
@@ -39,19 +40,37 @@ namespace SistemaLealtad.Tests
         public static void ConVentanas(Action pAccion, params Action<Form>[] pRespuestas)
         {
             var pendientes = new System.Collections.Generic.Queue<Action<Form>>(pRespuestas);
-            var vistas = new System.Collections.Generic.HashSet<Form>();
-            foreach (Form f in Application.OpenForms) vistas.Add(f);
+            var vistas = new System.Collections.Generic.Dictionary<Form, DateTime>();
+            foreach (Form f in Application.OpenForms) if (f.Visible) vistas[f] = DateTime.MaxValue;
             Timer reloj = new Timer { Interval = 100 };
             reloj.Tick += (s, e) =>
             {
                 foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
-                    if (f.Visible && pendientes.Count > 0 && vistas.Add(f))
+                    if (f.Visible && pendientes.Count > 0 && !vistas.ContainsKey(f))
+                    {
+                        vistas[f] = DateTime.Now;
                         pendientes.Dequeue()(f);
+                    }
+                    else if (f.Visible && f.Modal && vistas.ContainsKey(f) && DateTime.Now - vistas[f] > TimeSpan.FromSeconds(3))
+                        f.Close(); // an answer that did not close its window fails the test instead of hanging it
             };
             reloj.Start();
             try { pAccion(); }
             finally { reloj.Stop(); }
             Assert.Empty(pendientes);
+        }
+
+        /// <summary>Runs a private (or public) method of pObjeto, as its button or grid would; what it throws is thrown as is.</summary>
+        public static object Invocar(object pObjeto, string pMetodo, params object[] pArgumentos)
+        {
+            try { return pObjeto.GetType().GetMethod(pMetodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(pObjeto, pArgumentos); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+
+        /// <summary>A control or other private field of pObjeto.</summary>
+        public static T Campo<T>(object pObjeto, string pNombre)
+        {
+            return (T)pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(pObjeto);
         }
 
         /// <summary>Runs a statement with positional values :p0, :p1... and returns the scalar.</summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinGrid;
 using SistemaLealtad.Mantenimiento_Categoria_Clientes_Lealtad___Credito;
@@ -23,18 +22,18 @@ namespace SistemaLealtad.Tests
                 Bd.Escalar(c, "insert into lealtad.facturas (numerofactura, sucursal, total, cuentacredito) values (:p0, '001', :p1::numeric * 3, :p0)", u, minimo.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 var forma = new frmConsultaClasificacionClientesExpertosCredito(c, Program.UsuarioActual, Program.Sucursal);
-                Clic(forma, "cmdCargarDatos_Click");
-                var ds = (dsClasificacionClientesExpertosCredito)Campo(forma, "dsClasificacionClientesExpertosCredito1");
+                Bd.Invocar(forma, "cmdCargarDatos_Click", null, EventArgs.Empty);
+                var ds = Bd.Campo<dsClasificacionClientesExpertosCredito>(forma, "dsClasificacionClientesExpertosCredito1");
                 DataRow fila = ds.clasificacion_expertos_credito.Select("codigo = '" + u + "'").Single();
                 Assert.Equal(categoria, fila["sugerencia_id"]);
                 Assert.Equal(minimo, fila["promedio"]);
                 Assert.Equal(0, fila["clasificacion_id"]);
                 Assert.Empty(ds.clasificacion_expertos_credito.Select("codigo = '" + u + "X'"));
 
-                ((System.Windows.Forms.CheckBox)Campo(forma, "ckMostrarTodos")).Checked = true;
-                Clic(forma, "cmdCargarDatos_Click");
-                ((Infragistics.Win.UltraWinEditors.UltraTextEditor)Campo(forma, "txtBusquedaRapida")).Value = "cuenta " + u;
-                var visibles = ((UltraGrid)Campo(forma, "ultraGrid1")).Rows.Cast<UltraGridRow>().Where(r => !r.IsFilteredOut).Select(r => r.Cells["codigo"].Value).ToList();
+                Bd.Campo<System.Windows.Forms.CheckBox>(forma, "ckMostrarTodos").Checked = true;
+                Bd.Invocar(forma, "cmdCargarDatos_Click", null, EventArgs.Empty);
+                Bd.Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(forma, "txtBusquedaRapida").Value = "cuenta " + u;
+                var visibles = Bd.Campo<UltraGrid>(forma, "ultraGrid1").Rows.Cast<UltraGridRow>().Where(r => !r.IsFilteredOut).Select(r => r.Cells["codigo"].Value).ToList();
                 Assert.Equal(new object[] { u, u + "X" }, visibles.OrderBy(v => v).ToArray());
             }
         }
@@ -49,12 +48,12 @@ namespace SistemaLealtad.Tests
                 Bd.Escalar(c, "insert into lealtad.cuentas_credito (cuenta, nombre_comercial) values (:p0, :p0)", u);
                 var forma = new frmCambiarCategoriaClienteExperto_CuentaCredito(c, frmCambiarCategoriaClienteExperto_CuentaCredito.TipoCliente.ClienteCredito,
                     u, u, "SIN CLASIFICAR", 0, 100m, u, categoria, Program.UsuarioActual);
-                Clic(forma, "cmdGuardar_Click");
+                Bd.Invocar(forma, "cmdGuardar_Click", null, EventArgs.Empty);
 
                 Assert.True(forma.ActualizoClasificacion);
                 Assert.Equal(u, forma.NuevaClasificacion);
                 Assert.Equal(categoria, Convert.ToInt32(Bd.Escalar(c, "select clasificacion_id from lealtad.clasificacion_clientes_experto_credito where tipo_cliente = 2 and codigo_cliente = :p0", u)));
-                UltraGridRow historial = ((UltraGrid)Campo(forma, "grHistorial")).Rows[0];
+                UltraGridRow historial = Bd.Campo<UltraGrid>(forma, "grHistorial").Rows[0];
                 Assert.Equal(u, historial.Cells["clasificacion"].Value);
                 Assert.Equal(Program.CodigoEmpleado, historial.Cells["nombre"].Value);
                 Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), historial.Cells["fecha"].Text);
@@ -69,9 +68,9 @@ namespace SistemaLealtad.Tests
                 string u = Unico();
                 var forma = new frmCambiarCategoriaClienteExperto_CuentaCredito(c, frmCambiarCategoriaClienteExperto_CuentaCredito.TipoCliente.ClienteExperto,
                     u, u, "SIN CLASIFICAR", 0, 0m, "SIN CLASIFICAR", 0, Program.UsuarioActual);
-                ((UltraCombo)Campo(forma, "cbxClasificacion")).Value = null;
+                Bd.Campo<UltraCombo>(forma, "cbxClasificacion").Value = null;
                 Bd.Mensajes.Clear();
-                Clic(forma, "cmdGuardar_Click");
+                Bd.Invocar(forma, "cmdGuardar_Click", null, EventArgs.Empty);
 
                 Assert.False(forma.ActualizoClasificacion);
                 Assert.Contains(Bd.Mensajes, m => m.Contains("¡No se pudo guardar la clasificacion para este cliente!"));
@@ -86,15 +85,15 @@ namespace SistemaLealtad.Tests
             {
                 string u = Unico();
                 var forma = new frmMantEscalaClasificacionExpertoCredito(c, Program.Sucursal, Program.UsuarioActual);
-                DataTable escala = ((dsClasificacionClientesExpertosCredito)Campo(forma, "dsClasificacionClientesExpertosCredito1")).escala;
-                Clic(forma, "cmdAgregar_Click");
+                DataTable escala = Bd.Campo<dsClasificacionClientesExpertosCredito>(forma, "dsClasificacionClientesExpertosCredito1").escala;
+                Bd.Invocar(forma, "cmdAgregar_Click", null, EventArgs.Empty);
                 escala.Rows[escala.Rows.Count - 1]["descripcion"] = u;
                 escala.Rows[escala.Rows.Count - 1]["promedio_minimo"] = 12.5m;
-                Clic(forma, "cmdGuardar_Click");
+                Bd.Invocar(forma, "cmdGuardar_Click", null, EventArgs.Empty);
                 Assert.Equal(12.5m, Bd.Escalar(c, "select promedio_minimo from lealtad.clasificaciones_clientes where descripcion = :p0", u));
 
                 escala.Select("descripcion = '" + u + "'").Single()["promedio_minimo"] = 20m;
-                Clic(forma, "cmdGuardar_Click");
+                Bd.Invocar(forma, "cmdGuardar_Click", null, EventArgs.Empty);
                 Assert.Equal(20m, Bd.Escalar(c, "select promedio_minimo from lealtad.clasificaciones_clientes where descripcion = :p0", u));
             }
         }
@@ -105,9 +104,9 @@ namespace SistemaLealtad.Tests
             using (var c = Bd.Conexion())
             {
                 var forma = new frmMantEscalaClasificacionExpertoCredito(c, Program.Sucursal, Program.UsuarioActual);
-                Clic(forma, "cmdAgregar_Click");
+                Bd.Invocar(forma, "cmdAgregar_Click", null, EventArgs.Empty);
                 Bd.Mensajes.Clear();
-                Clic(forma, "cmdGuardar_Click");
+                Bd.Invocar(forma, "cmdGuardar_Click", null, EventArgs.Empty);
                 Assert.Contains(Bd.Mensajes, m => m.StartsWith("Advertencia"));
                 Assert.Equal(0L, Bd.Escalar(c, "select count(*) from lealtad.clasificaciones_clientes where trim(descripcion) = ''"));
             }
@@ -149,10 +148,9 @@ namespace SistemaLealtad.Tests
                 misPuntos.AcreditarPuntos(u + "B", "25", "T", noCuadra.ToString(), 0, 0);
 
                 var forma = new Reportes.Comprobacion_de_Puntos.frmListadoClientesPuntosNoCuadranLocalMP(c, Program.Sucursal);
-                AceptarMensajes();
-                Clic(forma, "cmdGenerarReporte_Click");
+                Bd.ConVentanas(() => Bd.Invocar(forma, "cmdGenerarReporte_Click", null, EventArgs.Empty), v => v.Close());
 
-                var filas = ((UltraGrid)Campo(forma, "ultraGrid1")).Rows.Cast<UltraGridRow>().Where(r => r.Cells["nombre"].Value.ToString().EndsWith(u)).ToList();
+                var filas = Bd.Campo<UltraGrid>(forma, "ultraGrid1").Rows.Cast<UltraGridRow>().Where(r => r.Cells["nombre"].Value.ToString().EndsWith(u)).ToList();
                 Assert.Single(filas);
                 Assert.Equal(noCuadra, filas[0].Cells["cliente_id"].Value);
                 Assert.Equal(25, filas[0].Cells["puntos_mp"].Value);
@@ -176,28 +174,6 @@ namespace SistemaLealtad.Tests
         {
             return Convert.ToInt32(Bd.Escalar(c, "insert into lealtad.clientes (tipo_cliente, nombres, apellido1, sucursal) values (:p0::int, :p1, :p2, '001') returning clienteid",
                 pTipo.ToString(), pTipo == 1 ? "E" : "X", u));
-        }
-
-        /// <summary>Closes, from the message loop, the MessageBox that frmListado... shows directly.</summary>
-        static void AceptarMensajes()
-        {
-            var reloj = new System.Windows.Forms.Timer { Interval = 200 };
-            reloj.Tick += (s, e) =>
-            {
-                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
-                    if (f.Modal) { reloj.Stop(); f.Close(); }
-            };
-            reloj.Start();
-        }
-
-        static object Campo(object pObjeto, string pNombre)
-        {
-            return pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(pObjeto);
-        }
-
-        static void Clic(object pObjeto, string pMetodo)
-        {
-            pObjeto.GetType().GetMethod(pMetodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pObjeto, new object[] { null, EventArgs.Empty });
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Galnelin.Lealtad;
@@ -24,22 +23,12 @@ namespace SistemaLealtad.Tests
                 values (:p0::int, :p1::int, 'CLI' || :p0, 'PRUEBA', :p2::boolean, '1980-05-01') returning clienteid", pTarjeta.ToString(), pTipo.ToString(), pActivo.ToString()));
         }
 
-        static object Campo(object o, string pNombre)
-        {
-            return o.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Llamar(object o, string pMetodo, params object[] pArgumentos)
-        {
-            o.GetType().GetMethod(pMetodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, pArgumentos);
-        }
-
         /// <summary>The consulta form sets up its map on a worker over the same connection: wait for it.</summary>
         static frmMegaConsultaClientesLealtad Consulta(PgSqlConnection c)
         {
             var forma = new frmMegaConsultaClientesLealtad(c, Program.UsuarioActual, Program.Sucursal);
             bool listo = false;
-            ((frmDetectarCoordenadasEnMapa)Campo(forma, "frmMapa")).MapasCargados += (s, e) => listo = true;
+            Bd.Campo<frmDetectarCoordenadasEnMapa>(forma, "frmMapa").MapasCargados += (s, e) => listo = true;
             for (int i = 0; i < 60 && !listo; i++) System.Threading.Thread.Sleep(50);
             return forma;
         }
@@ -47,7 +36,7 @@ namespace SistemaLealtad.Tests
         /// <summary>A swipe: the reader stand-in of the form (or of its reader control) reads the card.</summary>
         static void Deslizar(object pForma, string pDatos)
         {
-            ((AxctlUSBHID.AxUSBHID)Campo(pForma, "axUSBHID1")).CardData = pDatos;
+            Bd.Campo<AxctlUSBHID.AxUSBHID>(pForma, "axUSBHID1").CardData = pDatos;
         }
 
         [Fact]
@@ -77,7 +66,7 @@ namespace SistemaLealtad.Tests
                 var forma = new frmDeslizarTarjetaLealtad(c, Core.Lealtad.Clases.ClienteLealtad.TipoCliente_Lealtad.Experto);
                 forma.Show();
                 Deslizar(forma, exclusivo.ToString());
-                Assert.Contains("Debe pasar una tarjeta de cliente experto.", ((ErrorProvider)Campo(forma, "errorProvider1")).GetError((Control)Campo(forma, "txtNumeroTarjeta")));
+                Assert.Contains("Debe pasar una tarjeta de cliente experto.", Bd.Campo<ErrorProvider>(forma, "errorProvider1").GetError(Bd.Campo<Control>(forma, "txtNumeroTarjeta")));
                 Deslizar(forma, inactivo.ToString());
                 Assert.Equal(-1, forma.ClienteID_Encontrado);
                 Assert.Null(forma.Cliente_Lealtad_Encontrado);
@@ -123,12 +112,12 @@ namespace SistemaLealtad.Tests
                 Bd.Escalar(c, "insert into mispuntos.tarjetas values (:p0::int, 1), (:p1::int, 1)", vieja.ToString(), nueva.ToString());
                 Bd.Escalar(c, "insert into mispuntos.afiliados (tarjetaid, nombres) values (:p0::int, 'CLI')", vieja.ToString());
                 var forma = new frmReemplazoTarjeta(c, Program.Sucursal, Program.UsuarioActual);
-                Deslizar(Campo(forma, "cAbrirLectorModoHID1"), ";" + vieja + "?");
-                Llamar(forma, "txtTarjetaVieja_Validating", forma, new CancelEventArgs());
-                Assert.Equal("CLI" + vieja + " PRUEBA ", ((Control)Campo(forma, "lblNombreClienteTarjetaViera")).Text);
-                Deslizar(Campo(forma, "cAbrirLectorModoHID1"), ";" + nueva + "?");
-                Llamar(forma, "txtTarjetaNueva_Validating", forma, new CancelEventArgs());
-                Llamar(forma, "cmdReemplazo_Click", forma, EventArgs.Empty);
+                Deslizar(Bd.Campo<object>(forma, "cAbrirLectorModoHID1"), ";" + vieja + "?");
+                Bd.Invocar(forma, "txtTarjetaVieja_Validating", forma, new CancelEventArgs());
+                Assert.Equal("CLI" + vieja + " PRUEBA ", Bd.Campo<Control>(forma, "lblNombreClienteTarjetaViera").Text);
+                Deslizar(Bd.Campo<object>(forma, "cAbrirLectorModoHID1"), ";" + nueva + "?");
+                Bd.Invocar(forma, "txtTarjetaNueva_Validating", forma, new CancelEventArgs());
+                Bd.Invocar(forma, "cmdReemplazo_Click", forma, EventArgs.Empty);
 
                 Assert.Equal(nueva, Convert.ToInt32(Bd.Escalar(c, "select tarjetaid from lealtad.clientes where clienteid = :p0::int", id.ToString())));
                 Assert.Equal(vieja, Convert.ToInt32(Bd.Escalar(c, "select tarjeta_vieja from lealtad.clientes_reemplazos_tarjeta where clienteid = :p0::int", id.ToString())));
@@ -146,20 +135,20 @@ namespace SistemaLealtad.Tests
                 Cliente(c, usada, 1);
                 Bd.Escalar(c, "insert into mispuntos.tarjetas values (:p0::int, 1), (:p1::int, 2)", usada.ToString(), experto.ToString());
                 var forma = new frmReemplazoTarjeta(c, Program.Sucursal, Program.UsuarioActual);
-                var txtVieja = (Infragistics.Win.UltraWinEditors.UltraTextEditor)Campo(forma, "txtTarjetaVieja");
-                var txtNueva = (Infragistics.Win.UltraWinEditors.UltraTextEditor)Campo(forma, "txtTarjetaNueva");
+                var txtVieja = Bd.Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(forma, "txtTarjetaVieja");
+                var txtNueva = Bd.Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(forma, "txtTarjetaNueva");
                 txtVieja.Value = vieja;
-                Llamar(forma, "txtTarjetaVieja_Validating", forma, new CancelEventArgs());
+                Bd.Invocar(forma, "txtTarjetaVieja_Validating", forma, new CancelEventArgs());
 
                 txtNueva.Value = usada;
                 var cancelar = new CancelEventArgs();
-                Llamar(forma, "txtTarjetaNueva_Validating", forma, cancelar);
+                Bd.Invocar(forma, "txtTarjetaNueva_Validating", forma, cancelar);
                 Assert.True(cancelar.Cancel);
                 Assert.Contains("Esta tarjeta esta asociada al cliente CLI" + usada, Bd.Mensajes.FindLast(m => m.Contains(usada.ToString())));
 
                 txtNueva.Value = experto;
-                Llamar(forma, "txtTarjetaNueva_Validating", forma, new CancelEventArgs());
-                Llamar(forma, "cmdReemplazo_Click", forma, EventArgs.Empty);
+                Bd.Invocar(forma, "txtTarjetaNueva_Validating", forma, new CancelEventArgs());
+                Bd.Invocar(forma, "cmdReemplazo_Click", forma, EventArgs.Empty);
                 Assert.Equal(vieja, Convert.ToInt32(Bd.Escalar(c, "select tarjetaid from lealtad.clientes where tarjetaid = :p0::int", vieja.ToString())));
             }
         }
@@ -171,10 +160,10 @@ namespace SistemaLealtad.Tests
             {
                 int tarjeta = Tarjeta(), id = Cliente(c, tarjeta, 1);
                 var forma = new frmConsultaClientes(c);
-                ((Control)Campo(forma, "txtBuscar")).Text = "CLI" + tarjeta;
+                Bd.Campo<Control>(forma, "txtBuscar").Text = "CLI" + tarjeta;
                 forma.CargarDatos();
                 forma.Show();
-                Llamar(forma, "cmdAceptar_Click", forma, EventArgs.Empty);
+                Bd.Invocar(forma, "cmdAceptar_Click", forma, EventArgs.Empty);
                 Assert.Equal(id, forma.ClienteIDSeleccionado);
                 Assert.Equal(tarjeta, forma.TarjetaIDSeleccionada);
                 forma.Close();
@@ -193,14 +182,14 @@ namespace SistemaLealtad.Tests
                 Bd.Escalar(c, "insert into public.productos (codigoproducto, descripcion) values (:p0, 'PREMIO'), (:p0 || 'X', 'PREMIO CARO')", f);
                 Bd.Escalar(c, "insert into lealtad_premios.canje_detalle (codigo_producto, puntos) values (:p0, 100), (:p0 || 'X', 121)", f);
                 var forma = Consulta(c);
-                Llamar(forma, "CargarDatos", id);
-                Llamar(forma, "CargarMovimientosCliente", id, frmMegaConsultaClientesLealtad.TipoClienteEncontrado.Exclusivo);
-                Llamar(forma, "CargarDetallePremiosSinAutorizar", id);
+                Bd.Invocar(forma, "CargarDatos", id);
+                Bd.Invocar(forma, "CargarMovimientosCliente", id, frmMegaConsultaClientesLealtad.TipoClienteEncontrado.Exclusivo);
+                Bd.Invocar(forma, "CargarDetallePremiosSinAutorizar", id);
 
-                Assert.Equal("CLI" + tarjeta + " PRUEBA ", ((Control)Campo(forma, "txtNombreCliente")).Text);
-                var consulta = ((Datasets.dsConsultaMegaVentana)Campo(forma, "dsConsultaMegaVentana1")).consulta;
+                Assert.Equal("CLI" + tarjeta + " PRUEBA ", Bd.Campo<Control>(forma, "txtNombreCliente").Text);
+                var consulta = Bd.Campo<Datasets.dsConsultaMegaVentana>(forma, "dsConsultaMegaVentana1").consulta;
                 Assert.Equal(120, consulta.Rows[0]["puntos_obtenidos"]);
-                var premios = ((Infragistics.Win.UltraWinGrid.UltraGrid)Campo(forma, "grdPremiso")).Rows;
+                var premios = Bd.Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(forma, "grdPremiso").Rows;
                 foreach (Infragistics.Win.UltraWinGrid.UltraGridRow fila in premios)
                     if (fila.Cells["codigo_producto"].Text.StartsWith(f))
                         Assert.Equal(fila.Cells["codigo_producto"].Text == f + "X", fila.Hidden);
@@ -215,12 +204,9 @@ namespace SistemaLealtad.Tests
             {
                 int id = Cliente(c, Tarjeta(), 2);
                 var forma = Consulta(c);
-                Llamar(forma, "CargarDatos", id);
-                var mapa = (frmDetectarCoordenadasEnMapa)Campo(forma, "frmMapa");
-                var cerrar = new Timer { Interval = 500 };
-                cerrar.Tick += (s, e) => { cerrar.Stop(); mapa.Close(); };
-                cerrar.Start();
-                Llamar(forma, "linkLabel1_LinkClicked", forma, null);
+                Bd.Invocar(forma, "CargarDatos", id);
+                var mapa = Bd.Campo<frmDetectarCoordenadasEnMapa>(forma, "frmMapa");
+                Bd.ConVentanas(() => Bd.Invocar(forma, "linkLabel1_LinkClicked", forma, null), v => v.Close());
 
                 var sucursal = new Galnelin.Core.Sucursal(c);
                 sucursal.RecuperarRegistro(Program.Sucursal);
@@ -272,10 +258,10 @@ namespace SistemaLealtad.Tests
                 cliente.RecuperarRegistro(id);
                 var forma = new frmResumenDatosClienteLealtad(c, cliente, Program.Sucursal);
                 forma.Show();
-                var puntos = (Control)Campo(forma, "lblPuntos");
+                var puntos = Bd.Campo<Control>(forma, "lblPuntos");
                 for (int i = 0; i < 50 && puntos.Text == "0 Puntos"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
                 Assert.Equal("5 Puntos", puntos.Text);
-                Assert.Equal("0 compras en 0 visitas", ((Control)Campo(forma, "lblCompraTantodeTotalVisitas")).Text);
+                Assert.Equal("0 compras en 0 visitas", Bd.Campo<Control>(forma, "lblCompraTantodeTotalVisitas").Text);
                 forma.Close();
             }
         }

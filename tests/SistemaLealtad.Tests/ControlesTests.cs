@@ -74,7 +74,7 @@ namespace SistemaLealtad.Tests
             grid.BeginEdit(true);
             grid.EditingControl.Text = pCodigo;
             grid.NotifyCurrentCellDirty(true);
-            Llamar(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+            Bd.Invocar(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
             Application.DoEvents();
             return ((BindingSource)grid.DataSource).List.Cast<DataRowView>().ToList();
         }
@@ -91,14 +91,7 @@ namespace SistemaLealtad.Tests
         /// <summary>A click on a cell's content, as the grid raises it.</summary>
         static void Pulsar(DataGridView pGrid, int pColumna, int pFila)
         {
-            Llamar(pGrid, "OnCellContentClick", new DataGridViewCellEventArgs(pColumna, pFila));
-        }
-
-        /// <summary>Calls one of the grid's own protected handlers, as a key or a click would.</summary>
-        static void Llamar(DataGridView pGrid, string pMetodo, EventArgs pArgumentos)
-        {
-            typeof(DataGridView).GetMethod(pMetodo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(pGrid, new object[] { pArgumentos });
+            Bd.Invocar(pGrid, "OnCellContentClick", new DataGridViewCellEventArgs(pColumna, pFila));
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using GMap.NET;
@@ -18,11 +17,6 @@ namespace SistemaLealtad.Tests
         static readonly Random Azar = new Random();
         readonly double Lat = Math.Round(-45 + Azar.NextDouble() * 5, 6), Lon = Math.Round(160 + Azar.NextDouble() * 5, 6);
         static readonly string Id = "MAP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-
-        static object Llamar(object o, string metodo, params object[] args)
-        {
-            return o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
-        }
 
         static string[] Textos(GMapControl mapa)
         {
@@ -59,9 +53,9 @@ namespace SistemaLealtad.Tests
                 var forma = new frmMapearTalleres(c);
                 forma.Show();
                 forma.CargarColonias(new ArrayList { sector[0] }, true);
-                var tipos = ((Datasets.dsMapas)forma.GetType().GetField("dsMapas1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(forma)).establecimiento;
+                var tipos = Bd.Campo<Datasets.dsMapas>(forma, "dsMapas1").establecimiento;
                 tipos.Select("tipo = 8")[0]["marcado"] = false;
-                Llamar(forma, "ultraButton2_Click", forma, EventArgs.Empty);
+                Bd.Invocar(forma, "ultraButton2_Click", forma, EventArgs.Empty);
                 var textos = Textos(forma.gMapControl1);
                 Assert.Contains(Id + " BODEGA", textos);
                 Assert.DoesNotContain(Id + " FARMACIA", textos);
@@ -85,7 +79,7 @@ namespace SistemaLealtad.Tests
                 Assert.Equal(new[] { Id + " CERCANO" }, Textos(forma.gMapControl1).Skip(1).Where(t => t.StartsWith(Id)).Select(t => t.Split('\n')[0]));
 
                 Bd.Respuesta = DialogResult.Yes;
-                Llamar(forma, "gMapControl1_OnMarkerClick_1", marcas.First(m => cercano.Equals(m.Tag)), null);
+                Bd.Invocar(forma, "gMapControl1_OnMarkerClick_1", marcas.First(m => cercano.Equals(m.Tag)), null);
                 Assert.Equal(cercano, forma.TallerID_Seleccionado);
                 Assert.Equal(DialogResult.Yes, forma.DialogResult);
                 forma.Close();
@@ -106,13 +100,13 @@ namespace SistemaLealtad.Tests
                 var mapa = forma.gMapControl1;
                 Assert.DoesNotContain(Textos(mapa), t => t.StartsWith(Id + " NORTE"));
                 var punto = mapa.FromLatLngToLocal(new PointLatLng(Lat + 0.01, Lon + 0.002));
-                Llamar(forma, "gMapControl1_MouseDoubleClick_1", mapa, new MouseEventArgs(MouseButtons.Left, 2, punto.X, punto.Y, 0));
+                Bd.Invocar(forma, "gMapControl1_MouseDoubleClick_1", mapa, new MouseEventArgs(MouseButtons.Left, 2, punto.X, punto.Y, 0));
                 Assert.InRange(mapa.Overlays[0].Markers[0].Position.Lat, Lat + 0.009, Lat + 0.011);
                 Assert.Contains(Textos(mapa), t => t.StartsWith(Id + " NORTE"));
 
                 // The workshop it already is, now a red pin beside the moved point: refused.
                 Bd.Mensajes.Clear();
-                Llamar(forma, "gMapControl1_OnMarkerClick_1", mapa.Overlays[0].Markers.Skip(1).First(m => actual.Equals(m.Tag)), null);
+                Bd.Invocar(forma, "gMapControl1_OnMarkerClick_1", mapa.Overlays[0].Markers.Skip(1).First(m => actual.Equals(m.Tag)), null);
                 Assert.Contains("Error: Actualmente trabaja en el taller seleccionado.", Bd.Mensajes);
                 Assert.Equal(-1, forma.TallerID_Seleccionado);
                 forma.Close();
@@ -129,7 +123,7 @@ namespace SistemaLealtad.Tests
                 forma.Show();
                 Assert.Single(forma.gMapControl1.Overlays[0].Markers);
                 Assert.StartsWith(Id + " V2\nDirección:", forma.gMapControl1.Overlays[0].Markers[0].ToolTipText);
-                Llamar(forma, "ultraButton1_Click", forma, EventArgs.Empty);
+                Bd.Invocar(forma, "ultraButton1_Click", forma, EventArgs.Empty);
                 Assert.True(forma.IsDisposed);
                 Assert.Equal(forma.gMapControl1.Width, forma.Imagen_Mapa.Width);
             }
@@ -148,7 +142,7 @@ namespace SistemaLealtad.Tests
                 forma.Show();
                 Assert.Equal(new[] { "1", "2", "3" }, Textos(forma.gMapControl1));
                 Assert.Equal(Lat + 0.02, forma.gMapControl1.Overlays[0].Markers[1].Position.Lat, 6);
-                Llamar(forma, "ultraButton1_Click", forma, EventArgs.Empty);
+                Bd.Invocar(forma, "ultraButton1_Click", forma, EventArgs.Empty);
                 Assert.NotNull(forma.Imagen_Mapa);
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinEditors;
@@ -30,40 +29,6 @@ namespace SistemaLealtad.Tests
             return id;
         }
 
-        /// <summary>Runs pAccion, closing every MessageBox that it shows (PromocionEspecial calls MessageBox directly).</summary>
-        static void CerrandoMensajes(Action pAccion)
-        {
-            var reloj = new Timer { Interval = 300 };
-            reloj.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
-            reloj.Start();
-            try { pAccion(); } finally { reloj.Stop(); }
-        }
-
-        /// <summary>A control or other private field of a form.</summary>
-        static T C<T>(object forma, string campo)
-        {
-            return (T)forma.GetType().GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(forma);
-        }
-
-        /// <summary>Runs a form's private handler, as its button or grid would.</summary>
-        static void Clic(object forma, string metodo, object e = null)
-        {
-            forma.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { forma, e ?? EventArgs.Empty });
-        }
-
-        /// <summary>Runs pAccion, answering with pRespuesta the modal dialog of type T that it opens.</summary>
-        static void Respondiendo<T>(Action<T> pRespuesta, Action pAccion) where T : Form
-        {
-            var reloj = new Timer { Interval = 300 };
-            reloj.Tick += (s, e) =>
-            {
-                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
-                if (dialogo != null) { reloj.Stop(); pRespuesta(dialogo); }
-            };
-            reloj.Start();
-            try { pAccion(); } finally { reloj.Stop(); }
-        }
-
         static object Columna(PgSqlConnection cn, string columna, int id)
         {
             return Bd.Escalar(cn, "select " + columna + " from lealtad.promociones where promocionid = :p0::int", id.ToString());
@@ -79,12 +44,12 @@ namespace SistemaLealtad.Tests
                 var forma = new frmMantenimiento_Promociones_Mercadeo(cn);
                 forma.Show();
 
-                Assert.Contains(C<dsPromociones>(forma, "dsPromociones1").Promociones.Rows.Cast<System.Data.DataRow>(), r => (int)r["promocionid"] == id);
-                forma.GetType().GetMethod("CargarPromocion", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { id });
-                Assert.Equal("PRUEBA " + suc, C<UltraTextEditor>(forma, "txtDescripcion").Value);
-                Assert.Equal("select 'A1'", C<dsPromociones>(forma, "dsPromociones1").Productos.Rows[0]["query_string"]);
+                Assert.Contains(Bd.Campo<dsPromociones>(forma, "dsPromociones1").Promociones.Rows.Cast<System.Data.DataRow>(), r => (int)r["promocionid"] == id);
+                Bd.Invocar(forma, "CargarPromocion", id);
+                Assert.Equal("PRUEBA " + suc, Bd.Campo<UltraTextEditor>(forma, "txtDescripcion").Value);
+                Assert.Equal("select 'A1'", Bd.Campo<dsPromociones>(forma, "dsPromociones1").Productos.Rows[0]["query_string"]);
                 Bd.Mensajes.Clear();
-                forma.GetType().GetMethod("CargarPromocion", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { -5 });
+                Bd.Invocar(forma, "CargarPromocion", -5);
                 Assert.Contains("Error: No se pudo recuperar la promoción No. -5", Bd.Mensajes);
                 forma.Close();
             }
@@ -98,13 +63,13 @@ namespace SistemaLealtad.Tests
                 var forma = new frmAgregarNuevaPromocion(cn);
                 forma.Show();
                 string desc = "NUEVA " + Unico();
-                C<UltraTextEditor>(forma, "txtDescripcion").Value = desc;
-                C<UltraCombo>(forma, "cmbTipoPromocion").Value = 4;
-                C<UltraNumericEditor>(forma, "txtCompreXUnidades").Value = 2;
-                C<UltraTextEditor>(forma, "txtCodigoProductoQuery").Value = "select 'A1'";
-                C<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(forma, "txtHoraInicio").Value = "08:30:00";
+                Bd.Campo<UltraTextEditor>(forma, "txtDescripcion").Value = desc;
+                Bd.Campo<UltraCombo>(forma, "cmbTipoPromocion").Value = 4;
+                Bd.Campo<UltraNumericEditor>(forma, "txtCompreXUnidades").Value = 2;
+                Bd.Campo<UltraTextEditor>(forma, "txtCodigoProductoQuery").Value = "select 'A1'";
+                Bd.Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(forma, "txtHoraInicio").Value = "08:30:00";
                 Bd.Respuesta = DialogResult.Yes;
-                Clic(forma, "cmdGuardar_Click");
+                Bd.Invocar(forma, "cmdGuardar_Click", forma, EventArgs.Empty);
 
                 Assert.Equal(DialogResult.OK, forma.DialogResult);
                 Assert.Equal(desc, Columna(cn, "descripcion", forma.IDPromocionCreada));
@@ -122,10 +87,10 @@ namespace SistemaLealtad.Tests
                 Bd.Escalar(cn, "update lealtad.promociones set multiplica_puntos_dias_semana = '{1,3}' where promocionid = :p0::int", id.ToString());
                 var forma = new frmModificarPromocion(cn, id);
                 forma.Show();
-                C<UltraTextEditor>(forma, "txtDescripcion").Value = "CAMBIADA";
-                C<UltraNumericEditor>(forma, "txtMultiplicadorPuntos").Value = 2.5;
+                Bd.Campo<UltraTextEditor>(forma, "txtDescripcion").Value = "CAMBIADA";
+                Bd.Campo<UltraNumericEditor>(forma, "txtMultiplicadorPuntos").Value = 2.5;
                 Bd.Respuesta = DialogResult.Yes;
-                Clic(forma, "cmdGuardar_Click");
+                Bd.Invocar(forma, "cmdGuardar_Click", forma, EventArgs.Empty);
 
                 Assert.Equal(DialogResult.OK, forma.DialogResult);
                 Assert.Equal("CAMBIADA|2.50|{1,3}", Columna(cn, "descripcion || '|' || multiplicador_puntos || '|' || multiplica_puntos_dias_semana::text", id));
@@ -141,13 +106,13 @@ namespace SistemaLealtad.Tests
                 int id = Promo(cn, 2, Unico().Substring(0, 10), true, "select 'A1'", "select 1");
                 var forma = new frmMantenimiento_Promociones_Mercadeo(cn);
                 forma.Show();
-                forma.GetType().GetMethod("CargarPromocion", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { id });
+                Bd.Invocar(forma, "CargarPromocion", id);
                 Bd.Respuesta = DialogResult.Yes;
-                Clic(forma, "cmdBorrarPromocion_Click");
+                Bd.Invocar(forma, "cmdBorrarPromocion_Click", forma, EventArgs.Empty);
 
                 Assert.Null(Columna(cn, "promocionid", id));
                 Assert.Equal(0L, Bd.Escalar(cn, "select count(*) from lealtad.promociones_detalle_clientes where promocionid = :p0::int", id.ToString()));
-                Assert.DoesNotContain(C<dsPromociones>(forma, "dsPromociones1").Promociones.Rows.Cast<System.Data.DataRow>(), r => (int)r["promocionid"] == id);
+                Assert.DoesNotContain(Bd.Campo<dsPromociones>(forma, "dsPromociones1").Promociones.Rows.Cast<System.Data.DataRow>(), r => (int)r["promocionid"] == id);
                 forma.Close();
             }
         }
@@ -160,23 +125,23 @@ namespace SistemaLealtad.Tests
                 int id = Promo(cn, 3, Unico().Substring(0, 10), false, "select 'A1'");
                 var forma = new frmMantenimiento_Promociones_Mercadeo(cn);
                 forma.Show();
-                forma.GetType().GetMethod("CargarPromocion", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { id });
+                Bd.Invocar(forma, "CargarPromocion", id);
                 string consulta = "select count(*) || max(query_string) from lealtad.promociones_detalle_productos where promocionid = :p0::int";
-                UltraGrid productos = C<UltraGrid>(forma, "grdProductos"), clientes = C<UltraGrid>(forma, "grdClientes");
-                Action<frmAgregarNuevoQuery> escribir = q => { q.txtDetalleQuery.Value = "select 'B2'\r\nunion select 'C3'"; Clic(q, "cmdAceptar_Click"); };
+                UltraGrid productos = Bd.Campo<UltraGrid>(forma, "grdProductos"), clientes = Bd.Campo<UltraGrid>(forma, "grdClientes");
+                Action<frmAgregarNuevoQuery> escribir = q => { q.txtDetalleQuery.Value = "select 'B2'\r\nunion select 'C3'"; Bd.Invocar(q, "cmdAceptar_Click", q, EventArgs.Empty); };
 
-                Respondiendo(escribir, () => Clic(forma, "cmdAgregarQueryProductos_Click"));
+                Bd.ConVentanas(() => Bd.Invocar(forma, "cmdAgregarQueryProductos_Click", forma, EventArgs.Empty), v => escribir((frmAgregarNuevoQuery)v));
                 Assert.Equal("2select 'B2'  union select 'C3'", Bd.Escalar(cn, consulta, id.ToString()));
-                Respondiendo<frmModificarQuery>(q => { q.txtDetalleQuery.Value = "select 'D4'"; Clic(q, "cmdAceptar_Click"); },
-                    () => Clic(forma, "grdProductos_ClickCellButton", new CellEventArgs(productos.Rows[1].Cells["modificar"])));
+                Bd.ConVentanas(() => Bd.Invocar(forma, "grdProductos_ClickCellButton", forma, new CellEventArgs(productos.Rows[1].Cells["modificar"])),
+                    v => { ((frmModificarQuery)v).txtDetalleQuery.Value = "select 'D4'"; Bd.Invocar(v, "cmdAceptar_Click", v, EventArgs.Empty); });
                 Assert.Equal("2select 'D4'", Bd.Escalar(cn, consulta, id.ToString()));
                 Bd.Respuesta = DialogResult.Yes;
-                Clic(forma, "grdProductos_ClickCellButton", new CellEventArgs(productos.Rows[1].Cells["borrar"]));
+                Bd.Invocar(forma, "grdProductos_ClickCellButton", forma, new CellEventArgs(productos.Rows[1].Cells["borrar"]));
                 Assert.Equal("1select 'A1'", Bd.Escalar(cn, consulta, id.ToString()));
 
-                Respondiendo(escribir, () => Clic(forma, "cmdAgregarQueryClientes_Click"));
+                Bd.ConVentanas(() => Bd.Invocar(forma, "cmdAgregarQueryClientes_Click", forma, EventArgs.Empty), v => escribir((frmAgregarNuevoQuery)v));
                 Assert.Equal("select 'B2'  union select 'C3'", clientes.Rows[0].Cells["query_string"].Value);
-                Clic(forma, "grdClientes_ClickCellButton", new CellEventArgs(clientes.Rows[0].Cells["borrar"]));
+                Bd.Invocar(forma, "grdClientes_ClickCellButton", forma, new CellEventArgs(clientes.Rows[0].Cells["borrar"]));
                 Assert.Equal(0L, Bd.Escalar(cn, "select count(*) from lealtad.promociones_detalle_clientes where promocionid = :p0::int", id.ToString()));
                 forma.Close();
             }
@@ -188,16 +153,16 @@ namespace SistemaLealtad.Tests
             using (var cn = Bd.Conexion())
             {
                 var dialogo = new frmAgregarNuevoQuery(cn);
-                C<UltraCheckEditor>(dialogo, "chkShowQueryResults").Checked = true;
+                Bd.Campo<UltraCheckEditor>(dialogo, "chkShowQueryResults").Checked = true;
                 dialogo.txtDetalleQuery.Value = "select 'X' union select 'Y'";
-                Clic(dialogo, "cmdTestQuery_Click");
+                Bd.Invocar(dialogo, "cmdTestQuery_Click", dialogo, EventArgs.Empty);
                 var resultados = Application.OpenForms.OfType<frmShowQueryResults>().Last();
                 Assert.Equal(2, resultados.dtResultados.Rows.Count);
                 resultados.Close();
 
                 Bd.Mensajes.Clear();
                 dialogo.txtDetalleQuery.Value = "delete from lealtad.promociones";
-                Clic(dialogo, "cmdAceptar_Click");
+                Bd.Invocar(dialogo, "cmdAceptar_Click", dialogo, EventArgs.Empty);
                 Assert.Equal(new[] { "Error: Solo se pueden ejecutar sentencias SELECT." }, Bd.Mensajes);
                 Assert.NotEqual(DialogResult.OK, dialogo.DialogResult);
             }
@@ -213,16 +178,16 @@ namespace SistemaLealtad.Tests
                 int id = Promo(cn, 3, Unico().Substring(0, 10), false, "select 'A1'");
                 var forma = new frmMantenimiento_Promociones_Mercadeo(cn);
                 forma.Show();
-                forma.GetType().GetMethod("CargarPromocion", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { id });
-                UltraGridRow fila = C<UltraGrid>(forma, "grdSucursales").Rows.Cast<UltraGridRow>().Single(f => (string)f.Cells["sucursal"].Value == suc);
+                Bd.Invocar(forma, "CargarPromocion", id);
+                UltraGridRow fila = Bd.Campo<UltraGrid>(forma, "grdSucursales").Rows.Cast<UltraGridRow>().Single(f => (string)f.Cells["sucursal"].Value == suc);
                 fila.Cells["habilitada"].Value = true;
-                Clic(forma, "grdSucursales_AfterCellUpdate", new CellEventArgs(fila.Cells["habilitada"]));
+                Bd.Invocar(forma, "grdSucursales_AfterCellUpdate", forma, new CellEventArgs(fila.Cells["habilitada"]));
                 Assert.Equal(true, Bd.Escalar(cn, "select habilitada from lealtad.promociones_sucursales where promocionid = :p0::int and sucursal = :p1", id.ToString(), suc));
 
-                C<UltraCheckEditor>(forma, "chkAplicaCualquierFormaPago").Checked = true;
-                C<UltraCheckEditor>(forma, "chkAplicaAtodosLosClientes").Checked = true;
+                Bd.Campo<UltraCheckEditor>(forma, "chkAplicaCualquierFormaPago").Checked = true;
+                Bd.Campo<UltraCheckEditor>(forma, "chkAplicaAtodosLosClientes").Checked = true;
                 Assert.Equal("true|true", Columna(cn, "aplica_cualquier_forma_pago || '|' || aplica_cualquier_cliente", id));
-                Assert.False(C<UltraGrid>(forma, "grdClientes").Enabled);
+                Assert.False(Bd.Campo<UltraGrid>(forma, "grdClientes").Enabled);
                 forma.Close();
             }
         }
@@ -288,7 +253,7 @@ namespace SistemaLealtad.Tests
                 var especial = new PromocionEspecialCompreXLleveYListas(cn);
                 bool actualizada = false;
 
-                CerrandoMensajes(() => actualizada = especial.ActualizarDatosConfiguraciónPromoción(3, "select 'A'", 1, 50.5m, "select 'B'", id));
+                Bd.ConVentanas(() => actualizada = especial.ActualizarDatosConfiguraciónPromoción(3, "select 'A'", 1, 50.5m, "select 'B'", id), v => v.Close());
                 Assert.True(actualizada);
                 Assert.True(especial.Habilitar_DeshabilitarPromo(id, true));
                 Assert.True(especial.RecuperarRegistro(id));

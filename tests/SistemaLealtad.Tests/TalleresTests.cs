@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -30,30 +29,30 @@ namespace SistemaLealtad.Tests
                 using (var f = Forma(c))
                 {
                     Bd.Mensajes.Clear();
-                    Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                    Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
                     Assert.Contains("Error: Debe ingresar el nombre del taller.", Bd.Mensajes);
 
                     f.txtNombreTaller.Value = "T9 NUEVO " + n;
-                    Campo<UltraCombo>(f, "cmbPais").Value = g[0];
-                    Campo<UltraCombo>(f, "cmbDepartamento").Value = g[1];
-                    Campo<UltraCombo>(f, "cmbCiudad").Value = g[2];
-                    Campo<UltraCombo>(f, "cmbBarrioColonia").Value = g[3];
-                    Assert.Equal("T9G" + n + " SECTOR", Campo<UltraTextEditor>(f, "txtSector").Value);
-                    Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
-                    Campo<UltraCombo>(f, "cbxCategoriaTaller").Value = cat;
-                    Campo<UltraTextEditor>(f, "txtDireccion1").Value = "EDIFICIO 9";
-                    Campo<UltraNumericEditor>(f, "txtLatitud").Value = 14.07;
-                    Campo<UltraNumericEditor>(f, "txtLongitud").Value = -87.19;
-                    Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
-                    string id = Campo<UltraTextEditor>(f, "txtCodigoTaller").Value.ToString();
+                    Bd.Campo<UltraCombo>(f, "cmbPais").Value = g[0];
+                    Bd.Campo<UltraCombo>(f, "cmbDepartamento").Value = g[1];
+                    Bd.Campo<UltraCombo>(f, "cmbCiudad").Value = g[2];
+                    Bd.Campo<UltraCombo>(f, "cmbBarrioColonia").Value = g[3];
+                    Assert.Equal("T9G" + n + " SECTOR", Bd.Campo<UltraTextEditor>(f, "txtSector").Value);
+                    Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
+                    Bd.Campo<UltraCombo>(f, "cbxCategoriaTaller").Value = cat;
+                    Bd.Campo<UltraTextEditor>(f, "txtDireccion1").Value = "EDIFICIO 9";
+                    Bd.Campo<UltraNumericEditor>(f, "txtLatitud").Value = 14.07;
+                    Bd.Campo<UltraNumericEditor>(f, "txtLongitud").Value = -87.19;
+                    Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                    string id = Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value.ToString();
                     string sql = "select concat_ws('|', nombretaller, ciudadid, coloniaid, tipo_establecimiento, categoria_id, direccion_calle1, latitud::float8, longitud::float8) from lealtad.talleres where tallerid = :p0::int";
                     Assert.Equal(string.Join("|", "T9 NUEVO " + n, g[2], g[3], Tipo(c), cat, "EDIFICIO 9", "14.07", "-87.19"), Bd.Escalar(c, sql, id));
 
                     f.txtNombreTaller.Value = "T9 MODIFICADO " + n;
-                    using (Cancelar()) Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                    Bd.ConVentanas(() => Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty), Cancelar, Cancelar, Cancelar, Cancelar);
                     Assert.Equal("T9 MODIFICADO " + n, Bd.Escalar(c, "select nombretaller from lealtad.talleres where tallerid = :p0::int", id));
                     // Nuevo (after the update) leaves a blank workshop, the building text too.
-                    Assert.Equal(DBNull.Value, Campo<UltraTextEditor>(f, "txtDireccion1").Value);
+                    Assert.Equal(DBNull.Value, Bd.Campo<UltraTextEditor>(f, "txtDireccion1").Value);
                 }
             }
         }
@@ -66,15 +65,14 @@ namespace SistemaLealtad.Tests
                 int a = Taller(c, "T9 CODIGO " + n), b = Taller(c, "T9 BUSCADO " + n);
                 using (var f = Forma(c))
                 {
-                    Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = a;
-                    Llamar(f, "txtCodigoTaller_Validating", f, new CancelEventArgs());
+                    Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = a;
+                    Bd.Invocar(f, "txtCodigoTaller_Validating", f, new CancelEventArgs());
                     Assert.Equal("T9 CODIGO " + n, f.txtNombreTaller.Value);
-                    Assert.Equal(Tipo(c), Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value);
+                    Assert.Equal(Tipo(c), Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value);
 
-                    using (new Modales().Con<frmConsultaTaller>(d => Elegir(d, "T9 BUSCADO " + n)))
-                        Llamar(f, "cmdBuscar_Click", f, EventArgs.Empty);
+                    Bd.ConVentanas(() => Bd.Invocar(f, "cmdBuscar_Click", f, EventArgs.Empty), d => Elegir(d, "T9 BUSCADO " + n));
                     Assert.Equal("T9 BUSCADO " + n, f.txtNombreTaller.Value);
-                    Assert.Equal(b, Convert.ToInt32(Campo<UltraTextEditor>(f, "txtCodigoTaller").Value));
+                    Assert.Equal(b, Convert.ToInt32(Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value));
                 }
             }
         }
@@ -90,14 +88,12 @@ namespace SistemaLealtad.Tests
                 Miembro(c, t, cliente);
                 using (var f = Forma(c))
                 {
-                    using (new Modales().Con<frmDeslizarTarjetaLealtad>(d => Deslizar(d, tarjeta)))
-                        Llamar(f, "cmdNuevo_Click", f, EventArgs.Empty);
+                    Bd.ConVentanas(() => Bd.Invocar(f, "cmdNuevo_Click", f, EventArgs.Empty), d => Deslizar(d, tarjeta));
                     Assert.Equal("T9 DEL EXPERTO " + n, f.txtNombreTaller.Value);
-                    Assert.Equal(System.Drawing.Color.Yellow, Fila(Campo<UltraGrid>(f, "grdMiembros"), cliente).Appearance.BackColor);
+                    Assert.Equal(System.Drawing.Color.Yellow, Fila(Bd.Campo<UltraGrid>(f, "grdMiembros"), cliente).Appearance.BackColor);
 
-                    using (new Modales().Con("frmDeslizarTarjetaLealtad", DialogResult.Cancel).Con<frmConsultaMiembroTaller>(d => Elegir(d, tarjeta.ToString())))
-                        Llamar(f, "cmdNuevo_Click", f, EventArgs.Empty);
-                    Assert.Equal(t, Convert.ToInt32(Campo<UltraTextEditor>(f, "txtCodigoTaller").Value));
+                    Bd.ConVentanas(() => Bd.Invocar(f, "cmdNuevo_Click", f, EventArgs.Empty), Cancelar, d => Elegir(d, tarjeta.ToString()));
+                    Assert.Equal(t, Convert.ToInt32(Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value));
                 }
             }
         }
@@ -110,19 +106,17 @@ namespace SistemaLealtad.Tests
                 int t = Taller(c, "T9 TELEFONOS " + n);
                 using (var f = Cargada(c, t))
                 {
-                    using (new Modales().Con<frmMantenimientoTelefono>(d => Telefono(d, "(+504)2222-3333", "FIJO")))
-                        Llamar(f, "cmdAgregarTelefono_Click", f, EventArgs.Empty);
-                    UltraGrid grd = Campo<UltraGrid>(f, "grdTelefonos");
+                    Bd.ConVentanas(() => Bd.Invocar(f, "cmdAgregarTelefono_Click", f, EventArgs.Empty), d => Telefono(d, "(+504)2222-3333", "FIJO"));
+                    UltraGrid grd = Bd.Campo<UltraGrid>(f, "grdTelefonos");
                     Assert.Equal("(+504)2222-3333", grd.Rows[0].Cells["telefono"].Value);
 
                     grd.ActiveRow = grd.Rows[0];
-                    using (new Modales().Con<frmMantenimientoTelefono>(d => Telefono(d, "(+504)9999-0000", "CELULAR")))
-                        Llamar(f, "grdTelefonos_ClickCellButton", grd, new CellEventArgs(grd.Rows[0].Cells["editar"]));
+                    Bd.ConVentanas(() => Bd.Invocar(f, "grdTelefonos_ClickCellButton", grd, new CellEventArgs(grd.Rows[0].Cells["editar"])), d => Telefono(d, "(+504)9999-0000", "CELULAR"));
                     string sql = "select string_agg(telefono || ' ' || tipo, ',') from lealtad.talleres_telefonos where tallerid = :p0::int";
                     Assert.Equal("(+504)9999-0000 CELULAR", Bd.Escalar(c, sql, t.ToString()));
 
                     grd.ActiveRow = grd.Rows[0];
-                    Llamar(f, "grdTelefonos_ClickCellButton", grd, new CellEventArgs(grd.Rows[0].Cells["borrar"]));
+                    Bd.Invocar(f, "grdTelefonos_ClickCellButton", grd, new CellEventArgs(grd.Rows[0].Cells["borrar"]));
                     Assert.Equal(DBNull.Value, Bd.Escalar(c, sql, t.ToString()));
                     Assert.Equal(0, grd.Rows.Count);
                 }
@@ -139,18 +133,15 @@ namespace SistemaLealtad.Tests
                 int uno = Cliente(c, 30, out otra), dos = Cliente(c, 30, out tarjeta);
                 using (var f = Cargada(c, t))
                 {
-                    using (new Modales().Con<frmConsultaMiembroTaller>(d => Elegir(d, otra.ToString())))
-                        Llamar(f, "ultraButton1_Click", f, EventArgs.Empty);
-                    using (new Modales().Con<frmDeslizarTarjetaLealtad>(d => Deslizar(d, tarjeta)))
-                        Llamar(f, "cmdAsociarUsandoTarjeta_Click", f, EventArgs.Empty);
-                    UltraGrid grd = Campo<UltraGrid>(f, "grdMiembros");
+                    Bd.ConVentanas(() => Bd.Invocar(f, "ultraButton1_Click", f, EventArgs.Empty), d => Elegir(d, otra.ToString()));
+                    Bd.ConVentanas(() => Bd.Invocar(f, "cmdAsociarUsandoTarjeta_Click", f, EventArgs.Empty), d => Deslizar(d, tarjeta));
+                    UltraGrid grd = Bd.Campo<UltraGrid>(f, "grdMiembros");
                     Assert.Equal(2, grd.Rows.Count);
 
-                    using (new Modales().Con<frmMantenimientoMiembroTaller>(d => { d.cmbCargo.Value = "ADMINISTRADOR"; Llamar(d, "ultraButton1_Click", d, EventArgs.Empty); }))
-                        Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, uno).Cells["editar"]));
+                    Bd.ConVentanas(() => Bd.Invocar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, uno).Cells["editar"])), d => { ((frmMantenimientoMiembroTaller)d).cmbCargo.Value = "ADMINISTRADOR"; Bd.Invocar(d, "ultraButton1_Click", d, EventArgs.Empty); });
                     Assert.Equal("ADMINISTRADOR", Fila(grd, uno).Cells["cargo"].Value);
 
-                    Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, dos).Cells["borrar"]));
+                    Bd.Invocar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, dos).Cells["borrar"]));
                     Assert.Equal(uno, Convert.ToInt32(Bd.Escalar(c, "select string_agg(cliente_experto_id::text, ',') from lealtad.talleres_miembros where tallerid = :p0::int", t.ToString())));
                 }
             }
@@ -169,19 +160,18 @@ namespace SistemaLealtad.Tests
                 using (var f = Cargada(c, a))
                 {
                     Bd.Mensajes.Clear();
-                    Llamar(f, "AgregarNuevoMiembroATaller", a, cliente);
+                    Bd.Invocar(f, "AgregarNuevoMiembroATaller", a, cliente);
                     Assert.Contains("Error: Esta queriendo asociar el cliente experto al mismo taller.", Bd.Mensajes);
 
-                    UltraGrid grd = Campo<UltraGrid>(f, "grdMiembros");
-                    using (new Modales().Con<frmConsultaTaller>(x => Elegir(x, "T9 DESTINO " + n)))
-                        Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, cliente).Cells["cambiar_taller"]));
+                    UltraGrid grd = Bd.Campo<UltraGrid>(f, "grdMiembros");
+                    Bd.ConVentanas(() => Bd.Invocar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, cliente).Cells["cambiar_taller"])), x => Elegir(x, "T9 DESTINO " + n));
                     Assert.Equal(b, Convert.ToInt32(Bd.Escalar(c, sql, cliente.ToString())));
                     Assert.Equal(0, grd.Rows.Count);
                 }
                 using (var f = Cargada(c, d))
                 {
                     // Linked from another workshop, the member is moved when the user agrees.
-                    Llamar(f, "AgregarNuevoMiembroATaller", d, cliente);
+                    Bd.Invocar(f, "AgregarNuevoMiembroATaller", d, cliente);
                     Assert.Equal(d, Convert.ToInt32(Bd.Escalar(c, sql, cliente.ToString())));
                 }
             }
@@ -201,9 +191,9 @@ namespace SistemaLealtad.Tests
                 int impresos = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta).Length : 0;
                 using (var f = Cargada(c, t))
                 {
-                    UltraGrid grd = Campo<UltraGrid>(f, "grdMiembros");
+                    UltraGrid grd = Bd.Campo<UltraGrid>(f, "grdMiembros");
                     Bd.Mensajes.Clear();
-                    Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, viejo).Cells["acreditar_puntos"]));
+                    Bd.Invocar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, viejo).Cells["acreditar_puntos"]));
                     Assert.Equal(1L, Bd.Escalar(c, "select count(*) from lealtad.premios_canje where clienteid = :p0::int and premioid = 1", viejo.ToString()));
                     Assert.Equal(Bd.Escalar(c, "select puntos from lealtad.premios where premioid = 1"),
                         Bd.Escalar(c, "select puntos from mispuntos.acreditaciones where solicitud_id = :p0", "PAD_" + viejo));
@@ -212,8 +202,8 @@ namespace SistemaLealtad.Tests
                     Bd.Respuesta = DialogResult.No;
                     try
                     {
-                        Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, viejo).Cells["acreditar_puntos"]));
-                        Llamar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, nuevo).Cells["acreditar_puntos"]));
+                        Bd.Invocar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, viejo).Cells["acreditar_puntos"]));
+                        Bd.Invocar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, nuevo).Cells["acreditar_puntos"]));
                     }
                     finally { Bd.Respuesta = DialogResult.Yes; }
                     Assert.Contains(Bd.Mensajes, m => m.Contains("¿Reimprimir comprobante?"));
@@ -234,13 +224,12 @@ namespace SistemaLealtad.Tests
                 string sql = "select count(*) from lealtad.talleres_cuentas_credito where cuenta = :p0";
                 using (var f = Cargada(c, t))
                 {
-                    using (new Modales().Con<frmBuscarCuentaCredito>(d => Elegir(d, cuenta)))
-                        Llamar(f, "button1_Click", f, EventArgs.Empty);
-                    UltraGrid grd = Campo<UltraGrid>(f, "ultraGrid1");
+                    Bd.ConVentanas(() => Bd.Invocar(f, "button1_Click", f, EventArgs.Empty), d => Elegir(d, cuenta));
+                    UltraGrid grd = Bd.Campo<UltraGrid>(f, "ultraGrid1");
                     Assert.Equal(cuenta, grd.Rows[0].Cells["cuenta"].Value);
 
-                    using (new Modales().Con("MessageBoxForm", DialogResult.Yes))
-                        Llamar(f, "ultraGrid1_ClickCellButton", grd, new CellEventArgs(grd.Rows[0].Cells["delete"]));
+                    Bd.ConVentanas(() => Bd.Invocar(f, "ultraGrid1_ClickCellButton", grd, new CellEventArgs(grd.Rows[0].Cells["delete"])),
+                        v => v.DialogResult = DialogResult.Yes, v => v.DialogResult = DialogResult.Yes);
                     Assert.Equal(0L, Bd.Escalar(c, sql, cuenta));
                     Assert.Equal(0, grd.Rows.Count);
                 }
@@ -263,13 +252,12 @@ namespace SistemaLealtad.Tests
                 var f = new frmMantenimientoTaller(c, Program.Sucursal, tmp);
                 Esperar(f);
                 f.txtNombreTaller.Value = "T9 TALLER DEL EXPERTO " + n;
-                Campo<UltraCombo>(f, "cmbPais").Value = g[0];
-                Campo<UltraCombo>(f, "cmbDepartamento").Value = g[1];
-                Campo<UltraCombo>(f, "cmbCiudad").Value = g[2];
-                Campo<UltraCombo>(f, "cmbBarrioColonia").Value = g[3];
-                Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
-                using (new Modales().Con("MessageBoxForm", DialogResult.OK))
-                    Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                Bd.Campo<UltraCombo>(f, "cmbPais").Value = g[0];
+                Bd.Campo<UltraCombo>(f, "cmbDepartamento").Value = g[1];
+                Bd.Campo<UltraCombo>(f, "cmbCiudad").Value = g[2];
+                Bd.Campo<UltraCombo>(f, "cmbBarrioColonia").Value = g[3];
+                Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
+                Bd.ConVentanas(() => Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty), v => v.DialogResult = DialogResult.OK);
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 Assert.Equal("T9 TALLER DEL EXPERTO " + n, Bd.Escalar(c, @"select t.nombretaller from lealtad.clientes cl
                     join lealtad.talleres_miembros m on m.cliente_experto_id = cl.clienteid join lealtad.talleres t on t.tallerid = m.tallerid
@@ -295,11 +283,11 @@ namespace SistemaLealtad.Tests
                 };
                 var f = new frmMantenimientoTaller(c, Program.Sucursal, ticket);
                 Esperar(f);
-                Llamar(f, "cmdNuevo_Click", f, EventArgs.Empty);
+                Bd.Invocar(f, "cmdNuevo_Click", f, EventArgs.Empty);
                 Assert.Equal("T9 TICKET " + n, f.txtNombreTaller.Value);
-                Assert.Equal(System.Drawing.Color.Yellow, Fila(Campo<UltraGrid>(f, "grdMiembros"), cliente).Appearance.BackColor);
-                Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
-                Llamar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                Assert.Equal(System.Drawing.Color.Yellow, Fila(Bd.Campo<UltraGrid>(f, "grdMiembros"), cliente).Appearance.BackColor);
+                Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
+                Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, f.DialogResult);
                 f.Dispose();
             }
@@ -316,56 +304,45 @@ namespace SistemaLealtad.Tests
             f.Show();
             // The blank workshop that Nuevo leaves (it runs its card search too, which the tests answer themselves).
             f.txtNombreTaller.Value = f.txtClienteIDExpertoLeido.Value = DBNull.Value;
-            Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = DBNull.Value;
+            Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = DBNull.Value;
             return f;
         }
 
         static frmMantenimientoTaller Cargada(PgSqlConnection c, int pTaller)
         {
             var f = Forma(c);
-            Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = pTaller;
-            Llamar(f, "txtCodigoTaller_Validating", f, new CancelEventArgs());
+            Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = pTaller;
+            Bd.Invocar(f, "txtCodigoTaller_Validating", f, new CancelEventArgs());
             return f;
         }
 
         static void Esperar(frmMantenimientoTaller f)
         {
-            var w = Campo<BackgroundWorker>(f, "backgroundWorker1");
+            var w = Bd.Campo<BackgroundWorker>(f, "backgroundWorker1");
             while (w.IsBusy) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
-        static object Llamar(object o, string pMetodo, params object[] pArgs)
-        {
-            try { return o.GetType().GetMethod(pMetodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, pArgs); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
-        }
-
-        static T Campo<T>(object o, string pNombre)
-        {
-            return (T)o.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>In a search dialog: search the text, take the first row, accept.</summary>
         static void Elegir(Form d, string pTexto)
         {
-            Campo<UltraTextEditor>(d, "txtBuscar").Text = pTexto;
-            Llamar(d, "cmdBuscar_Click", d, EventArgs.Empty);
-            UltraGrid grd = Campo<UltraGrid>(d, "grdDetalle");
+            Bd.Campo<UltraTextEditor>(d, "txtBuscar").Text = pTexto;
+            Bd.Invocar(d, "cmdBuscar_Click", d, EventArgs.Empty);
+            UltraGrid grd = Bd.Campo<UltraGrid>(d, "grdDetalle");
             grd.ActiveRow = grd.Rows[0];
-            Llamar(d, "cmdAceptar_Click", d, EventArgs.Empty);
+            Bd.Invocar(d, "cmdAceptar_Click", d, EventArgs.Empty);
         }
 
-        static void Deslizar(frmDeslizarTarjetaLealtad d, int pTarjeta)
+        static void Deslizar(Form d, int pTarjeta)
         {
-            Campo<UltraTextEditor>(d, "txtNumeroTarjeta").Value = pTarjeta.ToString();
-            Llamar(d, "ValidarTarjeta");
+            Bd.Campo<UltraTextEditor>(d, "txtNumeroTarjeta").Value = pTarjeta.ToString();
+            Bd.Invocar(d, "ValidarTarjeta");
         }
 
-        static void Telefono(frmMantenimientoTelefono d, string pNumero, string pTipo)
+        static void Telefono(Form d, string pNumero, string pTipo)
         {
-            Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(d, "txtTelefono").Value = pNumero;
-            Campo<TextBox>(d, "txt_tipo").Text = pTipo;
-            Llamar(d, "cmdAceptar_Click", d, EventArgs.Empty);
+            Bd.Campo<Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit>(d, "txtTelefono").Value = pNumero;
+            Bd.Campo<TextBox>(d, "txt_tipo").Text = pTipo;
+            Bd.Invocar(d, "cmdAceptar_Click", d, EventArgs.Empty);
         }
 
         static UltraGridRow Fila(UltraGrid grd, int pCliente)
@@ -373,12 +350,8 @@ namespace SistemaLealtad.Tests
             return grd.Rows.Cast<UltraGridRow>().First(r => Convert.ToInt32(r.Cells["cliente_experto_id"].Value) == pCliente);
         }
 
-        /// <summary>Cancels the searches that Nuevo runs one after the other: card, member, workshop, map.</summary>
-        static Modales Cancelar()
-        {
-            return new Modales().Con("frmDeslizarTarjetaLealtad", DialogResult.Cancel).Con("frmConsultaMiembroTaller", DialogResult.Cancel)
-                .Con("frmConsultaTaller", DialogResult.Cancel).Con("frmDetectarCoordenadasEnMapa", DialogResult.Cancel);
-        }
+        /// <summary>Cancels one of the searches that Nuevo runs one after the other: card, member, workshop, map.</summary>
+        static readonly Action<Form> Cancelar = v => v.DialogResult = DialogResult.Cancel;
 
         static int Tarjeta()
         {
@@ -421,46 +394,6 @@ namespace SistemaLealtad.Tests
         static void Miembro(PgSqlConnection c, int pTaller, int pCliente)
         {
             Bd.Escalar(c, "insert into lealtad.talleres_miembros (tallerid, cliente_experto_id, cargo) values (:p0::int, :p1::int, 'MECANICO')", pTaller.ToString(), pCliente.ToString());
-        }
-
-        /// <summary>Answers the modal windows the code opens, by their type's name, each once.</summary>
-        sealed class Modales : IDisposable
-        {
-            readonly System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer { Interval = 50 };
-            readonly Dictionary<string, Action<Form>> respuestas = new Dictionary<string, Action<Form>>();
-            readonly Dictionary<Form, DateTime> atendidas = new Dictionary<Form, DateTime>();
-
-            public Modales()
-            {
-                reloj.Tick += delegate
-                {
-                    Action<Form> r;
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.Visible && !atendidas.ContainsKey(f) && respuestas.TryGetValue(f.GetType().Name, out r))
-                        {
-                            atendidas[f] = DateTime.Now;
-                            r(f);
-                            return;
-                        }
-                        else if (f.Visible && f.Modal && atendidas.ContainsKey(f) && DateTime.Now - atendidas[f] > TimeSpan.FromSeconds(3))
-                            f.Close(); // an answer that did not close its window fails the test instead of hanging it
-                };
-                reloj.Start();
-            }
-
-            public Modales Con<T>(Action<T> pRespuesta) where T : Form
-            {
-                respuestas[typeof(T).Name] = f => pRespuesta((T)f);
-                return this;
-            }
-
-            public Modales Con(string pTipo, DialogResult pResultado)
-            {
-                respuestas[pTipo] = f => f.DialogResult = pResultado;
-                return this;
-            }
-
-            public void Dispose() { reloj.Dispose(); }
         }
     }
 }

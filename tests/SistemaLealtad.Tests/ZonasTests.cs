@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using GMap.NET.WindowsForms;
@@ -32,34 +31,34 @@ namespace SistemaLealtad.Tests
                 forma.Show();
                 GMapPolygon poligono = forma.gMapControl1.Overlays[0].Polygons.Single(p => p.Name == n);
 
-                Invocar(forma, "button1_Click", null, EventArgs.Empty);
+                Bd.Invocar(forma, "button1_Click", null, EventArgs.Empty);
                 Assert.Equal(zona, Convert.ToInt32(Bd.Escalar(c, "select poligono_id from lealtad.talleres where tallerid = :p0::int", dentro.ToString())));
                 Assert.True(Bd.Escalar(c, "select poligono_id from lealtad.talleres where tallerid = :p0::int", fuera.ToString()) is DBNull);
 
                 var punto = forma.gMapControl1.FromLatLngToLocal(new GMap.NET.PointLatLng(15.5, -88.0));
-                Invocar(forma, "gMapControl1_MouseMove", forma.gMapControl1, new MouseEventArgs(MouseButtons.None, 0, punto.X, punto.Y, 0));
-                Invocar(forma, "gMapControl1_OnPolygonClick", poligono, null);
-                Assert.Equal(n, Campo<Label>(forma, "lblPoligonoSeleccionado").Text);
-                var grid = Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(forma, "grClientes");
+                Bd.Invocar(forma, "gMapControl1_MouseMove", forma.gMapControl1, new MouseEventArgs(MouseButtons.None, 0, punto.X, punto.Y, 0));
+                Bd.Invocar(forma, "gMapControl1_OnPolygonClick", poligono, null);
+                Assert.Equal(n, Bd.Campo<Label>(forma, "lblPoligonoSeleccionado").Text);
+                var grid = Bd.Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(forma, "grClientes");
                 Assert.Equal(new[] { dentro }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => Convert.ToInt32(r.Cells["id"].Value)));
 
-                Invocar(forma, "button3_Click", null, EventArgs.Empty);
+                Bd.Invocar(forma, "button3_Click", null, EventArgs.Empty);
                 var visor = Application.OpenForms.OfType<Core.frmReporteador>().Last();
                 Assert.True(visor.Paginas > 0);
                 visor.Close();
 
                 // A city: its establishments in the grid, both maps centred on it.
                 Bd.Escalar(c, "update crm.paises_departamentos_ciudades set latitud = 15.5, longitud = -88.0 where ciudadid = :p0::int", ciudad.ToString());
-                Campo<Infragistics.Win.UltraWinGrid.UltraCombo>(forma, "cmbCiudadD").Value = ciudad;
+                Bd.Campo<Infragistics.Win.UltraWinGrid.UltraCombo>(forma, "cmbCiudadD").Value = ciudad;
                 Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal(15.5, Campo<GMapControl>(forma, "gMapDetallePoligono").Position.Lat, 6);
+                Assert.Equal(15.5, Bd.Campo<GMapControl>(forma, "gMapDetallePoligono").Position.Lat, 6);
 
-                Campo<ComboBox>(forma, "cbxProveedoresMapa").SelectedItem = "Mapas de Bing";
+                Bd.Campo<ComboBox>(forma, "cbxProveedoresMapa").SelectedItem = "Mapas de Bing";
                 Assert.Same(GMap.NET.MapProviders.GMapProviders.BingMap, forma.gMapControl1.MapProvider);
-                Invocar(forma, "ultraButton3_Click", null, EventArgs.Empty);
+                Bd.Invocar(forma, "ultraButton3_Click", null, EventArgs.Empty);
                 Application.OpenForms.OfType<Reportes.Comprobacion_de_Puntos.frmListadoClientesPuntosNoCuadranLocalMP>().Single().Close();
 
-                Campo<CheckBox>(forma, "chkCiudades").Checked = false;
+                Bd.Campo<CheckBox>(forma, "chkCiudades").Checked = false;
                 Assert.DoesNotContain(forma.gMapControl1.Overlays[0].Polygons, p => p.Name == n);
                 forma.Close();
             }
@@ -77,7 +76,7 @@ namespace SistemaLealtad.Tests
 
                 var forma = new frmMantenimientoDePoligonos(c, Program.Sucursal);
                 forma.Show();
-                Bd.ConVentanas(() => Invocar(forma, "button1_Click", null, EventArgs.Empty),
+                Bd.ConVentanas(() => Bd.Invocar(forma, "button1_Click", null, EventArgs.Empty),
                     v => { Controles<RadioButton>(v).Single(r => r.Text == "Sector").Checked = true; Aceptar(v); },
                     v => { foreach (ComboBox nivel in Controles<ComboBox>(v).Where(x => x.Visible)) nivel.SelectedIndex = nivel.FindStringExact(n); Aceptar(v); },
                     v => v.Close());
@@ -87,35 +86,35 @@ namespace SistemaLealtad.Tests
                 // Two points make no polygon: the form says so and saves nothing.
                 Punto(forma, 15.40, -88.10);
                 Punto(forma, 15.40, -88.00);
-                Bd.ConVentanas(() => Invocar(forma, "cmdGenerarPoligono_Click", null, EventArgs.Empty), v => v.Close());
+                Bd.ConVentanas(() => Bd.Invocar(forma, "cmdGenerarPoligono_Click", null, EventArgs.Empty), v => v.Close());
                 Punto(forma, 15.45, -88.00);
                 Punto(forma, 15.45, -88.20);
-                Invocar(forma, "gMapaCrearPoligono_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Z));
-                Invocar(forma, "cmdGenerarPoligono_Click", null, EventArgs.Empty);
+                Bd.Invocar(forma, "gMapaCrearPoligono_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Z));
+                Bd.Invocar(forma, "cmdGenerarPoligono_Click", null, EventArgs.Empty);
                 Assert.Equal(-88.0, Convert.ToDouble(Bd.Escalar(c, "select longitud from poligonos.poligonos_puntos where poligono_id = :p0::bigint order by orden desc limit 1", id.ToString())));
                 Assert.Equal(3L, Bd.Escalar(c, "select count(*) from poligonos.poligonos_puntos where poligono_id = :p0::bigint", id.ToString()));
 
-                var gMapa = Campo<GMapControl>(forma, "gMapaCrearPoligono");
+                var gMapa = Bd.Campo<GMapControl>(forma, "gMapaCrearPoligono");
                 GMapPolygon poligono = gMapa.Overlays[0].Polygons.Single(p => p.Name == n);
-                Bd.ConVentanas(() => Invocar(forma, "gMapaCrearPoligono_OnPolygonClick", poligono, null),
+                Bd.ConVentanas(() => Bd.Invocar(forma, "gMapaCrearPoligono_OnPolygonClick", poligono, null),
                     v => { Controles<CheckBox>(v).Single().Checked = true; Aceptar(v); });
                 Assert.Equal(0L, Bd.Escalar(c, "select count(*) from poligonos.poligonos where poligono_id = :p0::bigint", id.ToString()));
 
                 // A bookmark brings the view back.
                 gMapa.Position = new GMap.NET.PointLatLng(15.3, -87.9);
-                Invocar(forma, "cmdGuardarZoomIn_Click", null, EventArgs.Empty);
+                Bd.Invocar(forma, "cmdGuardarZoomIn_Click", null, EventArgs.Empty);
                 gMapa.Position = new GMap.NET.PointLatLng(14.0, -87.0);
-                Invocar(forma, "cmdZoomIn_Click", null, EventArgs.Empty);
+                Bd.Invocar(forma, "cmdZoomIn_Click", null, EventArgs.Empty);
                 Assert.Equal(15.3, gMapa.Position.Lat, 6);
 
                 // A zone started and left with no points is discarded on closing.
                 long otra = id + 1;
-                Bd.ConVentanas(() => Invocar(forma, "button1_Click", null, EventArgs.Empty),
+                Bd.ConVentanas(() => Bd.Invocar(forma, "button1_Click", null, EventArgs.Empty),
                     v => { Controles<RadioButton>(v).Single(r => r.Text == "País").Checked = true; Aceptar(v); },
                     v => { Controles<ComboBox>(v).First().SelectedIndex = Controles<ComboBox>(v).First().FindStringExact(n); Aceptar(v); },
                     v => v.Close());
                 Assert.Equal(1L, Bd.Escalar(c, "select count(*) from poligonos.poligonos where poligono_id = :p0::bigint", otra.ToString()));
-                Bd.ConVentanas(() => Invocar(forma, "cmdCerrar_Click", null, EventArgs.Empty), v => v.DialogResult = DialogResult.Yes);
+                Bd.ConVentanas(() => Bd.Invocar(forma, "cmdCerrar_Click", null, EventArgs.Empty), v => v.DialogResult = DialogResult.Yes);
                 Assert.Equal(0L, Bd.Escalar(c, "select count(*) from poligonos.poligonos where poligono_id = :p0::bigint", otra.ToString()));
             }
         }
@@ -134,9 +133,9 @@ namespace SistemaLealtad.Tests
         /// <summary>A vertex added with F2 where the cursor stands.</summary>
         private static void Punto(frmMantenimientoDePoligonos pForma, double pLatitud, double pLongitud)
         {
-            Campo<TextBox>(pForma, "txtLatitud").Text = pLatitud.ToString();
-            Campo<TextBox>(pForma, "txtLongitud").Text = pLongitud.ToString();
-            Invocar(pForma, "gMapaCrearPoligono_KeyDown", null, new KeyEventArgs(Keys.F2));
+            Bd.Campo<TextBox>(pForma, "txtLatitud").Text = pLatitud.ToString();
+            Bd.Campo<TextBox>(pForma, "txtLongitud").Text = pLongitud.ToString();
+            Bd.Invocar(pForma, "gMapaCrearPoligono_KeyDown", null, new KeyEventArgs(Keys.F2));
         }
 
         private static void Aceptar(Form pVentana)
@@ -147,16 +146,6 @@ namespace SistemaLealtad.Tests
         private static System.Collections.Generic.IEnumerable<T> Controles<T>(Control pPadre)
         {
             return pPadre.Controls.OfType<T>();
-        }
-
-        internal static T Campo<T>(object pObjeto, string pNombre)
-        {
-            return (T)pObjeto.GetType().GetField(pNombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(pObjeto);
-        }
-
-        internal static void Invocar(object pObjeto, string pMetodo, params object[] pArgumentos)
-        {
-            pObjeto.GetType().GetMethod(pMetodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pObjeto, pArgumentos);
         }
     }
 }
