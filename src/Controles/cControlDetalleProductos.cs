@@ -23,8 +23,8 @@ namespace SistemaLealtad.Controles
         }
 
         /// <summary>
-        /// Cancelling here rejects a product code with no matching record, so the cell keeps its
-        /// old value and the row is not refilled by AfterCellUpdate.
+        /// Cancelling here rejects a product code with no matching record, or a disabled one, so the
+        /// cell keeps its old value and the row is not refilled by AfterCellUpdate.
         /// </summary>
         private void grdDetalle_BeforeCellUpdate(object sender, Infragistics.Win.UltraWinGrid.BeforeCellUpdateEventArgs e)
         {

@@ -17,6 +17,10 @@ namespace Galnelin.Core
             psConnection = pConnection;
         }
 
+        /// <summary>
+        /// Loads the product. Recuperado tells whether it exists; the result is true only for a
+        /// product that exists and is not disabled, one that can be sold.
+        /// </summary>
         public bool RecuperarRegistro(string pCodigoProducto)
         {
             Recuperado = false;
@@ -32,7 +36,7 @@ namespace Galnelin.Core
                 Recuperado = true;
             }
             dr.Close();
-            return Recuperado;
+            return Recuperado && !ProductoInhabilitado;
         }
     }
 }
