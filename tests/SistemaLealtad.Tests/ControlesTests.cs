@@ -47,12 +47,14 @@ namespace SistemaLealtad.Tests
         }
 
         [Fact]
-        public void CodigoDeProductoQueNoExisteSeRechaza()
+        public void CodigoDeProductoQueNoExisteOInhabilitadoSeRechaza()
         {
             using (var c = Bd.Conexion())
             {
-                var lineas = Detalle(c, "NO-" + Guid.NewGuid().ToString("N").Substring(0, 8));
-                Assert.All(lineas, l => Assert.Equal(DBNull.Value, l["codigoproducto"]));
+                string inhabilitado = NuevoProducto(c);
+                Bd.Escalar(c, "update public.productos set inhabilitado = true where codigoproducto = :p0", inhabilitado);
+                foreach (string codigo in new[] { "NO-" + Guid.NewGuid().ToString("N").Substring(0, 8), inhabilitado })
+                    Assert.All(Detalle(c, codigo), l => Assert.Equal(DBNull.Value, l["codigoproducto"]));
             }
         }
 
