@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -65,11 +66,14 @@ namespace SistemaLealtad.Tests
                 Cliente(c, inactivo, 2, false);
                 var forma = new frmDeslizarTarjetaLealtad(c, Core.Lealtad.Clases.ClienteLealtad.TipoCliente_Lealtad.Experto);
                 forma.Show();
-                Deslizar(forma, exclusivo.ToString());
-                Assert.Contains("Debe pasar una tarjeta de cliente experto.", Bd.Campo<ErrorProvider>(forma, "errorProvider1").GetError(Bd.Campo<Control>(forma, "txtNumeroTarjeta")));
                 Deslizar(forma, inactivo.ToString());
                 Assert.Equal(-1, forma.ClienteID_Encontrado);
                 Assert.Null(forma.Cliente_Lealtad_Encontrado);
+                Control error = Bd.Campo<Control>(forma, "lblError");
+                for (int i = 0; i < 100 && !error.Text.Contains("inhabilitado"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Contains("inhabilitado", error.Text);
+                Deslizar(forma, exclusivo.ToString());
+                Assert.Contains("Debe pasar una tarjeta de cliente experto.", Bd.Campo<ErrorProvider>(forma, "errorProvider1").GetError(Bd.Campo<Control>(forma, "txtNumeroTarjeta")));
                 forma.Close();
             }
         }
@@ -190,9 +194,10 @@ namespace SistemaLealtad.Tests
                 var consulta = Bd.Campo<Datasets.dsConsultaMegaVentana>(forma, "dsConsultaMegaVentana1").consulta;
                 Assert.Equal(120, consulta.Rows[0]["puntos_obtenidos"]);
                 var premios = Bd.Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(forma, "grdPremiso").Rows;
-                foreach (Infragistics.Win.UltraWinGrid.UltraGridRow fila in premios)
-                    if (fila.Cells["codigo_producto"].Text.StartsWith(f))
-                        Assert.Equal(fila.Cells["codigo_producto"].Text == f + "X", fila.Hidden);
+                var mios = premios.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Where(fila => fila.Cells["codigo_producto"].Text.StartsWith(f)).ToList();
+                Assert.Equal(2, mios.Count);
+                foreach (Infragistics.Win.UltraWinGrid.UltraGridRow fila in mios)
+                    Assert.Equal(fila.Cells["codigo_producto"].Text == f + "X", fila.Hidden);
                 Bd.Escalar(c, "update lealtad_premios.canje_detalle set activo = false where codigo_producto like :p0 || '%'", f);
             }
         }
