@@ -24,46 +24,42 @@ namespace SistemaLealtad
             this.Controls.Add(this.menuPrincipal);
 
             ToolStripMenuItem mercadeo = AgregarMenu("Mercadeo");
-            ToolStripMenuItem clientes = AgregarMenu("Clientes");
-            ToolStripMenuItem talleres = AgregarMenu("Talleres");
-            ToolStripMenuItem mapas = AgregarMenu("Mapas");
-            AgregarEntrada(mapas, "Mapear talleres", c => new Formas.frmMapearTalleres(c));
-            AgregarEntrada(mapas, "Nueva colonia o barrio", c => new Mantenimiento_de_Colonias.frmAgregrarNuevaColonia(c));
-            AgregarEntrada(mapas, "Zonas y talleres", c => new Formas.frmMapearTalleresPoligonos(c, Program.Sucursal));
-            AgregarEntrada(mapas, "Mantenimiento de zonas (polígonos)", c => new Poligonos.frmMantenimientoDePoligonos(c, Program.Sucursal));
-            ToolStripMenuItem reportes = AgregarMenu("Reportes");
+            AgregarEntrada(mercadeo, "Mantenimiento de Promociones", c => new frmMantenimiento_Promociones_Mercadeo(c));
             AgregarEntrada(mercadeo, "Detalle de productos", c => FormaConControl("Detalle de productos", new Controles.cControlDetalleProductos { psConnection = c, sSucursal = Program.Sucursal }));
             AgregarEntrada(mercadeo, "Sucursales de un sorteo", c => SucursalesSorteo(c));
-            ToolStripMenuItem salir = AgregarMenu("Salir");
-            AgregarEntrada(mercadeo, "Mantenimiento de Promociones", c => new frmMantenimiento_Promociones_Mercadeo(c));
-            AgregarEntrada(talleres, "Mantenimiento de Talleres", c => new Formas.frmMantenimientoTaller(c, Program.Sucursal));
-            salir.Click += (s, e) => this.Close();
 
+            ToolStripMenuItem clientes = AgregarMenu("Clientes");
             AgregarEntrada(clientes, "Consulta de Clientes", c => new Formas.frmMegaConsultaClientesLealtad(c, Program.UsuarioActual, Program.Sucursal));
             AgregarEntrada(clientes, "Reemplazo de Tarjeta", c => new Formas.frmReemplazoTarjeta(c, Program.Sucursal, Program.UsuarioActual));
             AgregarEntrada(clientes, "Resumen de Cliente (deslizar tarjeta)", c =>
             {
                 Formas.frmDetectarClienteTarjeta detectar = new Formas.frmDetectarClienteTarjeta(c);
                 if (detectar.ShowDialog(this) != DialogResult.OK)
-                {
-                    c.Close();
                     return null;
-                }
                 return new Galnelin.Lealtad.frmResumenDatosClienteLealtad(c, detectar.Cliente_Lealtad_Encontrado.Cliente_Lealtad_Asociado, Program.Sucursal);
             });
-
             AgregarEntrada(clientes, "Clasificación Clientes Expertos - Crédito", c => new Mantenimiento_Categoria_Clientes_Lealtad___Credito.frmConsultaClasificacionClientesExpertosCredito(c, Program.UsuarioActual, Program.Sucursal));
-            AgregarEntrada(reportes, "Clientes con Puntos que no Cuadran con Mis Puntos", c => new Reportes.Comprobacion_de_Puntos.frmListadoClientesPuntosNoCuadranLocalMP(c, Program.Sucursal));
+
+            ToolStripMenuItem talleres = AgregarMenu("Talleres");
+            AgregarEntrada(talleres, "Mantenimiento de Talleres", c => new Formas.frmMantenimientoTaller(c, Program.Sucursal));
+
+            ToolStripMenuItem mapas = AgregarMenu("Mapas");
+            AgregarEntrada(mapas, "Mapear talleres", c => new Formas.frmMapearTalleres(c));
+            AgregarEntrada(mapas, "Nueva colonia o barrio", c => new Mantenimiento_de_Colonias.frmAgregrarNuevaColonia(c));
+            AgregarEntrada(mapas, "Zonas y talleres", c => new Formas.frmMapearTalleresPoligonos(c, Program.Sucursal));
+            AgregarEntrada(mapas, "Mantenimiento de zonas (polígonos)", c => new Poligonos.frmMantenimientoDePoligonos(c, Program.Sucursal));
+
+            ToolStripMenuItem reportes = AgregarMenu("Reportes");
             AgregarEntrada(reportes, "Puntos Acumulados por Ventas", c =>
             {
                 Reportes.frmRangoFechas rango = new Reportes.frmRangoFechas();
                 if (rango.ShowDialog(this) != DialogResult.OK)
-                {
-                    c.Close();
                     return null;
-                }
                 return new Core.frmReporteador(new Reportes.rptDetallePuntosAcumuladosClientesPorVentas(c, rango.Desde, rango.Hasta, Program.Sucursal));
             });
+            AgregarEntrada(reportes, "Clientes con Puntos que no Cuadran con Mis Puntos", c => new Reportes.Comprobacion_de_Puntos.frmListadoClientesPuntosNoCuadranLocalMP(c, Program.Sucursal));
+
+            AgregarMenu("Salir").Click += (s, e) => this.Close();
         }
 
         private ToolStripMenuItem AgregarMenu(string pTexto)
@@ -81,18 +77,29 @@ namespace SistemaLealtad
             pMenu.DropDownItems.Add(entrada);
         }
 
+        /// <summary>
+        /// Shows the form that pCrear makes on a new connection; when pCrear gives no form (its
+        /// question was cancelled) or fails, the connection is closed.
+        /// </summary>
         private void AbrirForma(Func<PgSqlConnection, Form> pCrear)
         {
+            PgSqlConnection conexion = null;
             try
             {
-                Form forma = pCrear(Program.NuevaConexion());
+                conexion = Program.NuevaConexion();
+                Form forma = pCrear(conexion);
                 if (forma == null)
+                {
+                    conexion.Close();
                     return;
+                }
                 forma.MdiParent = this;
                 forma.Show();
             }
             catch (Exception ex)
             {
+                if (conexion != null)
+                    conexion.Close();
                 Core.Clases.CajaDialogo.CajaDialogo.Error("¡No se pudo abrir la ventana!", ex);
             }
         }
@@ -108,15 +115,12 @@ namespace SistemaLealtad
             return forma;
         }
 
-        /// <summary>Asks the raffle's number, then shows its branches; nothing when no number is given.</summary>
+        /// <summary>Asks the raffle's number, then shows its branches; no form when no number is given.</summary>
         private static Form SucursalesSorteo(PgSqlConnection pConexion)
         {
             int sorteo;
             if (!int.TryParse(Microsoft.VisualBasic.Interaction.InputBox("Número de sorteo:", "Sucursales de un sorteo", ""), out sorteo))
-            {
-                pConexion.Close();
                 return null;
-            }
             Controles.ctl_mantenimiento_sorteo_sucursales control = new Controles.ctl_mantenimiento_sorteo_sucursales();
             control.construir_control(pConexion, sorteo);
             return FormaConControl("Sucursales del sorteo " + sorteo, control);
