@@ -1,5 +1,5 @@
--- The tables that several parts share: the país -> departamento -> ciudad -> sector -> colonia
--- geography (customers, workshops, branches and products are added beside them).
+-- The schemas, and the tables that several parts share: the país -> departamento -> ciudad ->
+-- sector -> colonia geography, branches, products, customers, invoices, workshops, credit accounts.
 CREATE SCHEMA lealtad;
 CREATE SCHEMA lealtad_premios;
 CREATE SCHEMA crm;

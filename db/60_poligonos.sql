@@ -99,11 +99,10 @@ CREATE FUNCTION poligonos.sp_recupera_coordenada_ciudad(p_ciudad_id int) RETURNS
      WHERE c.ciudadid = p_ciudad_id AND c.latitud IS NOT NULL;
 $$ LANGUAGE sql;
 
--- The establishments (workshops) of a city, or of every city when p_ciudad_id is 0.
+-- The establishments (workshops) of a city, or of every city when p_ciudad_id is 0. A plain SQL
+-- function, so that a query that joins it to one workshop reads only that workshop.
 CREATE FUNCTION poligonos.sp_carga_establecimientos(p_ciudad_id int)
 RETURNS TABLE (id int, nombre varchar, direccion varchar, telefono varchar, poligono varchar) AS $$
-BEGIN
-    RETURN QUERY
     SELECT t.tallerid, t.nombretaller::varchar, concat_ws(', ', t.calle, t.avenida, c.nombre_colonia)::varchar,
            poligonos.sp_obtener_telefonos_taller(t.tallerid), p.poligono_nombre
       FROM lealtad.talleres t
@@ -111,5 +110,4 @@ BEGIN
       LEFT JOIN poligonos.poligonos p ON p.poligono_id = t.poligono_id
      WHERE p_ciudad_id = 0 OR c.ciudadid = p_ciudad_id
      ORDER BY t.tallerid;
-END;
-$$ LANGUAGE plpgsql;
+$$ LANGUAGE sql STABLE;
