@@ -20,7 +20,6 @@ namespace GMap.NET.WindowsForms.Markers
 
         public GMarkerGoogle(PointLatLng p, GMarkerGoogleType type) : base(p)
         {
-            Type = type;
             string[] partes = type.ToString().Split(new[] { '_' }, 2);
             color = ColorDe(partes[0]);
             forma = partes.Length > 1 ? partes[1] : "";
@@ -32,8 +31,6 @@ namespace GMap.NET.WindowsForms.Markers
                 default: Size = new Size(20, 32); Offset = new Point(-10, -32); break;
             }
         }
-
-        public GMarkerGoogleType Type { get; private set; }
 
         static Color ColorDe(string nombre)
         {

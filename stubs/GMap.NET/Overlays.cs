@@ -96,20 +96,6 @@ namespace GMap.NET.WindowsForms
         public List<PointLatLng> Points { get; private set; }
         public Brush Fill { get; set; } = new SolidBrush(Color.FromArgb(60, Color.MidnightBlue));
         public Pen Stroke { get; set; } = new Pen(Color.MidnightBlue, 3);
-
-        /// <summary>Even-odd ray casting on longitude (x) and latitude (y).</summary>
-        public bool IsInside(PointLatLng p)
-        {
-            bool dentro = false;
-            for (int i = 0, j = Points.Count - 1; i < Points.Count; j = i++)
-            {
-                PointLatLng a = Points[i], b = Points[j];
-                if ((a.Lat > p.Lat) != (b.Lat > p.Lat)
-                    && p.Lng < (b.Lng - a.Lng) * (p.Lat - a.Lat) / (b.Lat - a.Lat) + a.Lng)
-                    dentro = !dentro;
-            }
-            return dentro;
-        }
     }
 
     public class GMapRoute : GMapElemento
