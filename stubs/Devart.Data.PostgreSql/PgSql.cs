@@ -138,11 +138,6 @@ namespace Devart.Data.PostgreSql
                 p.NpgsqlDbType = NpgsqlDbType.Unknown;
                 p.Value = Convert.ToString(valor, System.Globalization.CultureInfo.InvariantCulture);
             }
-            else if (valor != DBNull.Value && PgSqlType != PgSqlType.Array)
-            {
-                p.NpgsqlDbType = Tipo(PgSqlType);
-                p.Value = valor;
-            }
             else
             {
                 p.Value = valor;
