@@ -251,8 +251,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnResize(EventArgs e) { base.OnResize(e); Acomodar(); }
 
-        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); }
-
         protected override void OnCreateControl()
         {
             base.OnCreateControl();

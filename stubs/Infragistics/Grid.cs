@@ -240,11 +240,6 @@ namespace Infragistics.Win.UltraWinGrid
             hija = null;
         }
 
-        bool Override(UltraGridBand b, Func<UltraGridOverride, bool> si)
-        {
-            return si(b.Override) || si(layout.Override);
-        }
-
         void Columnas(DataGridView dgv, UltraGridBand banda)
         {
             dgv.Columns.Clear();

@@ -132,7 +132,6 @@ namespace Infragistics.Win.UltraWinGrid
         bool oculta;
         int ancho;
         string formato;
-        ColumnStyle estilo;
         Activation activacion;
         internal UltraGridBand Band;
         internal bool Enlazada;
@@ -149,7 +148,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string Formula { get; set; }
         public Appearance CellAppearance { get; set; }
         public Appearance CellButtonAppearance { get; set; }
-        public ColumnStyle Style { get { return estilo; } set { estilo = value; Rehacer(); } }
+        public ColumnStyle Style { get; set; }
         public Activation CellActivation { get { return activacion; } set { activacion = value; Cambio(); } }
         public Type DataType { get; set; }
         public RowLayoutColumnInfo RowLayoutColumnInfo { get { return info; } }
@@ -162,7 +161,6 @@ namespace Infragistics.Win.UltraWinGrid
         public object Tag { get; set; }
 
         internal void Cambio() { if (Band != null && Band.Layout != null && Band.Layout.Grid != null) Band.Layout.Grid.ColumnaCambio(this); }
-        void Rehacer() { if (Band != null && Band.Layout != null && Band.Layout.Grid != null) Band.Layout.Grid.LayoutCambio(); }
 
         /// <summary>The value as the cell shows it: formatted with Format, empty for null.</summary>
         internal string Texto(object valor)
