@@ -78,8 +78,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (lista != null) { base.DataSource = lista; }
                 try { if (v != "") base.ValueMember = v; if (d != "") base.DisplayMember = d; } catch (ArgumentException) { }
                 SelectedIndex = -1;
-                banda = null;
-                foreach (UltraGridBand b in layout.Bands) if (b.ParentIndex < 0) { banda = b; break; }
+                banda = layout.Bands.Raiz;
                 if (banda == null) { banda = new UltraGridBand(miembro, -1); layout.Bands.Add(banda); }
                 ITypedList tipos = base.DataSource as ITypedList ?? (base.DataSource is DataTable ? ((DataTable)base.DataSource).DefaultView : null);
                 if (tipos != null)

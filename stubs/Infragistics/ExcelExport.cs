@@ -22,11 +22,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
             foreach (UltraGridBand b in grid.DisplayLayout.Bands) if (b.Index >= 0 && banda == null) banda = b;
             List<UltraGridColumn> columnas = new List<UltraGridColumn>();
             if (banda != null) foreach (UltraGridColumn c in banda.Columns) if (!c.Hidden && c.Style != ColumnStyle.Button) columnas.Add(c);
-            columnas.Sort(delegate(UltraGridColumn a, UltraGridColumn b)
-            {
-                int r = a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition);
-                return r != 0 ? r : a.Index.CompareTo(b.Index);
-            });
+            columnas.Sort(UltraGridColumn.PorPosicion);
 
             StringBuilder hoja = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>\n<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
             int n = 1;

@@ -56,14 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void BeginInit() { iniciando = true; }
         public void EndInit() { iniciando = false; Enlazar(); }
 
-        UltraGridBand Banda0
-        {
-            get
-            {
-                foreach (UltraGridBand b in layout.Bands) if (b.ParentIndex < 0) return b;
-                return null;
-            }
-        }
+        UltraGridBand Banda0 { get { return layout.Bands.Raiz; } }
 
         /// <summary>The rows of the top band, in the order of the bound list.</summary>
         public RowsCollection Rows
@@ -245,11 +238,7 @@ namespace Infragistics.Win.UltraWinGrid
             dgv.Columns.Clear();
             dgv.AutoGenerateColumns = false;
             List<UltraGridColumn> orden = new List<UltraGridColumn>(banda.Columns.Lista);
-            orden.Sort(delegate(UltraGridColumn a, UltraGridColumn b)
-            {
-                int r = a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition);
-                return r != 0 ? r : a.Index.CompareTo(b.Index);
-            });
+            orden.Sort(UltraGridColumn.PorPosicion);
             foreach (UltraGridColumn c in orden)
             {
                 if (!c.Enlazada && !c.Libre) continue;
@@ -273,7 +262,12 @@ namespace Infragistics.Win.UltraWinGrid
             CellClickAction accion = banda.Override.CellClickAction != CellClickAction.Default ? banda.Override.CellClickAction : layout.Override.CellClickAction;
             dgv.SelectionMode = accion == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             dgv.RowHeadersVisible = layout.Override.RowSelectors != DefaultableBoolean.False;
-            dgv.AutoSizeColumnsMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            dgv.AutoSizeColumnsMode = Ajuste;
+        }
+
+        DataGridViewAutoSizeColumnsMode Ajuste
+        {
+            get { return layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None; }
         }
 
         static void Mostrar(UltraGridColumn c, DataGridViewColumn d)
@@ -297,10 +291,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void UltraGridBase.LayoutCambio()
         {
-            foreach (DataGridView dgv in new List<DataGridView>(bandaDe.Keys))
-            {
-                dgv.AutoSizeColumnsMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-            }
+            foreach (DataGridView dgv in bandaDe.Keys) dgv.AutoSizeColumnsMode = Ajuste;
         }
 
         void UltraGridBase.RefrescarFila(UltraGridRow fila)

@@ -76,6 +76,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand this[string key] { get { return lista.Find(delegate(UltraGridBand b) { return string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase); }); } }
         public void Add(UltraGridBand band) { band.Layout = Layout; lista.Add(band); }
         public void Clear() { lista.Clear(); }
+        /// <summary>The top band: the first that has no parent.</summary>
+        internal UltraGridBand Raiz { get { return lista.Find(delegate(UltraGridBand b) { return b.ParentIndex < 0; }); } }
         public IEnumerator GetEnumerator() { return lista.GetEnumerator(); }
         internal List<UltraGridBand> Lista { get { return lista; } }
     }
@@ -161,6 +163,13 @@ namespace Infragistics.Win.UltraWinGrid
         public object Tag { get; set; }
 
         internal void Cambio() { if (Band != null && Band.Layout != null && Band.Layout.Grid != null) Band.Layout.Grid.ColumnaCambio(this); }
+
+        /// <summary>The order the columns are shown in: by VisiblePosition, then as added.</summary>
+        internal static int PorPosicion(UltraGridColumn a, UltraGridColumn b)
+        {
+            int r = a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition);
+            return r != 0 ? r : a.Index.CompareTo(b.Index);
+        }
 
         /// <summary>The value as the cell shows it: formatted with Format, empty for null.</summary>
         internal string Texto(object valor)
