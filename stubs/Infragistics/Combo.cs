@@ -75,14 +75,13 @@ namespace Infragistics.Win.UltraWinGrid
                 if (v == "" && d == "" && columnas != null && columnas.GetItemProperties(null).Count > 0)
                     v = d = columnas.GetItemProperties(null)[0].Name;
                 base.DataSource = null;
-                if (lista != null) { base.DataSource = lista; }
+                if (lista != null) base.DataSource = lista;
                 try { if (v != "") base.ValueMember = v; if (d != "") base.DisplayMember = d; } catch (ArgumentException) { }
                 SelectedIndex = -1;
                 banda = layout.Bands.Raiz;
                 if (banda == null) { banda = new UltraGridBand(miembro, -1); layout.Bands.Add(banda); }
-                ITypedList tipos = base.DataSource as ITypedList ?? (base.DataSource is DataTable ? ((DataTable)base.DataSource).DefaultView : null);
-                if (tipos != null)
-                    foreach (PropertyDescriptor p in tipos.GetItemProperties(null))
+                if (columnas != null)
+                    foreach (PropertyDescriptor p in columnas.GetItemProperties(null))
                         if (!banda.Columns.Exists(p.Name)) banda.Columns.Agregar(p.Name).DataType = p.PropertyType;
                 if (lista != null && InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
             }

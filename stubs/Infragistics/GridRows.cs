@@ -76,7 +76,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataRowView drv = Item as DataRowView;
             if (drv != null) return drv.Row.Table.Columns.Contains(key);
-            return Item != null && TypeDescriptor.GetProperties(Item).Find(key, true) != null;
+            return Propiedad(key) != null;
+        }
+
+        /// <summary>The property of a plain (not DataRowView) bound item.</summary>
+        PropertyDescriptor Propiedad(string key)
+        {
+            return Item == null || Item is DataRowView ? null : TypeDescriptor.GetProperties(Item).Find(key, true);
         }
 
         internal object Leer(string key)
@@ -84,7 +90,7 @@ namespace Infragistics.Win.UltraWinGrid
             DataRowView drv = Item as DataRowView;
             if (drv != null && drv.Row.Table.Columns.Contains(key))
                 return drv.Row.RowState == DataRowState.Deleted ? drv.Row[key, DataRowVersion.Original] : drv[key];
-            PropertyDescriptor p = Item == null || drv != null ? null : TypeDescriptor.GetProperties(Item).Find(key, true);
+            PropertyDescriptor p = Propiedad(key);
             if (p != null) return p.GetValue(Item);
             object v;
             return libres.TryGetValue(key, out v) ? v : null;
@@ -100,7 +106,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             else
             {
-                PropertyDescriptor p = Item == null || drv != null ? null : TypeDescriptor.GetProperties(Item).Find(key, true);
+                PropertyDescriptor p = Propiedad(key);
                 if (p != null) p.SetValue(Item, valor);
                 else libres[key] = valor;
             }
