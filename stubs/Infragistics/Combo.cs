@@ -83,7 +83,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (columnas != null)
                     foreach (PropertyDescriptor p in columnas.GetItemProperties(null))
                         if (!banda.Columns.Exists(p.Name)) banda.Columns.Agregar(p.Name).DataType = p.PropertyType;
-                if (lista != null && InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
+                if (lista != null && InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs());
             }
             finally { enlazando = false; }
         }

@@ -14,12 +14,7 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public enum NumericType { Integer, Double, Decimal }
 
-    public class EditorButtonEventArgs : EventArgs
-    {
-        public EditorButtonEventArgs(object boton, object contexto) { Button = boton; Context = contexto; }
-        public object Button { get; private set; }
-        public object Context { get; private set; }
-    }
+    public class EditorButtonEventArgs : EventArgs { }
     public delegate void EditorButtonEventHandler(object sender, EditorButtonEventArgs e);
 
     /// <summary>Text box whose Value is the text, or DBNull/null when the code sets those.</summary>
@@ -87,7 +82,6 @@ namespace Infragistics.Win.UltraWinEditors
         public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
         public object SpinIncrement { get; set; }
         public bool SpinWrap { get; set; }
-        public bool Nullable { get; set; }
         public event EventHandler ValueChanged;
 
         int Decimales
@@ -102,7 +96,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         object Convertir(object v)
         {
-            if (v == null || v is DBNull) return Nullable ? (object)DBNull.Value : Convertir(0);
+            if (v == null || v is DBNull) return Convertir(0);
             decimal d = Convert.ToDecimal(v, CultureInfo.CurrentCulture);
             if (MinValue != null && d < Convert.ToDecimal(MinValue)) d = Convert.ToDecimal(MinValue);
             if (MaxValue != null && d > Convert.ToDecimal(MaxValue)) d = Convert.ToDecimal(MaxValue);
@@ -131,7 +125,7 @@ namespace Infragistics.Win.UltraWinEditors
         void Mostrar()
         {
             poniendo = true;
-            try { Text = valor is DBNull ? "" : Convert.ToDecimal(valor).ToString("N" + Decimales, CultureInfo.CurrentCulture).Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, ""); }
+            try { Text = Convert.ToDecimal(valor).ToString("N" + Decimales, CultureInfo.CurrentCulture).Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, ""); }
             finally { poniendo = false; }
         }
 
@@ -189,7 +183,6 @@ namespace Infragistics.Win.UltraWinEditors
         public Appearance Appearance { get { return apariencia; } set { apariencia = value ?? new Appearance(); } }
         public new UIElementBorderStyle BorderStyle { get; set; }
         public int ItemSpacingVertical { get; set; }
-        public int ItemSpacingHorizontal { get; set; }
         public event EventHandler ValueChanged;
 
         /// <summary>The checked item's index; one set before the items are added waits for them.</summary>
@@ -245,7 +238,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 b.Location = new Point(x, y);
                 if (columna) y += alto + ItemSpacingVertical;
-                else x += b.Width + 4 + ItemSpacingHorizontal;
+                else x += b.Width + 4;
             }
         }
 
@@ -286,7 +279,6 @@ namespace Infragistics.Win.UltraWinEditors
         public CheckStyle CheckBoxStyle { get; set; }
         public EditorWithComboValueSource EditorValueSource { get; set; }
         public string CheckStateMember { get; set; }
-        public string ItemCheckArea { get; set; }
     }
 
     /// <summary>Combo of ValueListItems. With CheckBoxStyle CheckBox picking an item ticks or clears it

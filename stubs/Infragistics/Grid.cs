@@ -147,7 +147,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (b.ParentIndex >= 0 && vistaPadre != null && vistaPadre.Table.ChildRelations.Contains(b.Key)) { b1 = b; relacion = vistaPadre.Table.ChildRelations[b.Key]; break; }
                 BindingSource fh = null;
                 if (b1 != null) { fh = new BindingSource(VistaHija(null), ""); Completar(b1, fh); }
-                if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(layout));
+                if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs());
                 Columnas(vista, b0);
                 bandaDe[vista] = b0;
                 fuenteDe[vista] = fuente;

@@ -75,7 +75,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand this[int i] { get { return lista[i]; } }
         public UltraGridBand this[string key] { get { return lista.Find(delegate(UltraGridBand b) { return string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase); }); } }
         public void Add(UltraGridBand band) { band.Layout = Layout; lista.Add(band); }
-        public void Clear() { lista.Clear(); }
         /// <summary>The top band: the first that has no parent.</summary>
         internal UltraGridBand Raiz { get { return lista.Find(delegate(UltraGridBand b) { return b.ParentIndex < 0; }); } }
         public IEnumerator GetEnumerator() { return lista.GetEnumerator(); }
@@ -113,7 +112,6 @@ namespace Infragistics.Win.UltraWinGrid
         public int SpanX { get; set; }
         public int SpanY { get; set; }
         public Size PreferredCellSize { get; set; }
-        public Size PreferredLabelSize { get; set; }
     }
 
     public class ColumnHeader
@@ -147,7 +145,6 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden { get { return oculta; } set { oculta = value; Cambio(); } }
         public int Width { get { return ancho; } set { ancho = value; Cambio(); } }
         public string Format { get { return formato; } set { formato = value; Cambio(); } }
-        public string Formula { get; set; }
         public Appearance CellAppearance { get; set; }
         public Appearance CellButtonAppearance { get; set; }
         public ColumnStyle Style { get; set; }
@@ -261,7 +258,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal ColumnFilter(UltraGridBand b, string key) { condiciones.Band = b; Key = key; }
         internal string Key { get; private set; }
         public FilterConditionsCollection FilterConditions { get { return condiciones; } }
-        public void ClearFilterConditions() { condiciones.Clear(); }
     }
 
     public class ColumnFiltersCollection : IEnumerable

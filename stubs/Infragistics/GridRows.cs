@@ -43,7 +43,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool TieneApariencia { get { return apariencia != null; } }
         public bool Hidden { get { return oculta; } set { oculta = value; if (Grid != null) Grid.Refiltrar(); } }
         public bool IsFilteredOut { get { return Band != null && !Band.ColumnFilters.Pasa(this); } }
-        public bool IsDataRow { get { return true; } }
 
         public bool Delete() { return Delete(true); }
 
@@ -112,8 +111,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (refrescar && Grid != null) Grid.RefrescarFila(this);
         }
-
-        public void Activate() { UltraGrid g = Grid as UltraGrid; if (g != null) g.ActiveRow = this; }
     }
 
     public class CellsCollection
@@ -135,7 +132,6 @@ namespace Infragistics.Win.UltraWinGrid
         public string Text { get { return Column.Texto(Value); } }
         public Appearance Appearance { get; set; }
         public Activation Activation { get; set; }
-        public object OriginalValue { get { return Value; } }
     }
 
     public class RowsCollection : IEnumerable
@@ -162,10 +158,6 @@ namespace Infragistics.Win.UltraWinGrid
     }
     public delegate void BeforeCellUpdateEventHandler(object sender, BeforeCellUpdateEventArgs e);
 
-    public class InitializeLayoutEventArgs : EventArgs
-    {
-        public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
-        public UltraGridLayout Layout { get; private set; }
-    }
+    public class InitializeLayoutEventArgs : EventArgs { }
     public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
 }

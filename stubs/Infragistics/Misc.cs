@@ -21,7 +21,6 @@ namespace Infragistics.Win.Misc
         Appearance apariencia = new Appearance();
         public Appearance Appearance { get { return apariencia; } set { apariencia = value ?? new Appearance(); } }
         public bool WrapText { get; set; }
-        public UIElementBorderStyle BorderStyleOuter { get; set; }
 
         protected override void OnCreateControl()
         {
@@ -55,7 +54,6 @@ namespace Infragistics.Win.Misc
         public DefaultableBoolean UseFlatMode { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public AlphaBlendMode AlphaBlendMode { get; set; }
-        public UIElementBorderStyle ButtonStyle { get; set; }
 
         protected override void OnCreateControl()
         {

@@ -36,7 +36,6 @@ namespace Infragistics.Win.UltraWinTabControl
         public string Text { get { return texto; } set { texto = value ?? ""; if (pagina != null) pagina.Text = texto; } }
         public bool Visible { get { return visible; } set { visible = value; if (Control != null) Control.Acomodar(); } }
         public bool Enabled { get { return pagina != null ? pagina.Enabled : habilitada; } set { habilitada = value; if (pagina != null) pagina.Enabled = value; } }
-        public bool Selected { get { return Control != null && Control.SelectedTab == this; } set { if (value && Control != null) Control.SelectedTab = this; } }
     }
 
     public class UltraTabsCollection : IEnumerable
@@ -56,9 +55,7 @@ namespace Infragistics.Win.UltraWinTabControl
                 return t;
             }
         }
-        public bool Exists(string key) { return lista.Exists(delegate(UltraTab x) { return string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase); }); }
         public int IndexOf(UltraTab t) { return lista.IndexOf(t); }
-        public UltraTab Add(string key, string text) { UltraTab t = new UltraTab(key, text); t.TabPage = new UltraTabPageControl(); AddRange(new UltraTab[] { t }); return t; }
         public void AddRange(UltraTab[] tabs)
         {
             foreach (UltraTab t in tabs) { t.Control = control; lista.Add(t); }
@@ -67,12 +64,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public IEnumerator GetEnumerator() { return lista.ToArray().GetEnumerator(); }
     }
 
-    public class SelectedTabChangedEventArgs : EventArgs
-    {
-        public SelectedTabChangedEventArgs(UltraTab anterior, UltraTab tab) { PreviousSelectedTab = anterior; Tab = tab; }
-        public UltraTab PreviousSelectedTab { get; private set; }
-        public UltraTab Tab { get; private set; }
-    }
+    public class SelectedTabChangedEventArgs : EventArgs { }
     public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
 
     public class UltraTabControl : TabControl, ISupportInitialize
@@ -84,7 +76,6 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTabControl() { tabs = new UltraTabsCollection(this); }
         public UltraTabsCollection Tabs { get { return tabs; } }
         public Appearance Appearance { get; set; }
-        public Appearance ClientAreaAppearance { get; set; }
         public event SelectedTabChangedEventHandler SelectedTabChanged;
 
         public UltraTabSharedControlsPage SharedControlsPage
@@ -150,9 +141,8 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             UltraTab actual = SelectedTab;
             if (actual == anterior) return;
-            UltraTab previa = anterior;
             anterior = actual;
-            if (SelectedTabChanged != null) SelectedTabChanged(this, new SelectedTabChangedEventArgs(previa, actual));
+            if (SelectedTabChanged != null) SelectedTabChanged(this, new SelectedTabChangedEventArgs());
         }
 
         public void BeginInit() { }

@@ -107,8 +107,6 @@ namespace Infragistics.Win
         public ValueListItem Add(object dataValue) { return Add(new ValueListItem(dataValue)); }
         public void AddRange(ValueListItem[] items) { lista.AddRange(items); Avisar(); }
         public void Clear() { lista.Clear(); Avisar(); }
-        public void Remove(ValueListItem item) { lista.Remove(item); Avisar(); }
-        public int IndexOf(ValueListItem item) { return lista.IndexOf(item); }
         public IEnumerator<ValueListItem> GetEnumerator() { return new List<ValueListItem>(lista).GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
         internal List<ValueListItem> Lista { get { return lista; } }
