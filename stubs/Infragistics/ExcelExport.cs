@@ -18,8 +18,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 
         public void Export(UltraGrid grid, string fileName)
         {
-            UltraGridBand banda = null;
-            foreach (UltraGridBand b in grid.DisplayLayout.Bands) if (b.Index >= 0 && banda == null) banda = b;
+            UltraGridBand banda = grid.DisplayLayout.Bands.Raiz;
             List<UltraGridColumn> columnas = new List<UltraGridColumn>();
             if (banda != null) foreach (UltraGridColumn c in banda.Columns) if (!c.Hidden && c.Style != ColumnStyle.Button) columnas.Add(c);
             columnas.Sort(UltraGridColumn.PorPosicion);
