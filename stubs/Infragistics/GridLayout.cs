@@ -75,7 +75,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand this[int i] { get { return lista[i]; } }
         public UltraGridBand this[string key] { get { return lista.Find(delegate(UltraGridBand b) { return string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase); }); } }
         public void Add(UltraGridBand band) { band.Layout = Layout; lista.Add(band); }
-        public void Clear() { lista.Clear(); }
+        /// <summary>The top band: the first that has no parent.</summary>
+        internal UltraGridBand Raiz { get { return lista.Find(delegate(UltraGridBand b) { return b.ParentIndex < 0; }); } }
         public IEnumerator GetEnumerator() { return lista.GetEnumerator(); }
         internal List<UltraGridBand> Lista { get { return lista; } }
     }
@@ -111,7 +112,6 @@ namespace Infragistics.Win.UltraWinGrid
         public int SpanX { get; set; }
         public int SpanY { get; set; }
         public Size PreferredCellSize { get; set; }
-        public Size PreferredLabelSize { get; set; }
     }
 
     public class ColumnHeader
@@ -132,7 +132,6 @@ namespace Infragistics.Win.UltraWinGrid
         bool oculta;
         int ancho;
         string formato;
-        ColumnStyle estilo;
         Activation activacion;
         internal UltraGridBand Band;
         internal bool Enlazada;
@@ -146,10 +145,9 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden { get { return oculta; } set { oculta = value; Cambio(); } }
         public int Width { get { return ancho; } set { ancho = value; Cambio(); } }
         public string Format { get { return formato; } set { formato = value; Cambio(); } }
-        public string Formula { get; set; }
         public Appearance CellAppearance { get; set; }
         public Appearance CellButtonAppearance { get; set; }
-        public ColumnStyle Style { get { return estilo; } set { estilo = value; Rehacer(); } }
+        public ColumnStyle Style { get; set; }
         public Activation CellActivation { get { return activacion; } set { activacion = value; Cambio(); } }
         public Type DataType { get; set; }
         public RowLayoutColumnInfo RowLayoutColumnInfo { get { return info; } }
@@ -162,7 +160,13 @@ namespace Infragistics.Win.UltraWinGrid
         public object Tag { get; set; }
 
         internal void Cambio() { if (Band != null && Band.Layout != null && Band.Layout.Grid != null) Band.Layout.Grid.ColumnaCambio(this); }
-        void Rehacer() { if (Band != null && Band.Layout != null && Band.Layout.Grid != null) Band.Layout.Grid.LayoutCambio(); }
+
+        /// <summary>The order the columns are shown in: by VisiblePosition, then as added.</summary>
+        internal static int PorPosicion(UltraGridColumn a, UltraGridColumn b)
+        {
+            int r = a.Header.VisiblePosition.CompareTo(b.Header.VisiblePosition);
+            return r != 0 ? r : a.Index.CompareTo(b.Index);
+        }
 
         /// <summary>The value as the cell shows it: formatted with Format, empty for null.</summary>
         internal string Texto(object valor)
@@ -254,7 +258,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal ColumnFilter(UltraGridBand b, string key) { condiciones.Band = b; Key = key; }
         internal string Key { get; private set; }
         public FilterConditionsCollection FilterConditions { get { return condiciones; } }
-        public void ClearFilterConditions() { condiciones.Clear(); }
     }
 
     public class ColumnFiltersCollection : IEnumerable

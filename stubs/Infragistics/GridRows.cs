@@ -43,7 +43,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool TieneApariencia { get { return apariencia != null; } }
         public bool Hidden { get { return oculta; } set { oculta = value; if (Grid != null) Grid.Refiltrar(); } }
         public bool IsFilteredOut { get { return Band != null && !Band.ColumnFilters.Pasa(this); } }
-        public bool IsDataRow { get { return true; } }
 
         public bool Delete() { return Delete(true); }
 
@@ -76,7 +75,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataRowView drv = Item as DataRowView;
             if (drv != null) return drv.Row.Table.Columns.Contains(key);
-            return Item != null && TypeDescriptor.GetProperties(Item).Find(key, true) != null;
+            return Propiedad(key) != null;
+        }
+
+        /// <summary>The property of a plain (not DataRowView) bound item.</summary>
+        PropertyDescriptor Propiedad(string key)
+        {
+            return Item == null || Item is DataRowView ? null : TypeDescriptor.GetProperties(Item).Find(key, true);
         }
 
         internal object Leer(string key)
@@ -84,7 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
             DataRowView drv = Item as DataRowView;
             if (drv != null && drv.Row.Table.Columns.Contains(key))
                 return drv.Row.RowState == DataRowState.Deleted ? drv.Row[key, DataRowVersion.Original] : drv[key];
-            PropertyDescriptor p = Item == null || drv != null ? null : TypeDescriptor.GetProperties(Item).Find(key, true);
+            PropertyDescriptor p = Propiedad(key);
             if (p != null) return p.GetValue(Item);
             object v;
             return libres.TryGetValue(key, out v) ? v : null;
@@ -100,14 +105,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
             else
             {
-                PropertyDescriptor p = Item == null || drv != null ? null : TypeDescriptor.GetProperties(Item).Find(key, true);
+                PropertyDescriptor p = Propiedad(key);
                 if (p != null) p.SetValue(Item, valor);
                 else libres[key] = valor;
             }
             if (refrescar && Grid != null) Grid.RefrescarFila(this);
         }
-
-        public void Activate() { UltraGrid g = Grid as UltraGrid; if (g != null) g.ActiveRow = this; }
     }
 
     public class CellsCollection
@@ -129,7 +132,6 @@ namespace Infragistics.Win.UltraWinGrid
         public string Text { get { return Column.Texto(Value); } }
         public Appearance Appearance { get; set; }
         public Activation Activation { get; set; }
-        public object OriginalValue { get { return Value; } }
     }
 
     public class RowsCollection : IEnumerable
@@ -156,10 +158,6 @@ namespace Infragistics.Win.UltraWinGrid
     }
     public delegate void BeforeCellUpdateEventHandler(object sender, BeforeCellUpdateEventArgs e);
 
-    public class InitializeLayoutEventArgs : EventArgs
-    {
-        public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; }
-        public UltraGridLayout Layout { get; private set; }
-    }
+    public class InitializeLayoutEventArgs : EventArgs { }
     public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
 }
