@@ -112,6 +112,8 @@ namespace SistemaLealtad.Formas
             psConnection = pConnection;
             sSucursal = pSucursal;
             PoligonoEnDetalle = 0;
+            CargarPais();
+            CargarTipoEstablecimientos();
             
             // The overlays are created here because Load traces polygons into polyOverlay before
             // adding it to the map.

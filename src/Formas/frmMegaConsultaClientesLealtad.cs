@@ -260,10 +260,14 @@ namespace SistemaLealtad.Formas
 		private void CargarDatos(int pClienteID_Seleccionado)
 		{
 			// These are reset before the lookup so that a client with no linked workshop does not
-			// keep the previous client's code and coordinates.
+			// keep the previous client's workshop, code, coordinates and phones.
 			txtCodigoTaller.Value = 0;
 			txtLatitud.Text = "";
 			txtLongitud.Text = "";
+			txtTallerAsociado.Text = "";
+			txtDireccionTaller.Text = "";
+			linkCoordenadas.Text = "";
+			ultraTextEditor8.Text = "";
 			ClienteLealtad clienteLealtad = new ClienteLealtad(psConnection);
 			if (clienteLealtad.RecuperarRegistro(pClienteID_Seleccionado))
 			{

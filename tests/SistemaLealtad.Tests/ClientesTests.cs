@@ -203,13 +203,19 @@ namespace SistemaLealtad.Tests
         }
 
         [Fact]
-        public void MapaDelExpertoSinTallerVaALaSucursal()
+        public void ExpertoSinTallerNoMuestraElTallerDelAnteriorYSuMapaVaALaSucursal()
         {
             using (var c = Bd.Conexion())
             {
-                int id = Cliente(c, Tarjeta(), 2);
+                int conTaller = Cliente(c, Tarjeta(), 2), id = Cliente(c, Tarjeta(), 2);
+                object taller = Bd.Escalar(c, "insert into lealtad.talleres (nombretaller, latitud, longitud, tipo_establecimiento) values ('TALLER' || :p0, 14.1, -87.2, 1) returning tallerid", conTaller.ToString());
+                Bd.Escalar(c, "insert into lealtad.talleres_miembros (tallerid, cliente_experto_id) values (:p0::int, :p1::int)", taller.ToString(), conTaller.ToString());
                 var forma = Consulta(c);
+                Bd.Invocar(forma, "CargarDatos", conTaller);
+                Assert.Equal("TALLER" + conTaller, Bd.Campo<Control>(forma, "txtTallerAsociado").Text);
                 Bd.Invocar(forma, "CargarDatos", id);
+                foreach (string caja in new[] { "txtTallerAsociado", "txtDireccionTaller", "linkCoordenadas", "ultraTextEditor8" })
+                    Assert.Equal("", Bd.Campo<Control>(forma, caja).Text);
                 var mapa = Bd.Campo<frmDetectarCoordenadasEnMapa>(forma, "frmMapa");
                 Bd.ConVentanas(() => Bd.Invocar(forma, "linkLabel1_LinkClicked", forma, null), v => v.Close());
 

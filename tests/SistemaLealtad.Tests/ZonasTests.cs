@@ -30,6 +30,22 @@ namespace SistemaLealtad.Tests
                 var forma = new frmMapearTalleresPoligonos(c, Program.Sucursal);
                 forma.Show();
                 GMapPolygon poligono = forma.gMapControl1.Overlays[0].Polygons.Single(p => p.Name == n);
+                // As opened, the zone lies in the part of the map that the selected zone's box leaves free.
+                var centro = forma.gMapControl1.FromLatLngToLocal(new GMap.NET.PointLatLng(15.5, -88.0));
+                Assert.True(forma.gMapControl1.ClientRectangle.Contains((int)centro.X, (int)centro.Y));
+                Assert.False(forma.gMapControl1.Bounds.IntersectsWith(Bd.Campo<GroupBox>(forma, "groupBox1").Bounds));
+
+                // Ver Talleres: the workshops of the colonias checked down país 97's cascade.
+                Bd.Escalar(c, @"update crm.paises_departamentos d set paisid = 97 from crm.paises_departamentos_ciudades ci
+                    where ci.departamentoid = d.departamentoid and ci.ciudadid = :p0::int", ciudad.ToString());
+                foreach (string nivel in new[] { "cmbPais", "cmbDepartamento", "cmbCiudad", "cmbSector" })
+                {
+                    Bd.Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(forma, nivel).Items.Single(i => Equals(i.DataValue, 97) || i.DisplayText == n).CheckState = CheckState.Checked;
+                    Bd.Invocar(forma, nivel + "_Leave", null, EventArgs.Empty);
+                }
+                Bd.Invocar(forma, "ultraButton2_Click", null, EventArgs.Empty);
+                Assert.Contains(n + " DENTRO", forma.gMapControl1.Overlays[0].Markers.Select(m => m.ToolTipText));
+
 
                 Bd.Invocar(forma, "button1_Click", null, EventArgs.Empty);
                 Assert.Equal(zona, Convert.ToInt32(Bd.Escalar(c, "select poligono_id from lealtad.talleres where tallerid = :p0::int", dentro.ToString())));
