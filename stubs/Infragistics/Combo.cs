@@ -102,6 +102,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown && value != null && !(value is DBNull)) { SelectedIndex = -1; Text = value.ToString(); escrito = true; return; }
                 if (i != SelectedIndex) SelectedIndex = i;
                 else if (i < 0) Text = "";
+                // On Mono a bound combo sent from an item to -1 lands on the first one: a second -1 clears it.
+                if (i < 0 && SelectedIndex >= 0) SelectedIndex = -1;
             }
         }
 

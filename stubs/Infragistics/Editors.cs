@@ -65,7 +65,8 @@ namespace Infragistics.Win.UltraWinEditors
         public void EndInit() { }
     }
 
-    /// <summary>Numeric editor on a text box: MaskInput gives the decimals and the sign, Min/MaxValue the range.</summary>
+    /// <summary>Numeric editor on a text box: MaskInput gives the decimals and the sign (with no mask the value
+    /// keeps all its decimals), Min/MaxValue the range.</summary>
     public class UltraNumericEditor : TextBox, ISupportInitialize
     {
         object valor = 0;
@@ -84,13 +85,14 @@ namespace Infragistics.Win.UltraWinEditors
         public bool SpinWrap { get; set; }
         public event EventHandler ValueChanged;
 
+        // The mask's decimals; -1 when it names none.
         int Decimales
         {
             get
             {
                 if (tipo == NumericType.Integer) return 0;
                 Match m = mascara == null ? Match.Empty : Regex.Match(mascara, @"\{\w+:-?\d+\.(\d+)\}");
-                return m.Success ? int.Parse(m.Groups[1].Value) : 2;
+                return m.Success ? int.Parse(m.Groups[1].Value) : -1;
             }
         }
 
@@ -100,7 +102,7 @@ namespace Infragistics.Win.UltraWinEditors
             decimal d = Convert.ToDecimal(v, CultureInfo.CurrentCulture);
             if (MinValue != null && d < Convert.ToDecimal(MinValue)) d = Convert.ToDecimal(MinValue);
             if (MaxValue != null && d > Convert.ToDecimal(MaxValue)) d = Convert.ToDecimal(MaxValue);
-            d = Math.Round(d, Decimales);
+            if (Decimales >= 0) d = Math.Round(d, Decimales);
             switch (tipo)
             {
                 case NumericType.Double: return (double)d;
@@ -125,7 +127,7 @@ namespace Infragistics.Win.UltraWinEditors
         void Mostrar()
         {
             poniendo = true;
-            try { Text = Convert.ToDecimal(valor).ToString("N" + Decimales, CultureInfo.CurrentCulture).Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, ""); }
+            try { Text = Convert.ToDecimal(valor).ToString(Decimales < 0 ? "G" : "N" + Decimales, CultureInfo.CurrentCulture).Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, ""); }
             finally { poniendo = false; }
         }
 

@@ -41,18 +41,24 @@ namespace SistemaLealtad.Tests
                     Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
                     Bd.Campo<UltraCombo>(f, "cbxCategoriaTaller").Value = cat;
                     Bd.Campo<UltraTextEditor>(f, "txtDireccion1").Value = "EDIFICIO 9";
-                    Bd.Campo<UltraNumericEditor>(f, "txtLatitud").Value = 14.07;
-                    Bd.Campo<UltraNumericEditor>(f, "txtLongitud").Value = -87.19;
+                    // As the location dialog hands them: its pin's doubles, kept as picked.
+                    Bd.Campo<UltraNumericEditor>(f, "txtLatitud").Value = 15.5011166;
+                    Bd.Campo<UltraNumericEditor>(f, "txtLongitud").Value = -88.0188091;
                     Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
                     string id = Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value.ToString();
                     string sql = "select concat_ws('|', nombretaller, ciudadid, coloniaid, tipo_establecimiento, categoria_id, direccion_calle1, latitud::float8, longitud::float8) from lealtad.talleres where tallerid = :p0::int";
-                    Assert.Equal(string.Join("|", "T9 NUEVO " + n, g[2], g[3], Tipo(c), cat, "EDIFICIO 9", "14.07", "-87.19"), Bd.Escalar(c, sql, id));
+                    Assert.Equal(string.Join("|", "T9 NUEVO " + n, g[2], g[3], Tipo(c), cat, "EDIFICIO 9", "15.5011166", "-88.0188091"), Bd.Escalar(c, sql, id));
 
                     f.txtNombreTaller.Value = "T9 MODIFICADO " + n;
                     Bd.ConVentanas(() => Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty), Cancelar, Cancelar, Cancelar, Cancelar);
                     Assert.Equal("T9 MODIFICADO " + n, Bd.Escalar(c, "select nombretaller from lealtad.talleres where tallerid = :p0::int", id));
                     // Nuevo (after the update) leaves a blank workshop, the building text too.
                     Assert.Equal(DBNull.Value, Bd.Campo<UltraTextEditor>(f, "txtDireccion1").Value);
+                    // ... and no establishment type: saving it asks for one.
+                    f.txtNombreTaller.Value = "T9 SIN TIPO " + n;
+                    Bd.Mensajes.Clear();
+                    Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
+                    Assert.Equal("Error: !Debe seleccionar el tipo de establecimiento!", Bd.Mensajes.Single());
                 }
             }
         }
