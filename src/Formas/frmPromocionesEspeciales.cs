@@ -95,11 +95,12 @@ namespace SistemaLealtad.Formas
                 CargarPromocion();
         }
 
-        private void grdSucursales_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void grdSucursales_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The check is saved as soon as it is clicked, not when the row is left.
-            if (grdSucursales.IsCurrentCellDirty)
-                grdSucursales.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            // The check is saved as soon as it is clicked, not when the row is left (Mono ticks it
+            // here and would commit it only on the next mouse-down).
+            if (grdSucursales.IsCurrentCellInEditMode)
+                grdSucursales.EndEdit();
         }
 
         private void grdSucursales_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -144,7 +145,7 @@ namespace SistemaLealtad.Formas
             Etiqueta("Sucursales donde está activa:", 12, 245);
             this.grdSucursales = new DataGridView { Name = "grdSucursales", Location = new Point(12, 262), Size = new Size(538, 150),
                 AllowUserToAddRows = false, AllowUserToDeleteRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-            this.grdSucursales.CurrentCellDirtyStateChanged += new EventHandler(this.grdSucursales_CurrentCellDirtyStateChanged);
+            this.grdSucursales.CellContentClick += new DataGridViewCellEventHandler(this.grdSucursales_CellContentClick);
             this.grdSucursales.CellValueChanged += new DataGridViewCellEventHandler(this.grdSucursales_CellValueChanged);
             this.cmdGuardar = new Button { Name = "cmdGuardar", Text = "Guardar Configuración", Location = new Point(300, 420), Size = new Size(150, 30), Image = global::SistemaLealtad.Properties.Resources.disk, ImageAlign = ContentAlignment.MiddleLeft };
             this.cmdGuardar.Click += new EventHandler(this.cmdGuardar_Click);

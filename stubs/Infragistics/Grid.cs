@@ -30,6 +30,7 @@ namespace Infragistics.Win.UltraWinGrid
         string miembro = "";
         bool iniciando, enlazando;
         object ultimaActiva;
+        object[] rechazada;
 
         public UltraGrid()
         {
@@ -58,13 +59,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         UltraGridBand Banda0 { get { return layout.Bands.Raiz; } }
 
-        /// <summary>The rows of the top band, in the order of the bound list.</summary>
+        /// <summary>The rows of the top band, in the order of the bound list, hidden and filtered ones too.</summary>
         public RowsCollection Rows
         {
             get
             {
                 List<UltraGridRow> lista = new List<UltraGridRow>();
-                if (fuente != null) foreach (object item in fuente.List) lista.Add(Fila(item, Banda0));
+                IEnumerable items = fuente == null ? new object[0] : (IEnumerable)fuente.List;
+                // While every row is hidden the grid's view is emptied (Filtrar): its table's rows are read.
+                DataView v = items as DataView;
+                if (v != null && v.RowFilter == "false") items = new DataView(v.Table, "", v.Sort, v.RowStateFilter);
+                foreach (object item in items) if (!Fuente.EsNueva(fuente, item)) lista.Add(Fila(item, Banda0));
                 return new RowsCollection(lista);
             }
         }
@@ -137,7 +142,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (tablaPropia != null) tablaPropia.RowChanged -= FilaCambiada;
                 tablaPropia = tabla;
                 if (tabla != null) tabla.RowChanged += FilaCambiada;
-                fuente = tabla != null ? new BindingSource(new DataView(tabla), "") : new BindingSource(origen, m);
+                fuente = tabla != null ? new Fuente(new DataView(tabla)) : new BindingSource(origen, m);
                 if (b0 == null) { b0 = new UltraGridBand(m, -1); layout.Bands.Add(b0); }
                 Completar(b0, fuente);
                 UltraGridBand b1 = null;
@@ -146,37 +151,16 @@ namespace Infragistics.Win.UltraWinGrid
                 foreach (UltraGridBand b in layout.Bands)
                     if (b.ParentIndex >= 0 && vistaPadre != null && vistaPadre.Table.ChildRelations.Contains(b.Key)) { b1 = b; relacion = vistaPadre.Table.ChildRelations[b.Key]; break; }
                 BindingSource fh = null;
-                if (b1 != null) { fh = new BindingSource(VistaHija(null), ""); Completar(b1, fh); }
+                if (b1 != null) { fh = new Fuente(VistaHija(null)); Completar(b1, fh); }
                 if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs());
-                Columnas(vista, b0);
+                Columnas(vista, b0, fuente);
                 bandaDe[vista] = b0;
                 fuenteDe[vista] = fuente;
                 vista.DataSource = fuente;
-                Resincronizar(vista, fuente);
                 if (b1 != null) PonerHija(b1, fh);
             }
             finally { enlazando = false; }
             Refiltrar();
-        }
-
-        /// <summary>
-        /// Mono's grid, while it shows its add row, takes rows that code adds to the list for one the
-        /// user adds and loses some: once the code is done (idle), a grid whose rows and list differ
-        /// drops that pending row and binds again.
-        /// </summary>
-        void Resincronizar(DataGridView dgv, BindingSource bs)
-        {
-            EventHandler revisar = null;
-            revisar = delegate
-            {
-                Application.Idle -= revisar;
-                if (dgv.DataSource != bs || dgv.IsCurrentCellInEditMode || dgv.Rows.Count == bs.Count + (dgv.AllowUserToAddRows ? 1 : 0)) return;
-                bs.CancelEdit();
-                dgv.DataSource = null;
-                dgv.DataSource = bs;
-                Refiltrar();
-            };
-            bs.ListChanged += delegate { if (dgv.AllowUserToAddRows) { Application.Idle -= revisar; Application.Idle += revisar; } };
         }
 
         /// <summary>The child band's rows: those of the active row, or none.</summary>
@@ -212,7 +196,7 @@ namespace Infragistics.Win.UltraWinGrid
             Preparar(hija);
             separador = new Splitter();
             separador.Dock = DockStyle.Bottom;
-            Columnas(hija, banda);
+            Columnas(hija, banda, bs);
             bandaDe[hija] = banda;
             fuenteDe[hija] = bs;
             hija.DataSource = bs;
@@ -233,7 +217,7 @@ namespace Infragistics.Win.UltraWinGrid
             hija = null;
         }
 
-        void Columnas(DataGridView dgv, UltraGridBand banda)
+        void Columnas(DataGridView dgv, UltraGridBand banda, BindingSource bs)
         {
             dgv.Columns.Clear();
             dgv.AutoGenerateColumns = false;
@@ -256,7 +240,10 @@ namespace Infragistics.Win.UltraWinGrid
                 Mostrar(c, d);
             }
             bool agregar = banda.Override.AllowAddNew == AllowAddNew.Yes || (banda.Override.AllowAddNew == AllowAddNew.Default && layout.Override.AllowAddNew == AllowAddNew.Yes);
-            dgv.AllowUserToAddRows = agregar;
+            // The band's add row is a row of the list (Fuente): Mono's own add row loses and doubles rows.
+            dgv.AllowUserToAddRows = false;
+            Fuente f = bs as Fuente;
+            if (f != null) { f.Agregar = agregar; f.Vista = dgv; f.Revisar(); }
             dgv.AllowUserToDeleteRows = banda.Override.AllowDelete == DefaultableBoolean.True || layout.Override.AllowDelete == DefaultableBoolean.True;
             dgv.ReadOnly = layout.Override.AllowUpdate == DefaultableBoolean.False || banda.Override.AllowUpdate == DefaultableBoolean.False;
             CellClickAction accion = banda.Override.CellClickAction != CellClickAction.Default ? banda.Override.CellClickAction : layout.Override.CellClickAction;
@@ -411,6 +398,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataGridView dgv = (DataGridView)s;
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            // Mono ticks a check box here and commits it only on the next mouse-down: it is
+            // committed now.
+            if (dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && dgv.IsCurrentCellInEditMode) dgv.EndEdit();
             UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
             if (dgv == vista) RevisarActiva();
@@ -438,7 +428,12 @@ namespace Infragistics.Win.UltraWinGrid
             if (Equals(nuevo, antes) || ((antes == null || antes is DBNull) && (nuevo == null || nuevo is DBNull || "".Equals(nuevo)))) return;
             BeforeCellUpdateEventArgs a = new BeforeCellUpdateEventArgs(c, nuevo);
             BeforeCellUpdate(this, a);
-            if (a.Cancel) { e.Cancel = true; dgv.CancelEdit(); }
+            if (!a.Cancel) return;
+            // Refused: in the add row the value goes in and is taken back (a failed edit there would
+            // commit the row); elsewhere the cell stays in edit with its old value, for another to
+            // be typed (Mono's CancelEdit here leaves the keys nowhere).
+            if (Fuente.EsNueva(fuenteDe[dgv], c.Row.Item)) rechazada = new object[] { c, antes };
+            else { e.Cancel = true; dgv.EditingControl.Text = c.Text; }
         }
 
         void ValorCambiado(object s, DataGridViewCellEventArgs e)
@@ -446,22 +441,24 @@ namespace Infragistics.Win.UltraWinGrid
             DataGridView dgv = (DataGridView)s;
             UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
-            if (UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)
+            if (rechazada != null && ((UltraGridCell)rechazada[0]).Row.Item == c.Row.Item && ((UltraGridCell)rechazada[0]).Column == c.Column)
             {
-                // The row is committed first, and AfterCellUpdate runs after it: a handler may
-                // then reload the grid's table.
-                DataRowView drv = c.Row.Item as DataRowView;
-                if (drv != null && drv.IsEdit)
-                {
-                    BeginInvoke((MethodInvoker)delegate
-                    {
-                        try { if (drv.IsEdit) drv.EndEdit(); } catch (Exception) { }
-                        if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
-                    });
-                    return;
-                }
+                c.Row.Escribir(c.Column.Key, rechazada[1], true);
+                rechazada = null;
+                return;
             }
-            if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
+            Fuente f = fuenteDe[dgv] as Fuente;
+            if (f != null) f.Tocar(c.Row.Item);
+            // AfterCellUpdate runs once the grid is done with the click or key that changed the
+            // cell, as a handler may reload the grid's table; with OnCellChange the row is
+            // committed first.
+            bool confirmar = UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus;
+            DataRowView drv = c.Row.Item as DataRowView;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                try { if (confirmar && drv != null && drv.IsEdit) drv.EndEdit(); } catch (Exception) { }
+                if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
+            });
         }
 
         void Formato(object s, DataGridViewCellFormattingEventArgs e)
@@ -484,7 +481,7 @@ namespace Infragistics.Win.UltraWinGrid
         void RevisarActiva()
         {
             // While the grid and its list are out of step (a row being removed) nothing is decided.
-            if (fuente == null || vista.Rows.Count - (vista.AllowUserToAddRows ? 1 : 0) != fuente.Count) return;
+            if (fuente == null || vista.Rows.Count != fuente.Count) return;
             UltraGridRow r = ActiveRow;
             object item = r == null ? null : r.Item;
             DataRowView a = item as DataRowView, b = ultimaActiva as DataRowView;
@@ -492,6 +489,74 @@ namespace Infragistics.Win.UltraWinGrid
             ultimaActiva = item;
             if (hija != null) fuenteDe[hija].DataSource = VistaHija(item as DataRowView);
             if (AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// The bound list of a band. Where the band lets the user add rows, it ends in the add row: a
+    /// row begun in the view, not yet in its table, committed once the user has filled a cell.
+    /// </summary>
+    class Fuente : BindingSource
+    {
+        DataRowView nueva;
+        bool tocada, pendiente;
+        internal bool Agregar;
+        internal DataGridView Vista;
+
+        public Fuente(DataView pVista) : base(pVista, "") { }
+
+        internal static bool EsNueva(BindingSource bs, object pItem)
+        {
+            Fuente f = bs as Fuente;
+            return f != null && f.nueva != null && f.nueva == pItem && f.nueva.IsNew;
+        }
+
+        /// <summary>A cell of pItem was changed by the user: the add row, even if the view committed it empty, is kept.</summary>
+        internal void Tocar(object pItem)
+        {
+            if (pItem != null && pItem == nueva) { tocada = true; Revisar(); }
+        }
+
+        /// <summary>
+        /// Once the code is done (idle): the add row that was filled is committed, one the view
+        /// committed empty (on a move or a sort) is dropped, and a new add row is begun.
+        /// </summary>
+        internal void Revisar()
+        {
+            if (pendiente) return;
+            pendiente = true;
+            EventHandler revisar = null;
+            revisar = delegate
+            {
+                Application.Idle -= revisar;
+                pendiente = false;
+                if (nueva != null && nueva.DataView != List) nueva = null;
+                if (!Agregar || Vista == null || Vista.DataSource != this || Vista.IsCurrentCellInEditMode) return;
+                if (nueva != null && nueva.IsNew && tocada) nueva.EndEdit();
+                else if (nueva != null && !nueva.IsNew && !tocada && nueva.Row.RowState == DataRowState.Added) nueva.Row.Delete();
+                if (nueva == null || !nueva.IsNew) { tocada = false; nueva = ((DataView)List).AddNew(); }
+            };
+            Application.Idle += revisar;
+        }
+
+        /// <summary>
+        /// A row the view begins is announced as added, and again when it is committed (after a
+        /// move, in a sorted view): Mono's grid would show it twice and rebuild its rows, so the
+        /// second and the move are changes. Then the add row is checked.
+        /// </summary>
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            DataRowView d = e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex < Count ? this[e.NewIndex] as DataRowView : null;
+            if ((d != null && d == nueva && !d.IsNew) || e.ListChangedType == ListChangedType.ItemMoved) e = new ListChangedEventArgs(ListChangedType.ItemChanged, e.NewIndex);
+            base.OnListChanged(e);
+            if (Agregar) Revisar();
+        }
+
+        /// <summary>The add row, still empty, is not sorted into the view's rows.</summary>
+        public override void ApplySort(PropertyDescriptor property, ListSortDirection sort)
+        {
+            if (nueva != null && nueva.IsNew) { if (tocada) nueva.EndEdit(); else nueva.CancelEdit(); }
+            base.ApplySort(property, sort);
         }
     }
 }

@@ -60,6 +60,56 @@ namespace SistemaLealtad.Tests
             Assert.Empty(pendientes);
         }
 
+        /// <summary>
+        /// Shows pForma as the program does, in a message loop of its own (keys reach it as typed),
+        /// and gives it, one at a time, what a user would: each step once the window has handled
+        /// the one before. The window is closed after the last; a step that fails fails the test.
+        /// </summary>
+        public static void Usar(Form pForma, params Action[] pPasos)
+        {
+            var pendientes = new System.Collections.Generic.Queue<Action>(pPasos);
+            Exception error = null;
+            Timer reloj = new Timer { Interval = 400 };
+            reloj.Tick += (s, e) =>
+            {
+                try { if (pendientes.Count > 0) pendientes.Dequeue()(); else pForma.Close(); }
+                catch (Exception ex) { error = ex; pForma.Close(); }
+            };
+            pForma.StartPosition = FormStartPosition.Manual;
+            pForma.Location = new System.Drawing.Point(0, 0);
+            pForma.Shown += (s, e) => reloj.Start();
+            try { pForma.ShowDialog(); }
+            finally { reloj.Stop(); }
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Keys and clicks through the display, as the user gives them (xdotool: "type A100", "key Return").</summary>
+        public static void Xdotool(string pOrden)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", pOrden) { UseShellExecute = false }).WaitForExit();
+        }
+
+        /// <summary>A click on a cell of a grid (pFila -1: its header).</summary>
+        public static void Clic(DataGridView pGrid, int pColumna, int pFila)
+        {
+            Clic(pGrid, pGrid.GetCellDisplayRectangle(pColumna, pFila, false));
+        }
+
+        /// <summary>A click in the middle of pZona of pControl (all of it when left out).</summary>
+        public static void Clic(Control pControl, System.Drawing.Rectangle? pZona = null)
+        {
+            System.Drawing.Rectangle zona = pZona ?? pControl.ClientRectangle;
+            System.Drawing.Point punto = pControl.PointToScreen(new System.Drawing.Point(zona.X + zona.Width / 2, zona.Y + zona.Height / 2));
+            Xdotool("mousemove " + punto.X + " " + punto.Y + " click 1");
+        }
+
+        /// <summary>The grid (DataGridView) that shows the top band of an UltraGrid.</summary>
+        public static DataGridView Vista(Control pGrid)
+        {
+            foreach (Control c in pGrid.Controls) if (c is DataGridView && c.Dock == DockStyle.Fill) return (DataGridView)c;
+            return null;
+        }
+
         /// <summary>Runs a private (or public) method of pObjeto, as its button or grid would; what it throws is thrown as is.</summary>
         public static object Invocar(object pObjeto, string pMetodo, params object[] pArgumentos)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinGrid;
 using SistemaLealtad.Mantenimiento_Categoria_Clientes_Lealtad___Credito;
@@ -95,6 +96,16 @@ namespace SistemaLealtad.Tests
                 escala.Select("descripcion = '" + u + "'").Single()["promedio_minimo"] = 20m;
                 Bd.Invocar(forma, "cmdGuardar_Click", null, EventArgs.Empty);
                 Assert.Equal(20m, Bd.Escalar(c, "select promedio_minimo from lealtad.clasificaciones_clientes where descripcion = :p0", u));
+
+                // Guardar clicked with a cell still in edit: the reloaded scale shows.
+                DataGridView vista = Bd.Vista(Bd.Campo<UltraGrid>(forma, "grEscala"));
+                string promedio = Convert.ToDecimal(escala.Rows[0]["promedio_minimo"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Bd.Usar(forma,
+                    () => Bd.Clic(vista, vista.Columns["promedio_minimo"].Index, 0),
+                    () => Bd.Xdotool("type " + promedio),
+                    () => Assert.True(vista.IsCurrentCellInEditMode),
+                    () => Bd.Clic(Bd.Campo<Control>(forma, "cmdGuardar")),
+                    () => Assert.Equal(escala.Rows.Count, vista.Rows.Cast<DataGridViewRow>().Count(f => f.Visible)));
             }
         }
 

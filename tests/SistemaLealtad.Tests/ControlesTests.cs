@@ -33,16 +33,15 @@ namespace SistemaLealtad.Tests
         }
 
         [Fact]
-        public void CodigoDeProductoLlenaLaLinea()
+        public void CadaCodigoDeProductoLlenaSuLinea()
         {
             using (var c = Bd.Conexion())
             {
-                string codigo = NuevoProducto(c);
-                DataRowView linea = Detalle(c, codigo).Single(l => l["codigoproducto"] != DBNull.Value);
-                Assert.Equal(codigo, linea["codigoproducto"]);
-                Assert.Equal("PRODUCTO " + codigo, linea["descripcion"]);
-                Assert.Equal(1, linea["cantidad"]);
-                Assert.Equal(0m, linea["subtotal"]);
+                string uno = NuevoProducto(c), dos = NuevoProducto(c);
+                // A line per code typed in the new-line row, also after a sort by code.
+                var lineas = Detalle(c, uno, dos, null, uno);
+                Assert.Equal(new[] { uno, dos, uno }, lineas.Select(l => l["codigoproducto"]));
+                Assert.All(lineas, l => Assert.Equal("PRODUCTO " + l["codigoproducto"] + "|1|0", l["descripcion"] + "|" + l["cantidad"] + "|" + l["subtotal"]));
             }
         }
 
@@ -51,10 +50,11 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                string inhabilitado = NuevoProducto(c);
+                string inhabilitado = NuevoProducto(c), valido = NuevoProducto(c);
                 Bd.Escalar(c, "update public.productos set inhabilitado = true where codigoproducto = :p0", inhabilitado);
-                foreach (string codigo in new[] { "NO-" + Guid.NewGuid().ToString("N").Substring(0, 8), inhabilitado })
-                    Assert.All(Detalle(c, codigo), l => Assert.Equal(DBNull.Value, l["codigoproducto"]));
+                // Refused, the line waits for another code.
+                var lineas = Detalle(c, "NO-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "|" + inhabilitado + "|" + valido);
+                Assert.Equal(new object[] { valido }, lineas.Select(l => l["codigoproducto"]));
             }
         }
 
@@ -65,20 +65,30 @@ namespace SistemaLealtad.Tests
             return codigo;
         }
 
-        /// <summary>Types the code in the product grid's new line, as a user would, and gives back the lines shown.</summary>
-        static System.Collections.Generic.List<DataRowView> Detalle(Devart.Data.PostgreSql.PgSqlConnection c, string pCodigo)
+        /// <summary>
+        /// In the product grid, for each entry: a click on the new-line row, then its codes (split
+        /// by |), each typed and entered; a null entry is a click on the code column's header (a
+        /// sort). Gives back the lines the grid keeps.
+        /// </summary>
+        static DataRow[] Detalle(Devart.Data.PostgreSql.PgSqlConnection c, params string[] pEntradas)
         {
-            var control = new cControlDetalleProductos { psConnection = c, sSucursal = Program.Sucursal };
-            Mostrar(control);
-            DataGridView grid = control.Controls[0].Controls.OfType<DataGridView>().First(g => g.Dock == DockStyle.Fill);
-            grid.Focus();
-            grid.CurrentCell = grid.Rows[0].Cells["codigoproducto"];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = pCodigo;
-            grid.NotifyCurrentCellDirty(true);
-            Bd.Invocar(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
-            Application.DoEvents();
-            return ((BindingSource)grid.DataSource).List.Cast<DataRowView>().ToList();
+            var control = new cControlDetalleProductos { psConnection = c, sSucursal = Program.Sucursal, Dock = DockStyle.Fill };
+            var forma = new Form { Size = new System.Drawing.Size(800, 400) };
+            forma.Controls.Add(control);
+            DataGridView grid = Bd.Vista(control.Controls[0]);
+            var pasos = new System.Collections.Generic.List<Action>();
+            foreach (string entrada in pEntradas)
+            {
+                pasos.Add(() => Bd.Clic(grid, grid.Columns["codigoproducto"].Index, entrada == null ? -1 : grid.Rows.Count - 1));
+                if (entrada == null) continue;
+                foreach (string codigo in entrada.Split('|'))
+                {
+                    pasos.Add(() => Bd.Xdotool("type " + codigo));
+                    pasos.Add(() => Bd.Xdotool("key Return"));
+                }
+            }
+            Bd.Usar(forma, pasos.ToArray());
+            return Bd.Campo<DataSet>(control, "dsDetalleControlDetalleArticulos2").Tables["detalleArticulos"].Select("", "detalleid desc");
         }
 
         static void Mostrar(Control pControl)

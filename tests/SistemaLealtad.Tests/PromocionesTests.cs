@@ -173,22 +173,30 @@ namespace SistemaLealtad.Tests
         {
             using (var cn = Bd.Conexion())
             {
-                string suc = Unico().Substring(0, 10);
-                Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p1)", suc, "SUCURSAL " + suc);
+                foreach (string suc in new[] { Unico().Substring(0, 10), Unico().Substring(0, 10) })
+                    Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p1)", suc, "SUCURSAL " + suc);
                 int id = Promo(cn, 3, Unico().Substring(0, 10), false, "select 'A1'");
                 var forma = new frmMantenimiento_Promociones_Mercadeo(cn);
-                forma.Show();
-                Bd.Invocar(forma, "CargarPromocion", id);
-                UltraGridRow fila = Bd.Campo<UltraGrid>(forma, "grdSucursales").Rows.Cast<UltraGridRow>().Single(f => (string)f.Cells["sucursal"].Value == suc);
-                fila.Cells["habilitada"].Value = true;
-                Bd.Invocar(forma, "grdSucursales_AfterCellUpdate", forma, new CellEventArgs(fila.Cells["habilitada"]));
-                Assert.Equal(true, Bd.Escalar(cn, "select habilitada from lealtad.promociones_sucursales where promocionid = :p0::int and sucursal = :p1", id.ToString(), suc));
-
-                Bd.Campo<UltraCheckEditor>(forma, "chkAplicaCualquierFormaPago").Checked = true;
-                Bd.Campo<UltraCheckEditor>(forma, "chkAplicaAtodosLosClientes").Checked = true;
-                Assert.Equal("true|true", Columna(cn, "aplica_cualquier_forma_pago || '|' || aplica_cualquier_cliente", id));
-                Assert.False(Bd.Campo<UltraGrid>(forma, "grdClientes").Enabled);
-                forma.Close();
+                UltraGrid grid = Bd.Campo<UltraGrid>(forma, "grdSucursales");
+                DataGridView vista = Bd.Vista(grid);
+                Func<int, bool> habilitada = i => Equals(true, Bd.Escalar(cn, "select habilitada from lealtad.promociones_sucursales where promocionid = :p0::int and sucursal = :p1",
+                                                                          id.ToString(), (string)grid.Rows[i].Cells["sucursal"].Value));
+                bool[] antes = null;
+                // Each tick of a branch is saved as it is clicked, and the grid keeps every branch.
+                Bd.Usar(forma,
+                    () => { Bd.Invocar(forma, "CargarPromocion", id); antes = new[] { habilitada(0), habilitada(1) }; },
+                    () => Bd.Clic(vista, vista.Columns["habilitada"].Index, 0),
+                    () => Assert.Equal(!antes[0], habilitada(0)),
+                    () => Bd.Clic(vista, vista.Columns["habilitada"].Index, 1),
+                    () => Assert.Equal(new[] { !antes[0], !antes[1] }, new[] { habilitada(0), habilitada(1) }),
+                    () => Assert.Equal(grid.Rows.Count, vista.Rows.Count),
+                    () =>
+                    {
+                        Bd.Campo<UltraCheckEditor>(forma, "chkAplicaCualquierFormaPago").Checked = true;
+                        Bd.Campo<UltraCheckEditor>(forma, "chkAplicaAtodosLosClientes").Checked = true;
+                        Assert.Equal("true|true", Columna(cn, "aplica_cualquier_forma_pago || '|' || aplica_cualquier_cliente", id));
+                        Assert.False(Bd.Campo<UltraGrid>(forma, "grdClientes").Enabled);
+                    });
             }
         }
 
@@ -262,6 +270,17 @@ namespace SistemaLealtad.Tests
                 Assert.False(especial.PromocionActivaEnSucursal(suc, id));
                 Assert.True(especial.HabilitarDeshabilitarPromocionEspecialEnSucursal(id, " " + suc + " ", true));
                 Assert.True(especial.PromocionActivaEnSucursal(suc, id));
+
+                // In its form, a branch is saved as soon as its box is ticked.
+                Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p0)", suc);
+                var forma = new frmPromocionesEspeciales(cn);
+                DataGridView sucursales = Bd.Campo<DataGridView>(forma, "grdSucursales");
+                Func<string> primera = () => (string)sucursales.Rows[0].Cells["sucursal"].Value;
+                bool antes = false;
+                Bd.Usar(forma,
+                    () => { Bd.Campo<ComboBox>(forma, "cmbPromocion").SelectedValue = id; antes = especial.PromocionActivaEnSucursal(primera(), id); },
+                    () => Bd.Clic(sucursales, sucursales.Columns["activa"].Index, 0),
+                    () => Assert.Equal(!antes, especial.PromocionActivaEnSucursal(primera(), id)));
             }
         }
     }
