@@ -102,7 +102,8 @@ namespace Infragistics.Win.UltraWinEditors
             decimal d = Convert.ToDecimal(v, CultureInfo.CurrentCulture);
             if (MinValue != null && d < Convert.ToDecimal(MinValue)) d = Convert.ToDecimal(MinValue);
             if (MaxValue != null && d > Convert.ToDecimal(MaxValue)) d = Convert.ToDecimal(MaxValue);
-            if (Decimales >= 0) d = Math.Round(d, Decimales);
+            int decimales = Decimales;
+            if (decimales >= 0) d = Math.Round(d, decimales);
             switch (tipo)
             {
                 case NumericType.Double: return (double)d;
@@ -127,7 +128,7 @@ namespace Infragistics.Win.UltraWinEditors
         void Mostrar()
         {
             poniendo = true;
-            try { Text = Convert.ToDecimal(valor).ToString(Decimales < 0 ? "G" : "N" + Decimales, CultureInfo.CurrentCulture).Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, ""); }
+            try { int decimales = Decimales; Text = Convert.ToDecimal(valor).ToString(decimales < 0 ? "G" : "N" + decimales, CultureInfo.CurrentCulture).Replace(CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator, ""); }
             finally { poniendo = false; }
         }
 

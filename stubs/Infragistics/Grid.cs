@@ -30,7 +30,9 @@ namespace Infragistics.Win.UltraWinGrid
         string miembro = "";
         bool iniciando, enlazando;
         object ultimaActiva;
-        object[] rechazada;
+        // A value refused in the add row, and the one it replaced.
+        UltraGridCell rechazada;
+        object antesRechazada;
 
         public UltraGrid()
         {
@@ -354,11 +356,6 @@ namespace Infragistics.Win.UltraWinGrid
             dgv.CellValueNeeded += ValorNecesario;
             dgv.CellValuePushed += ValorPuesto;
             dgv.CellContentClick += ClicContenido;
-            dgv.CurrentCellDirtyStateChanged += delegate(object s, EventArgs e)
-            {
-                DataGridView g = (DataGridView)s;
-                if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            };
             dgv.CellValidating += Validando;
             dgv.CellValueChanged += ValorCambiado;
             dgv.CellFormatting += Formato;
@@ -432,7 +429,7 @@ namespace Infragistics.Win.UltraWinGrid
             // Refused: in the add row the value goes in and is taken back (a failed edit there would
             // commit the row); elsewhere the cell stays in edit with its old value, for another to
             // be typed (Mono's CancelEdit here leaves the keys nowhere).
-            if (Fuente.EsNueva(fuenteDe[dgv], c.Row.Item)) rechazada = new object[] { c, antes };
+            if (Fuente.EsNueva(fuenteDe[dgv], c.Row.Item)) { rechazada = c; antesRechazada = antes; }
             else { e.Cancel = true; dgv.EditingControl.Text = c.Text; }
         }
 
@@ -441,9 +438,9 @@ namespace Infragistics.Win.UltraWinGrid
             DataGridView dgv = (DataGridView)s;
             UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
-            if (rechazada != null && ((UltraGridCell)rechazada[0]).Row.Item == c.Row.Item && ((UltraGridCell)rechazada[0]).Column == c.Column)
+            if (rechazada != null && rechazada.Row.Item == c.Row.Item && rechazada.Column == c.Column)
             {
-                c.Row.Escribir(c.Column.Key, rechazada[1], true);
+                c.Row.Escribir(c.Column.Key, antesRechazada, true);
                 rechazada = null;
                 return;
             }
