@@ -97,6 +97,16 @@ namespace SistemaLealtad.Formas
 
         private void grdSucursales_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono scrolls a partly shown row into view on the mouse-down, so the mouse-up may land
+            // on the next row, which it ticks: the tick goes back to the row pressed (the current one).
+            DataGridViewCell actual = grdSucursales.CurrentCell;
+            if (grdSucursales.IsCurrentCellInEditMode && actual.ColumnIndex == e.ColumnIndex && actual.RowIndex != e.RowIndex && actual is DataGridViewCheckBoxCell)
+            {
+                ((IDataGridViewEditingCell)grdSucursales[e.ColumnIndex, e.RowIndex]).EditingCellValueChanged = false;
+                grdSucursales.InvalidateCell(e.ColumnIndex, e.RowIndex);
+                ((IDataGridViewEditingCell)actual).EditingCellFormattedValue = !Equals(actual.Value, true);
+                ((IDataGridViewEditingCell)actual).EditingCellValueChanged = true;
+            }
             // The check is saved as soon as it is clicked, not when the row is left (Mono ticks it
             // here and would commit it only on the next mouse-down).
             if (grdSucursales.IsCurrentCellInEditMode)
@@ -107,7 +117,8 @@ namespace SistemaLealtad.Formas
         {
             if (bCargando || !psPromocion.Recuperado || e.RowIndex < 0 || grdSucursales.Columns[e.ColumnIndex].Name != "activa")
                 return;
-            DataRow fila = dtSucursales.Rows[e.RowIndex];
+            // The grid's row, not the table's at its index: the grid may be sorted.
+            DataRow fila = ((DataRowView)grdSucursales.Rows[e.RowIndex].DataBoundItem).Row;
             psPromocion.HabilitarDeshabilitarPromocionEspecialEnSucursal(psPromocion.PromocionID, fila["sucursal"].ToString(), Convert.ToBoolean(fila["activa"]));
         }
 

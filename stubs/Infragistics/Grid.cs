@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
@@ -225,6 +226,9 @@ namespace Infragistics.Win.UltraWinGrid
             dgv.AutoGenerateColumns = false;
             List<UltraGridColumn> orden = new List<UltraGridColumn>(banda.Columns.Lista);
             orden.Sort(UltraGridColumn.PorPosicion);
+            // A header click sorts only where the band or the layout asks for it (Default selects).
+            HeaderClickAction clic = banda.Override.HeaderClickAction != HeaderClickAction.Default ? banda.Override.HeaderClickAction : layout.Override.HeaderClickAction;
+            bool ordenar = clic == HeaderClickAction.SortSingle || clic == HeaderClickAction.SortMulti;
             foreach (UltraGridColumn c in orden)
             {
                 if (!c.Enlazada && !c.Libre) continue;
@@ -232,12 +236,12 @@ namespace Infragistics.Win.UltraWinGrid
                 bool logica = c.Style == ColumnStyle.CheckBox || c.DataType == typeof(bool);
                 if (c.Style == ColumnStyle.Button) d = new DataGridViewButtonColumn();
                 else if (logica) d = new DataGridViewCheckBoxColumn();
-                else d = new DataGridViewTextBoxColumn();
+                else d = new DataGridViewTextBoxColumn { CellTemplate = new CeldaTexto() };
                 d.Name = c.Key;
                 if (c.Enlazada) d.DataPropertyName = c.Key;
                 else if (c.DataType != null) d.ValueType = c.DataType;
                 d.Tag = c;
-                d.SortMode = d is DataGridViewTextBoxColumn ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                d.SortMode = ordenar && d is DataGridViewTextBoxColumn ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 dgv.Columns.Add(d);
                 Mostrar(c, d);
             }
@@ -367,6 +371,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (IsHandleCreated) BeginInvoke((MethodInvoker)RevisarActiva);
             };
             dgv.DataBindingComplete += delegate { if (!enlazando) Refiltrar(); };
+            // A sort rebuilds the grid's rows (Mono raises no DataBindingComplete for it): hidden rows are hidden again.
+            dgv.Sorted += delegate { Refiltrar(); };
             dgv.DataError += delegate(object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             dgv.KeyDown += delegate(object s, KeyEventArgs e) { OnKeyDown(e); };
         }
@@ -395,10 +401,23 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataGridView dgv = (DataGridView)s;
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            int fila = e.RowIndex;
+            DataGridViewCell actual = dgv.CurrentCell;
+            bool caja = dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn;
+            // Mono scrolls a partly shown row into view on the mouse-down, so the mouse-up may land
+            // on the next row, which it ticks: the tick goes back to the row pressed (the current one).
+            if (caja && dgv.IsCurrentCellInEditMode && actual.ColumnIndex == e.ColumnIndex && actual.RowIndex != fila)
+            {
+                ((IDataGridViewEditingCell)dgv[e.ColumnIndex, fila]).EditingCellValueChanged = false;
+                dgv.InvalidateCell(e.ColumnIndex, fila);
+                ((IDataGridViewEditingCell)actual).EditingCellFormattedValue = !Equals(actual.Value, true);
+                ((IDataGridViewEditingCell)actual).EditingCellValueChanged = true;
+                fila = actual.RowIndex;
+            }
             // Mono ticks a check box here and commits it only on the next mouse-down: it is
             // committed now.
-            if (dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && dgv.IsCurrentCellInEditMode) dgv.EndEdit();
-            UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
+            if (caja && dgv.IsCurrentCellInEditMode) dgv.EndEdit();
+            UltraGridCell c = Celda(dgv, fila, e.ColumnIndex);
             if (c == null) return;
             if (dgv == vista) RevisarActiva();
             if (dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(c));
@@ -486,6 +505,23 @@ namespace Infragistics.Win.UltraWinGrid
             ultimaActiva = item;
             if (hija != null) fuenteDe[hija].DataSource = VistaHija(item as DataRowView);
             if (AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>A text cell that takes a number as the grid shows it, with its group separators ("1,500.00").</summary>
+    class CeldaTexto : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object pValor, DataGridViewCellStyle pEstilo, TypeConverter pConvertidorTexto, TypeConverter pConvertidorValor)
+        {
+            // The band column's type: Mono's cell of a bound column in virtual mode says object.
+            UltraGridColumn columna = OwningColumn == null ? null : OwningColumn.Tag as UltraGridColumn;
+            Type t = columna == null || columna.DataType == null ? null : Nullable.GetUnderlyingType(columna.DataType) ?? columna.DataType;
+            TypeCode tipo = t == null ? TypeCode.Empty : Type.GetTypeCode(t);
+            decimal n;
+            if (pValor is string && tipo >= TypeCode.SByte && tipo <= TypeCode.Decimal && decimal.TryParse((string)pValor, NumberStyles.Number, pEstilo.FormatProvider ?? CultureInfo.CurrentCulture, out n)
+                && (tipo >= TypeCode.Single || n == decimal.Truncate(n)))
+                return Convert.ChangeType(n, t);
+            return base.ParseFormattedValue(pValor, pEstilo, pConvertidorTexto, pConvertidorValor);
         }
     }
 

@@ -33,9 +33,15 @@ namespace SistemaLealtad.Tests
 
                 Bd.Campo<System.Windows.Forms.CheckBox>(forma, "ckMostrarTodos").Checked = true;
                 Bd.Invocar(forma, "cmdCargarDatos_Click", null, EventArgs.Empty);
-                Bd.Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(forma, "txtBusquedaRapida").Value = "cuenta " + u;
-                var visibles = Bd.Campo<UltraGrid>(forma, "ultraGrid1").Rows.Cast<UltraGridRow>().Where(r => !r.IsFilteredOut).Select(r => r.Cells["codigo"].Value).ToList();
+                // The search leaves the two accounts shown, also after a click on the name header (a sort).
+                var grid = Bd.Campo<UltraGrid>(forma, "ultraGrid1");
+                DataGridView vista = Bd.Vista(grid);
+                Bd.Usar(forma,
+                    () => Bd.Campo<Infragistics.Win.UltraWinEditors.UltraTextEditor>(forma, "txtBusquedaRapida").Value = "cuenta " + u,
+                    () => Bd.Clic(vista, vista.Columns["nombre"].Index, -1));
+                var visibles = grid.Rows.Cast<UltraGridRow>().Where(r => !r.IsFilteredOut).Select(r => r.Cells["codigo"].Value).ToList();
                 Assert.Equal(new object[] { u, u + "X" }, visibles.OrderBy(v => v).ToArray());
+                Assert.Equal(2, vista.Rows.Cast<DataGridViewRow>().Count(r => r.Visible));
             }
         }
 
@@ -97,15 +103,17 @@ namespace SistemaLealtad.Tests
                 Bd.Invocar(forma, "cmdGuardar_Click", null, EventArgs.Empty);
                 Assert.Equal(20m, Bd.Escalar(c, "select promedio_minimo from lealtad.clasificaciones_clientes where descripcion = :p0", u));
 
-                // Guardar clicked with a cell still in edit: the reloaded scale shows.
+                // An average typed as the grid shows it ("1,500.00"), and Guardar clicked with the
+                // cell still in edit: it is saved and the reloaded scale shows.
                 DataGridView vista = Bd.Vista(Bd.Campo<UltraGrid>(forma, "grEscala"));
-                string promedio = Convert.ToDecimal(escala.Rows[0]["promedio_minimo"]).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                int fila = escala.Rows.IndexOf(escala.Select("descripcion = '" + u + "'").Single());
                 Bd.Usar(forma,
-                    () => Bd.Clic(vista, vista.Columns["promedio_minimo"].Index, 0),
-                    () => Bd.Xdotool("type " + promedio),
+                    () => Bd.Clic(vista, vista.Columns["promedio_minimo"].Index, fila),
+                    () => Bd.Xdotool("type 1,500.00"),
                     () => Assert.True(vista.IsCurrentCellInEditMode),
                     () => Bd.Clic(Bd.Campo<Control>(forma, "cmdGuardar")),
                     () => Assert.Equal(escala.Rows.Count, vista.Rows.Cast<DataGridViewRow>().Count(f => f.Visible)));
+                Assert.Equal(1500m, Bd.Escalar(c, "select promedio_minimo from lealtad.clasificaciones_clientes where descripcion = :p0", u));
             }
         }
 

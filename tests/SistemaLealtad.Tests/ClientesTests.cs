@@ -186,25 +186,30 @@ namespace SistemaLealtad.Tests
                 Bd.Escalar(c, "insert into public.productos (codigoproducto, descripcion) values (:p0, 'PREMIO'), (:p0 || 'X', 'PREMIO CARO')", f);
                 Bd.Escalar(c, "insert into lealtad_premios.canje_detalle (codigo_producto, puntos) values (:p0, 100), (:p0 || 'X', 121)", f);
                 var forma = Consulta(c);
-                forma.Show();
-                Bd.Invocar(forma, "CargarDatos", id);
-                Bd.Invocar(forma, "CargarMovimientosCliente", id, frmMegaConsultaClientesLealtad.TipoClienteEncontrado.Exclusivo);
-                Bd.Invocar(forma, "CargarDetallePremiosSinAutorizar", id);
-
-                Assert.Equal("CLI" + tarjeta + " PRUEBA ", Bd.Campo<Control>(forma, "txtNombreCliente").Text);
-                var consulta = Bd.Campo<Datasets.dsConsultaMegaVentana>(forma, "dsConsultaMegaVentana1").consulta;
-                Assert.Equal(120, consulta.Rows[0]["puntos_obtenidos"]);
-                // Then a customer with no points (every reward hidden), and the first one again.
-                foreach (int cliente in new[] { Cliente(c, Tarjeta(), 1), id })
+                var grid = Bd.Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(forma, "grdPremiso");
+                DataGridView vista = Bd.Vista(grid);
+                Bd.Usar(forma, () =>
                 {
-                    Bd.Invocar(forma, "CargarDatos", cliente);
-                    Bd.Invocar(forma, "CargarDetallePremiosSinAutorizar", cliente);
-                }
-                var premios = Bd.Campo<Infragistics.Win.UltraWinGrid.UltraGrid>(forma, "grdPremiso").Rows;
-                var mios = premios.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Where(fila => fila.Cells["codigo_producto"].Text.StartsWith(f)).ToList();
+                    Bd.Invocar(forma, "CargarDatos", id);
+                    Bd.Invocar(forma, "CargarMovimientosCliente", id, frmMegaConsultaClientesLealtad.TipoClienteEncontrado.Exclusivo);
+                    Bd.Invocar(forma, "CargarDetallePremiosSinAutorizar", id);
+                    Assert.Equal("CLI" + tarjeta + " PRUEBA ", Bd.Campo<Control>(forma, "txtNombreCliente").Text);
+                    var consulta = Bd.Campo<Datasets.dsConsultaMegaVentana>(forma, "dsConsultaMegaVentana1").consulta;
+                    Assert.Equal(120, consulta.Rows[0]["puntos_obtenidos"]);
+                    // Then a customer with no points (every reward hidden), and the first one again.
+                    foreach (int cliente in new[] { Cliente(c, Tarjeta(), 1), id })
+                    {
+                        Bd.Invocar(forma, "CargarDatos", cliente);
+                        Bd.Invocar(forma, "CargarDetallePremiosSinAutorizar", cliente);
+                    }
+                },
+                    // A click on the points header keeps the reward out of reach hidden.
+                    () => Bd.Clic(vista, vista.Columns["puntos"].Index, -1));
+                var mios = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Where(fila => fila.Cells["codigo_producto"].Text.StartsWith(f)).ToList();
                 Assert.Equal(2, mios.Count);
                 foreach (Infragistics.Win.UltraWinGrid.UltraGridRow fila in mios)
                     Assert.Equal(fila.Cells["codigo_producto"].Text == f + "X", fila.Hidden);
+                Assert.Equal(new[] { f }, vista.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells["codigo_producto"].Value.ToString()).Where(v => v.StartsWith(f)));
                 Bd.Escalar(c, "update lealtad_premios.canje_detalle set activo = false where codigo_producto like :p0 || '%'", f);
             }
         }

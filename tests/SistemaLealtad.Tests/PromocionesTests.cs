@@ -173,8 +173,12 @@ namespace SistemaLealtad.Tests
         {
             using (var cn = Bd.Conexion())
             {
-                foreach (string suc in new[] { Unico().Substring(0, 10), Unico().Substring(0, 10) })
+                // More branches than the grid shows whole.
+                for (int i = 0; i < 8; i++)
+                {
+                    string suc = Unico().Substring(0, 10);
                     Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p1)", suc, "SUCURSAL " + suc);
+                }
                 int id = Promo(cn, 3, Unico().Substring(0, 10), false, "select 'A1'");
                 var forma = new frmMantenimiento_Promociones_Mercadeo(cn);
                 UltraGrid grid = Bd.Campo<UltraGrid>(forma, "grdSucursales");
@@ -182,6 +186,7 @@ namespace SistemaLealtad.Tests
                 Func<int, bool> habilitada = i => Equals(true, Bd.Escalar(cn, "select habilitada from lealtad.promociones_sucursales where promocionid = :p0::int and sucursal = :p1",
                                                                           id.ToString(), (string)grid.Rows[i].Cells["sucursal"].Value));
                 bool[] antes = null;
+                int columna = vista.Columns["habilitada"].Index, parcial = -1;
                 // Each tick of a branch is saved as it is clicked, and the grid keeps every branch.
                 Bd.Usar(forma,
                     () => { Bd.Invocar(forma, "CargarPromocion", id); antes = new[] { habilitada(0), habilitada(1) }; },
@@ -190,6 +195,15 @@ namespace SistemaLealtad.Tests
                     () => Bd.Clic(vista, vista.Columns["habilitada"].Index, 1),
                     () => Assert.Equal(new[] { !antes[0], !antes[1] }, new[] { habilitada(0), habilitada(1) }),
                     () => Assert.Equal(grid.Rows.Count, vista.Rows.Count),
+                    () =>
+                    {
+                        // A click on the box of the bottom row, shown only in part, ticks that row alone.
+                        parcial = Enumerable.Range(0, vista.Rows.Count).First(i => vista.GetCellDisplayRectangle(columna, i, false).Bottom > vista.ClientSize.Height);
+                        antes = new[] { habilitada(parcial), habilitada(parcial + 1) };
+                        var celda = vista.GetCellDisplayRectangle(columna, parcial, false);
+                        Bd.Clic(vista, new System.Drawing.Rectangle(celda.X, celda.Y + 5, celda.Width, vista.ClientSize.Height - celda.Y - 7));
+                    },
+                    () => Assert.Equal(new[] { !antes[0], antes[1] }, new[] { habilitada(parcial), habilitada(parcial + 1) }),
                     () =>
                     {
                         Bd.Campo<UltraCheckEditor>(forma, "chkAplicaCualquierFormaPago").Checked = true;
@@ -271,16 +285,32 @@ namespace SistemaLealtad.Tests
                 Assert.True(especial.HabilitarDeshabilitarPromocionEspecialEnSucursal(id, " " + suc + " ", true));
                 Assert.True(especial.PromocionActivaEnSucursal(suc, id));
 
-                // In its form, a branch is saved as soon as its box is ticked.
-                Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p0)", suc);
+                // In its form, a branch is saved as soon as its box is ticked, also with the grid
+                // sorted by name (the first branch by code, "0...", is the last by name) and on the
+                // bottom row, shown only in part.
+                string primera = "0" + suc.Substring(1);
+                Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p0), (:p1, :p2)", suc, primera, "ZZ" + primera);
+                for (int i = 0; i < 6; i++) Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p0)", Unico().Substring(0, 10));
                 var forma = new frmPromocionesEspeciales(cn);
                 DataGridView sucursales = Bd.Campo<DataGridView>(forma, "grdSucursales");
-                Func<string> primera = () => (string)sucursales.Rows[0].Cells["sucursal"].Value;
-                bool antes = false;
+                int columna = sucursales.Columns["activa"].Index, parcial = 0;
+                Func<int, bool> activa = i => especial.PromocionActivaEnSucursal((string)sucursales.Rows[i].Cells["sucursal"].Value, id);
+                bool[] antes = null;
+                Func<bool[]> ahora = () => new[] { activa(parcial), activa(parcial + 1), especial.PromocionActivaEnSucursal(primera, id) };
                 Bd.Usar(forma,
-                    () => { Bd.Campo<ComboBox>(forma, "cmbPromocion").SelectedValue = id; antes = especial.PromocionActivaEnSucursal(primera(), id); },
-                    () => Bd.Clic(sucursales, sucursales.Columns["activa"].Index, 0),
-                    () => Assert.Equal(!antes, especial.PromocionActivaEnSucursal(primera(), id)));
+                    () => Bd.Campo<ComboBox>(forma, "cmbPromocion").SelectedValue = id,
+                    () => Bd.Clic(sucursales, sucursales.Columns["descripcion"].Index, -1),
+                    () => { antes = ahora(); Bd.Clic(sucursales, columna, 0); },
+                    () => Assert.Equal(new[] { !antes[0], antes[1], antes[2] }, ahora()),
+                    () =>
+                    {
+                        parcial = Enumerable.Range(0, sucursales.Rows.Count).First(i => sucursales.GetCellDisplayRectangle(columna, i, false).Bottom > sucursales.ClientSize.Height);
+                        antes = ahora();
+                        var celda = sucursales.GetCellDisplayRectangle(columna, parcial, false);
+                        Bd.Clic(sucursales, new System.Drawing.Rectangle(celda.X, celda.Y + 5, celda.Width, sucursales.ClientSize.Height - celda.Y - 7));
+                    },
+                    () => Assert.Equal(new[] { !antes[0], antes[1], antes[2] }, ahora()),
+                    () => Assert.Equal(activa(parcial + 1), sucursales.Rows[parcial + 1].Cells[columna].EditedFormattedValue));
             }
         }
     }
