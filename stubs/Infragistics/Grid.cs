@@ -30,6 +30,8 @@ namespace Infragistics.Win.UltraWinGrid
         string miembro = "";
         bool iniciando, enlazando;
         object ultimaActiva;
+        // The row whose child rows the band below shows; null: none.
+        DataRow padreHija;
         // A value refused in the add row, and the one it replaced.
         UltraGridCell rechazada;
         object antesRechazada;
@@ -168,10 +170,20 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The child band's rows: those of the active row, or none.</summary>
         DataView VistaHija(DataRowView padre)
         {
-            if (padre != null && padre.Row.RowState != DataRowState.Deleted && padre.Row.RowState != DataRowState.Detached) return padre.CreateChildView(relacion);
-            DataView v = new DataView(relacion.ChildTable);
-            v.RowFilter = "false";
+            padreHija = Padre(padre);
+            if (padreHija != null) return padre.CreateChildView(relacion);
+            // No row, or the add row: an empty view (not by RowFilter "false", which Filtrar
+            // clears) where no row can be added, as it would belong to no row.
+            DataView v = new DataView(relacion.ChildTable, "", "", DataViewRowState.None);
+            v.AllowNew = false;
             return v;
+        }
+
+        /// <summary>The row of pFila that child rows can point to: none while it is not in its table.</summary>
+        static DataRow Padre(DataRowView pFila)
+        {
+            if (pFila == null || pFila.Row.RowState == DataRowState.Deleted || pFila.Row.RowState == DataRowState.Detached) return null;
+            return pFila.Row;
         }
 
         /// <summary>Adds to the band the data columns it does not declare, in the list's order.</summary>
@@ -296,6 +308,8 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Rows added while every row was filtered out are checked against the filters.</summary>
         void FilaCambiada(object s, DataRowChangeEventArgs e)
         {
+            // The add row committed is the same active row, now in its table: the band below shows its rows.
+            if (e.Action == DataRowAction.Add && hija != null && IsHandleCreated) BeginInvoke((MethodInvoker)RevisarActiva);
             DataView v = fuente == null ? null : fuente.List as DataView;
             if (v != null && v.RowFilter == "false" && IsHandleCreated && !pendiente)
             {
@@ -482,9 +496,10 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridRow r = ActiveRow;
             object item = r == null ? null : r.Item;
             DataRowView a = item as DataRowView, b = ultimaActiva as DataRowView;
+            // The band below follows the active row, also when that row is the same but now in its table.
+            if (hija != null && padreHija != Padre(a)) fuenteDe[hija].DataSource = VistaHija(a);
             if (r == null || item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
             ultimaActiva = item;
-            if (hija != null) fuenteDe[hija].DataSource = VistaHija(item as DataRowView);
             if (AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
         }
     }
@@ -516,7 +531,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>
         /// Once the code is done (idle): the add row that was filled is committed, one the view
-        /// committed empty (on a move or a sort) is dropped, and a new add row is begun.
+        /// committed empty (on a move or a sort) is dropped, and a new add row is begun where the
+        /// view allows one.
         /// </summary>
         internal void Revisar()
         {
@@ -528,7 +544,7 @@ namespace Infragistics.Win.UltraWinGrid
                 Application.Idle -= revisar;
                 pendiente = false;
                 if (nueva != null && nueva.DataView != List) nueva = null;
-                if (!Agregar || Vista == null || Vista.DataSource != this || Vista.IsCurrentCellInEditMode) return;
+                if (!Agregar || !((DataView)List).AllowNew || Vista == null || Vista.DataSource != this || Vista.IsCurrentCellInEditMode) return;
                 if (nueva != null && nueva.IsNew && tocada) nueva.EndEdit();
                 else if (nueva != null && !nueva.IsNew && !tocada && nueva.Row.RowState == DataRowState.Added) nueva.Row.Delete();
                 if (nueva == null || !nueva.IsNew) { tocada = false; nueva = ((DataView)List).AddNew(); }

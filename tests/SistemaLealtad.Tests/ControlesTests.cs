@@ -39,7 +39,7 @@ namespace SistemaLealtad.Tests
             {
                 string uno = NuevoProducto(c), dos = NuevoProducto(c);
                 // A line per code typed in the new-line row, also after a sort by code.
-                var lineas = Detalle(c, uno, dos, null, uno);
+                var lineas = Detalle(c, null, uno, dos, null, uno);
                 Assert.Equal(new[] { uno, dos, uno }, lineas.Select(l => l["codigoproducto"]));
                 Assert.All(lineas, l => Assert.Equal("PRODUCTO " + l["codigoproducto"] + "|1|0", l["descripcion"] + "|" + l["cantidad"] + "|" + l["subtotal"]));
             }
@@ -53,8 +53,27 @@ namespace SistemaLealtad.Tests
                 string inhabilitado = NuevoProducto(c), valido = NuevoProducto(c);
                 Bd.Escalar(c, "update public.productos set inhabilitado = true where codigoproducto = :p0", inhabilitado);
                 // Refused, the line waits for another code.
-                var lineas = Detalle(c, "NO-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "|" + inhabilitado + "|" + valido);
+                var lineas = Detalle(c, null, "NO-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "|" + inhabilitado + "|" + valido);
                 Assert.Equal(new object[] { valido }, lineas.Select(l => l["codigoproducto"]));
+            }
+        }
+
+        [Fact]
+        public void CadaArticuloRelacionadoQuedaEnSuLinea()
+        {
+            using (var c = Bd.Conexion())
+            {
+                string uno = NuevoProducto(c), dos = NuevoProducto(c), a1 = NuevoProducto(c), a2 = NuevoProducto(c);
+                // Line 1, its article (after a code that does not exist), line 2, its article; then
+                // a click on each line and on the new-line row.
+                var vistos = new System.Collections.Generic.List<string>();
+                var lineas = Detalle(c, vistos, uno, "+NO-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "|" + a1, dos, "+" + a2, "=1", "=2", "=3");
+                Assert.Equal(new[] { uno, dos }, lineas.Select(l => l["codigoproducto"]));
+                Assert.Equal(new[] { a1 + "|PRODUCTO " + a1, a2 + "|PRODUCTO " + a2 },
+                    lineas.Select(l => string.Join(",", l.GetChildRows("FK_detalleArticulos_articulosRelacionados").Select(a => a["codigoproducto"] + "|" + a["descripcion"]))));
+                Assert.Equal(2, lineas[0].Table.DataSet.Tables["articulosRelacionados"].Rows.Count);
+                // Each line shows its article and the band's add row (-); the new-line row, no row.
+                Assert.Equal(new[] { a1 + ",-", a2 + ",-", "" }, vistos);
             }
         }
 
@@ -68,20 +87,31 @@ namespace SistemaLealtad.Tests
         /// <summary>
         /// In the product grid, for each entry: a click on the new-line row, then its codes (split
         /// by |), each typed and entered; a null entry is a click on the code column's header (a
-        /// sort). Gives back the lines the grid keeps.
+        /// sort). An entry "+codes" does the same in the related articles' band below; "=N" is a
+        /// click on the grid's row N (from 1), and adds to pVistos the codes of the rows the band
+        /// below shows then ("-" for one with none). Gives back the lines the grid keeps.
         /// </summary>
-        static DataRow[] Detalle(Devart.Data.PostgreSql.PgSqlConnection c, params string[] pEntradas)
+        static DataRow[] Detalle(Devart.Data.PostgreSql.PgSqlConnection c, System.Collections.Generic.List<string> pVistos, params string[] pEntradas)
         {
             var control = new cControlDetalleProductos { psConnection = c, sSucursal = Program.Sucursal, Dock = DockStyle.Fill };
             var forma = new Form { Size = new System.Drawing.Size(800, 400) };
             forma.Controls.Add(control);
             DataGridView grid = Bd.Vista(control.Controls[0]);
+            DataGridView articulos = control.Controls[0].Controls.OfType<DataGridView>().First(g => g != grid);
             var pasos = new System.Collections.Generic.List<Action>();
             foreach (string entrada in pEntradas)
             {
-                pasos.Add(() => Bd.Clic(grid, grid.Columns["codigoproducto"].Index, entrada == null ? -1 : grid.Rows.Count - 1));
+                if (entrada != null && entrada.StartsWith("="))
+                {
+                    pasos.Add(() => Bd.Clic(grid, grid.Columns["codigoproducto"].Index, int.Parse(entrada.Substring(1)) - 1));
+                    pasos.Add(() => pVistos.Add(string.Join(",", articulos.Rows.Cast<DataGridViewRow>()
+                        .Where(r => r.Visible).Select(r => r.Cells["codigoproducto"].FormattedValue.ToString() == "" ? "-" : r.Cells["codigoproducto"].FormattedValue))));
+                    continue;
+                }
+                DataGridView destino = entrada != null && entrada.StartsWith("+") ? articulos : grid;
+                pasos.Add(() => Bd.Clic(destino, destino.Columns["codigoproducto"].Index, entrada == null ? -1 : destino.Rows.Count - 1));
                 if (entrada == null) continue;
-                foreach (string codigo in entrada.Split('|'))
+                foreach (string codigo in entrada.TrimStart('+').Split('|'))
                 {
                     pasos.Add(() => Bd.Xdotool("type " + codigo));
                     pasos.Add(() => Bd.Xdotool("key Return"));
