@@ -53,6 +53,18 @@ namespace Infragistics.Win.UltraWinGrid
             finally { enlazando = antes; }
         }
 
+        // The combo picks only what the user or the code picks. Mono's ListControl follows the list's
+        // position instead: filling a bound table picked its first row (and raised ValueChanged).
+        protected override bool AllowSelection { get { return false; } }
+
+        // Mono refills the items on every change of the bound list, and its Items.Clear drops the
+        // picked item but leaves its text in the box: with nothing picked and nothing typed, no text.
+        protected override void SetItemsCore(IList value)
+        {
+            base.SetItemsCore(value);
+            if (SelectedIndex < 0 && !escrito && Text != "") Text = null;
+        }
+
         public void BeginInit() { iniciando = true; }
         public void EndInit() { iniciando = false; Enlazar(); }
 
@@ -102,8 +114,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown && value != null && !(value is DBNull)) { SelectedIndex = -1; Text = value.ToString(); escrito = true; return; }
                 if (i != SelectedIndex) SelectedIndex = i;
                 else if (i < 0) Text = "";
-                // On Mono a bound combo sent from an item to -1 lands on the first one: a second -1 clears it.
-                if (i < 0 && SelectedIndex >= 0) SelectedIndex = -1;
             }
         }
 

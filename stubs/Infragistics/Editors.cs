@@ -357,10 +357,14 @@ namespace Infragistics.Win.UltraWinEditors
 
         void Rehacer()
         {
+            foreach (object i in base.Items) ((ValueListItem)i).Cambio -= Marcado;
             base.Items.Clear();
-            foreach (ValueListItem i in items.Lista) base.Items.Add(i);
+            foreach (ValueListItem i in items.Lista) { i.Cambio += Marcado; base.Items.Add(i); }
             if (Marcable) { DrawMode = DrawMode.OwnerDrawFixed; DropDownStyle = ComboBoxStyle.DropDownList; }
         }
+
+        // An item ticked or cleared by code (Limpiar, Marcar Todos) shows in the box's text at once.
+        void Marcado(object sender, EventArgs e) { if (Marcable) Invalidate(); }
 
         protected override void OnCreateControl()
         {

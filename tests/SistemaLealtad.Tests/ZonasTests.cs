@@ -77,6 +77,41 @@ namespace SistemaLealtad.Tests
                 Bd.Campo<CheckBox>(forma, "chkCiudades").Checked = false;
                 Assert.DoesNotContain(forma.gMapControl1.Overlays[0].Polygons, p => p.Name == n);
                 forma.Close();
+
+                // As a user finds it: the city box shows no city until one is picked, and its arrow
+                // picks none; the check lists show at once what Limpiar and Marcar Todos leave checked.
+                forma = new frmMapearTalleresPoligonos(c, Program.Sucursal);
+                var ciudadD = Bd.Campo<Infragistics.Win.UltraWinGrid.UltraCombo>(forma, "cmbCiudadD");
+                var colonias = Bd.Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(forma, "cmbColonias");
+                var tipos = Bd.Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(forma, "cmbEstablecimientos");
+                var limpiarColonias = Bd.Campo<Control>(forma, "ultraButton1");
+                foreach (string nivel in new[] { "cmbPais", "cmbDepartamento", "cmbCiudad", "cmbSector" })
+                {
+                    Bd.Campo<Infragistics.Win.UltraWinEditors.UltraComboEditor>(forma, nivel).Items.Single(i => Equals(i.DataValue, 97) || i.DisplayText == n).CheckState = CheckState.Checked;
+                    Bd.Invocar(forma, nivel + "_Leave", null, EventArgs.Empty);
+                }
+                Bd.Usar(forma,
+                    () => { Assert.Equal("", ciudadD.Text); Bd.Clic(ciudadD, new System.Drawing.Rectangle(ciudadD.Width - 16, 0, 16, ciudadD.Height)); },
+                    () => { Assert.True(ciudadD.DroppedDown); Assert.Null(ciudadD.Value); Assert.Equal("", ciudadD.Text); Bd.Xdotool("key Escape"); },
+                    () => { Assert.Null(ciudadD.Value); Assert.True(MuestraTexto(colonias)); Assert.True(MuestraTexto(tipos)); Bd.Clic(limpiarColonias); },
+                    () => { Assert.Equal("Marcar Todos", limpiarColonias.Text); Assert.Equal("", colonias.Text); Assert.False(MuestraTexto(colonias)); Bd.Clic(limpiarColonias); },
+                    () => { Assert.Equal(n, colonias.Text); Assert.True(MuestraTexto(colonias)); Bd.Clic(Bd.Campo<Control>(forma, "button2")); },
+                    () => { Assert.Equal("", tipos.Text); Assert.False(MuestraTexto(tipos)); });
+            }
+        }
+
+        /// <summary>Whether the box of a combo, as the display shows it (the arrow left out), holds any text.</summary>
+        private static bool MuestraTexto(Control pCombo)
+        {
+            var caja = new System.Drawing.Rectangle(4, 4, pCombo.Width - 24, pCombo.Height - 8);
+            using (var imagen = new System.Drawing.Bitmap(caja.Width, caja.Height))
+            {
+                using (var g = System.Drawing.Graphics.FromImage(imagen))
+                    g.CopyFromScreen(pCombo.PointToScreen(caja.Location), System.Drawing.Point.Empty, caja.Size);
+                for (int x = 0; x < caja.Width; x++)
+                    for (int y = 0; y < caja.Height; y++)
+                        if (imagen.GetPixel(x, y) != imagen.GetPixel(0, 0)) return true;
+                return false;
             }
         }
 
