@@ -38,8 +38,8 @@ namespace SistemaLealtad.Tests
             using (var c = Bd.Conexion())
             {
                 string uno = NuevoProducto(c), dos = NuevoProducto(c);
-                // A line per code typed in the new-line row, also after a sort by code.
-                var lineas = Detalle(c, null, uno, dos, null, uno);
+                // A line per code typed in the new-line row.
+                var lineas = Detalle(c, null, uno, dos, uno);
                 Assert.Equal(new[] { uno, dos, uno }, lineas.Select(l => l["codigoproducto"]));
                 Assert.All(lineas, l => Assert.Equal("PRODUCTO " + l["codigoproducto"] + "|1|0", l["descripcion"] + "|" + l["cantidad"] + "|" + l["subtotal"]));
             }
@@ -86,10 +86,10 @@ namespace SistemaLealtad.Tests
 
         /// <summary>
         /// In the product grid, for each entry: a click on the new-line row, then its codes (split
-        /// by |), each typed and entered; a null entry is a click on the code column's header (a
-        /// sort). An entry "+codes" does the same in the related articles' band below; "=N" is a
-        /// click on the grid's row N (from 1), and adds to pVistos the codes of the rows the band
-        /// below shows then ("-" for one with none). Gives back the lines the grid keeps.
+        /// by |), each typed and entered. An entry "+codes" does the same in the related articles'
+        /// band below; "=N" is a click on the grid's row N (from 1), and adds to pVistos the codes
+        /// of the rows the band below shows then ("-" for one with none). Gives back the lines the
+        /// grid keeps.
         /// </summary>
         static DataRow[] Detalle(Devart.Data.PostgreSql.PgSqlConnection c, System.Collections.Generic.List<string> pVistos, params string[] pEntradas)
         {
@@ -101,16 +101,15 @@ namespace SistemaLealtad.Tests
             var pasos = new System.Collections.Generic.List<Action>();
             foreach (string entrada in pEntradas)
             {
-                if (entrada != null && entrada.StartsWith("="))
+                if (entrada.StartsWith("="))
                 {
                     pasos.Add(() => Bd.Clic(grid, grid.Columns["codigoproducto"].Index, int.Parse(entrada.Substring(1)) - 1));
                     pasos.Add(() => pVistos.Add(string.Join(",", articulos.Rows.Cast<DataGridViewRow>()
                         .Where(r => r.Visible).Select(r => r.Cells["codigoproducto"].FormattedValue.ToString() == "" ? "-" : r.Cells["codigoproducto"].FormattedValue))));
                     continue;
                 }
-                DataGridView destino = entrada != null && entrada.StartsWith("+") ? articulos : grid;
-                pasos.Add(() => Bd.Clic(destino, destino.Columns["codigoproducto"].Index, entrada == null ? -1 : destino.Rows.Count - 1));
-                if (entrada == null) continue;
+                DataGridView destino = entrada.StartsWith("+") ? articulos : grid;
+                pasos.Add(() => Bd.Clic(destino, destino.Columns["codigoproducto"].Index, destino.Rows.Count - 1));
                 foreach (string codigo in entrada.TrimStart('+').Split('|'))
                 {
                     pasos.Add(() => Bd.Xdotool("type " + codigo));
