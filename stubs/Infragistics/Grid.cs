@@ -479,16 +479,14 @@ namespace Infragistics.Win.UltraWinGrid
             }
             Fuente f = fuenteDe[dgv] as Fuente;
             if (f != null) f.Tocar(c.Row.Item);
-            // AfterCellUpdate runs once the grid is done with the click or key that changed the
-            // cell, as a handler may reload the grid's table; with OnCellChange the row is
-            // committed first.
+            // With OnCellChange the row is committed at once (Mono's list leaves its first row in
+            // edit, and a Guardar clicked next would find it unchanged). AfterCellUpdate runs once
+            // the grid is done with the click or key that changed the cell, as a handler may
+            // reload the grid's table.
             bool confirmar = UpdateMode == UpdateMode.OnCellChange || UpdateMode == UpdateMode.OnCellChangeOrLostFocus;
             DataRowView drv = c.Row.Item as DataRowView;
-            BeginInvoke((MethodInvoker)delegate
-            {
-                try { if (confirmar && drv != null && drv.IsEdit) drv.EndEdit(); } catch (Exception) { }
-                if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c));
-            });
+            try { if (confirmar && drv != null && drv.IsEdit) drv.EndEdit(); } catch (Exception) { }
+            BeginInvoke((MethodInvoker)delegate { if (AfterCellUpdate != null) AfterCellUpdate(this, new CellEventArgs(c)); });
         }
 
         void Formato(object s, DataGridViewCellFormattingEventArgs e)
