@@ -17,6 +17,18 @@ namespace SistemaLealtad.Tests
         static readonly Random Azar = new Random();
         static string Unico() { return "P" + Azar.Next(100000000, 999999999); }
 
+        /// <summary>
+        /// The grid's bottom row, shown only in part, and in pCaja the part of its pColumna cell
+        /// that shows, from the top of the check box down.
+        /// </summary>
+        static int FilaParcial(DataGridView pGrid, int pColumna, out System.Drawing.Rectangle pCaja)
+        {
+            int fila = Enumerable.Range(0, pGrid.Rows.Count).First(i => pGrid.GetCellDisplayRectangle(pColumna, i, false).Bottom > pGrid.ClientSize.Height);
+            var celda = pGrid.GetCellDisplayRectangle(pColumna, fila, false);
+            pCaja = new System.Drawing.Rectangle(celda.X, celda.Y + 5, celda.Width, pGrid.ClientSize.Height - celda.Y - 7);
+            return fila;
+        }
+
         /// <summary>A current promotion enabled at the branch, with one product query and, if given, one client query.</summary>
         static int Promo(PgSqlConnection cn, int tipo, string sucursal, bool todos, string productos, string clientes = null)
         {
@@ -198,10 +210,10 @@ namespace SistemaLealtad.Tests
                     () =>
                     {
                         // A click on the box of the bottom row, shown only in part, ticks that row alone.
-                        parcial = Enumerable.Range(0, vista.Rows.Count).First(i => vista.GetCellDisplayRectangle(columna, i, false).Bottom > vista.ClientSize.Height);
+                        System.Drawing.Rectangle caja;
+                        parcial = FilaParcial(vista, columna, out caja);
                         antes = new[] { habilitada(parcial), habilitada(parcial + 1) };
-                        var celda = vista.GetCellDisplayRectangle(columna, parcial, false);
-                        Bd.Clic(vista, new System.Drawing.Rectangle(celda.X, celda.Y + 5, celda.Width, vista.ClientSize.Height - celda.Y - 7));
+                        Bd.Clic(vista, caja);
                     },
                     () => Assert.Equal(new[] { !antes[0], antes[1] }, new[] { habilitada(parcial), habilitada(parcial + 1) }),
                     () =>
@@ -304,10 +316,10 @@ namespace SistemaLealtad.Tests
                     () => Assert.Equal(new[] { !antes[0], antes[1], antes[2] }, ahora()),
                     () =>
                     {
-                        parcial = Enumerable.Range(0, sucursales.Rows.Count).First(i => sucursales.GetCellDisplayRectangle(columna, i, false).Bottom > sucursales.ClientSize.Height);
+                        System.Drawing.Rectangle caja;
+                        parcial = FilaParcial(sucursales, columna, out caja);
                         antes = ahora();
-                        var celda = sucursales.GetCellDisplayRectangle(columna, parcial, false);
-                        Bd.Clic(sucursales, new System.Drawing.Rectangle(celda.X, celda.Y + 5, celda.Width, sucursales.ClientSize.Height - celda.Y - 7));
+                        Bd.Clic(sucursales, caja);
                     },
                     () => Assert.Equal(new[] { !antes[0], antes[1], antes[2] }, ahora()),
                     () => Assert.Equal(activa(parcial + 1), sucursales.Rows[parcial + 1].Cells[columna].EditedFormattedValue));
