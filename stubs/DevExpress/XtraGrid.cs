@@ -62,6 +62,31 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        // Mono scrolls the cell pressed into view on the mouse-down, so the mouse-up may land on
+        // another row's check or none: the click goes to the check pressed.
+        private DataGridViewCell pulsada;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo h = HitTest(e.X, e.Y);
+            pulsada = null;
+            if (h.Type == DataGridViewHitTestType.Cell && Columns[h.ColumnIndex] is DataGridViewCheckBoxColumn)
+            {
+                Rectangle r = GetCellDisplayRectangle(h.ColumnIndex, h.RowIndex, false);
+                DataGridViewCell c = this[h.ColumnIndex, h.RowIndex];
+                if (c.GetContentBounds(h.RowIndex).Contains(e.X - r.X, e.Y - r.Y)) pulsada = c;
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            DataGridViewCell c = pulsada;
+            pulsada = null;
+            if (c == null || c.DataGridView != this || c.RowIndex < 0) base.OnMouseClick(e);
+            else OnCellContentClick(new DataGridViewCellEventArgs(c.ColumnIndex, c.RowIndex));
+        }
+
         private void AlPulsarCelda(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;

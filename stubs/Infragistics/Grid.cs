@@ -16,7 +16,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGrid : UserControl, ISupportInitialize, UltraGridBase
     {
         readonly UltraGridLayout layout = new UltraGridLayout();
-        readonly DataGridView vista = new DataGridView();
+        readonly DataGridView vista = new Rejilla();
         readonly Dictionary<object, UltraGridRow> filas = new Dictionary<object, UltraGridRow>();
         readonly Dictionary<DataGridView, UltraGridBand> bandaDe = new Dictionary<DataGridView, UltraGridBand>();
         readonly Dictionary<DataGridView, BindingSource> fuenteDe = new Dictionary<DataGridView, BindingSource>();
@@ -205,7 +205,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void PonerHija(UltraGridBand banda, BindingSource bs)
         {
-            hija = new DataGridView();
+            hija = new Rejilla();
             hija.Dock = DockStyle.Bottom;
             hija.Height = Math.Max(60, Height / 3);
             Preparar(hija);
@@ -377,6 +377,8 @@ namespace Infragistics.Win.UltraWinGrid
             dgv.CellValidating += Validando;
             dgv.CellValueChanged += ValorCambiado;
             dgv.CellFormatting += Formato;
+            dgv.CellPainting += PintarCabecera;
+            dgv.ColumnHeaderMouseClick += ClicCabecera;
             dgv.CurrentCellChanged += delegate(object s, EventArgs e)
             {
                 if (s != vista) return;
@@ -415,26 +417,72 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataGridView dgv = (DataGridView)s;
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
-            int fila = e.RowIndex;
-            DataGridViewCell actual = dgv.CurrentCell;
             bool caja = dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn;
-            // Mono scrolls a partly shown row into view on the mouse-down, so the mouse-up may land
-            // on the next row, which it ticks: the tick goes back to the row pressed (the current one).
-            if (caja && dgv.IsCurrentCellInEditMode && actual.ColumnIndex == e.ColumnIndex && actual.RowIndex != fila)
-            {
-                ((IDataGridViewEditingCell)dgv[e.ColumnIndex, fila]).EditingCellValueChanged = false;
-                dgv.InvalidateCell(e.ColumnIndex, fila);
-                ((IDataGridViewEditingCell)actual).EditingCellFormattedValue = !Equals(actual.Value, true);
-                ((IDataGridViewEditingCell)actual).EditingCellValueChanged = true;
-                fila = actual.RowIndex;
-            }
             // Mono ticks a check box here and commits it only on the next mouse-down: it is
             // committed now.
             if (caja && dgv.IsCurrentCellInEditMode) dgv.EndEdit();
-            UltraGridCell c = Celda(dgv, fila, e.ColumnIndex);
+            UltraGridCell c = Celda(dgv, e.RowIndex, e.ColumnIndex);
             if (c == null) return;
             if (dgv == vista) RevisarActiva();
             if (dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn && ClickCellButton != null) ClickCellButton(this, new CellEventArgs(c));
+        }
+
+        // ---- header check box (Header.CheckBoxVisibility Always) ------------------------------
+
+        static bool ConCaja(DataGridView dgv, int columna)
+        {
+            UltraGridColumn c = columna < 0 ? null : dgv.Columns[columna].Tag as UltraGridColumn;
+            return c != null && c.Header.CheckBoxVisibility == HeaderCheckBoxVisibility.Always;
+        }
+
+        /// <summary>The header's box, left of its caption, in a header of the bounds given.</summary>
+        static Rectangle Caja(Rectangle pCabecera)
+        {
+            return new Rectangle(pCabecera.X + 4, pCabecera.Y + (pCabecera.Height - 13) / 2, 13, 13);
+        }
+
+        /// <summary>The column's cells in the rows shown, the add row left out.</summary>
+        List<UltraGridCell> CeldasMostradas(DataGridView dgv, int columna)
+        {
+            List<UltraGridCell> celdas = new List<UltraGridCell>();
+            for (int i = 0; i < dgv.Rows.Count; i++)
+            {
+                UltraGridCell c = Celda(dgv, i, columna);
+                if (c != null && dgv.Rows[i].Visible && !Fuente.EsNueva(fuenteDe[dgv], c.Row.Item)) celdas.Add(c);
+            }
+            return celdas;
+        }
+
+        static bool Marcadas(List<UltraGridCell> pCeldas)
+        {
+            return pCeldas.Count > 0 && pCeldas.TrueForAll(c => Equals(c.Value, true));
+        }
+
+        /// <summary>The box shows ticked while every row shown is ticked.</summary>
+        void PintarCabecera(object s, DataGridViewCellPaintingEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)s;
+            if (e.RowIndex != -1 || !ConCaja(dgv, e.ColumnIndex)) return;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            Rectangle caja = Caja(e.CellBounds);
+            ControlPaint.DrawCheckBox(e.Graphics, caja, Marcadas(CeldasMostradas(dgv, e.ColumnIndex)) ? ButtonState.Checked : ButtonState.Normal);
+            Rectangle texto = new Rectangle(caja.Right + 3, e.CellBounds.Y, Math.Max(0, e.CellBounds.Right - caja.Right - 3), e.CellBounds.Height);
+            TextRenderer.DrawText(e.Graphics, dgv.Columns[e.ColumnIndex].HeaderText, e.CellStyle.Font, texto, e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
+        }
+
+        /// <summary>A click on the box ticks every row shown, or clears them all when all are ticked.</summary>
+        void ClicCabecera(object s, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)s;
+            if (e.Button != MouseButtons.Left || !ConCaja(dgv, e.ColumnIndex)) return;
+            Rectangle r = dgv.GetCellDisplayRectangle(e.ColumnIndex, -1, false);
+            if (!Caja(new Rectangle(Point.Empty, r.Size)).Contains(e.X, e.Y)) return;
+            dgv.EndEdit();
+            List<UltraGridCell> celdas = CeldasMostradas(dgv, e.ColumnIndex);
+            bool marcar = !Marcadas(celdas);
+            foreach (UltraGridCell c in celdas) c.Value = marcar;
+            dgv.Invalidate();
         }
 
         /// <summary>Raises BeforeCellUpdate when an edit would change the cell; Cancel keeps the old value.</summary>
@@ -479,6 +527,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             Fuente f = fuenteDe[dgv] as Fuente;
             if (f != null) f.Tocar(c.Row.Item);
+            if (ConCaja(dgv, e.ColumnIndex)) dgv.InvalidateCell(e.ColumnIndex, -1);
             // With OnCellChange the row is committed at once (Mono's list leaves its first row in
             // edit, and a Guardar clicked next would find it unchanged). AfterCellUpdate runs once
             // the grid is done with the click or key that changed the cell, as a handler may
@@ -518,6 +567,40 @@ namespace Infragistics.Win.UltraWinGrid
             if (r == null || item == ultimaActiva || (a != null && b != null && a.Row == b.Row)) return;
             ultimaActiva = item;
             if (AfterRowActivate != null) AfterRowActivate(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// The grid of a band. Mono scrolls the cell pressed into view on the mouse-down, so the
+    /// mouse-up may land on another cell or none: a click on a check box goes to the box pressed.
+    /// A click on a row selector makes that row the active one.
+    /// </summary>
+    class Rejilla : DataGridView
+    {
+        DataGridViewCell pulsada;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo h = HitTest(e.X, e.Y);
+            pulsada = null;
+            if (h.Type == DataGridViewHitTestType.Cell && Columns[h.ColumnIndex] is DataGridViewCheckBoxColumn)
+            {
+                Rectangle r = GetCellDisplayRectangle(h.ColumnIndex, h.RowIndex, false);
+                DataGridViewCell c = this[h.ColumnIndex, h.RowIndex];
+                if (c.GetContentBounds(h.RowIndex).Contains(e.X - r.X, e.Y - r.Y)) pulsada = c;
+            }
+            if (h.Type == DataGridViewHitTestType.RowHeader && h.RowIndex >= 0)
+                foreach (DataGridViewCell c in Rows[h.RowIndex].Cells)
+                    if (c.Visible) { try { CurrentCell = c; } catch (InvalidOperationException) { } break; }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            DataGridViewCell c = pulsada;
+            pulsada = null;
+            if (c == null || c.DataGridView != this || c.RowIndex < 0) base.OnMouseClick(e);
+            else OnCellContentClick(new DataGridViewCellEventArgs(c.ColumnIndex, c.RowIndex));
         }
     }
 

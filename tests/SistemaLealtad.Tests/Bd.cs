@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
@@ -101,6 +102,19 @@ namespace SistemaLealtad.Tests
             System.Drawing.Rectangle zona = pZona ?? pControl.ClientRectangle;
             System.Drawing.Point punto = pControl.PointToScreen(new System.Drawing.Point(zona.X + zona.Width / 2, zona.Y + zona.Height / 2));
             Xdotool("mousemove " + punto.X + " " + punto.Y + " click 1");
+        }
+
+        /// <summary>
+        /// The grid's bottom row, shown only in part, and in pCaja the part of its pColumna cell
+        /// that shows, from the top of the check box down.
+        /// </summary>
+        public static int FilaParcial(DataGridView pGrid, int pColumna, out System.Drawing.Rectangle pCaja)
+        {
+            int alto = pGrid.ClientSize.Height;
+            int fila = Enumerable.Range(0, pGrid.Rows.Count).First(i => pGrid.GetCellDisplayRectangle(pColumna, i, false).Y < alto && pGrid.GetCellDisplayRectangle(pColumna, i, false).Bottom > alto);
+            var celda = pGrid.GetCellDisplayRectangle(pColumna, fila, false);
+            pCaja = new System.Drawing.Rectangle(celda.X, celda.Y + 5, celda.Width, alto - celda.Y - 7);
+            return fila;
         }
 
         /// <summary>The grid (DataGridView) that shows the top band of an UltraGrid.</summary>

@@ -16,19 +16,31 @@ namespace SistemaLealtad.Tests
             {
                 string sucursal = "CT" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 int sorteo = new Random().Next(100000, int.MaxValue);
-                Bd.Escalar(c, "insert into public.localidades (sucursal, descripcion) values (:p0, 'CONTROLES')", sucursal);
-                var control = new ctl_mantenimiento_sorteo_sucursales();
-                Mostrar(control);
-                control.construir_control(c, sorteo);
+                // More branches than the grid shows whole.
+                for (int i = 0; i < 12; i++)
+                    Bd.Escalar(c, "insert into public.localidades (sucursal, descripcion) values (:p0, 'CONTROLES')", i == 0 ? sucursal : sucursal.Substring(0, 8) + i);
+                var control = new ctl_mantenimiento_sorteo_sucursales { Dock = DockStyle.Fill };
+                var forma = new Form();
+                forma.Controls.Add(control);
                 var grid = (DataGridView)control.Controls[0];
-                int fila = grid.Rows.Cast<DataGridViewRow>().First(r => (string)((DataRowView)r.DataBoundItem)["sucursal"] == sucursal).Index;
+                Func<int, string> suc = i => (string)((DataRowView)grid.Rows[i].DataBoundItem)["sucursal"];
                 string activo = "select activo::text from lealtad.sorteos_sucursales where sorteo_id = :p0::int and sucursal = :p1";
-
-                Pulsar(grid, 2, fila);
-                Assert.Equal("true", Bd.Escalar(c, activo, sorteo.ToString(), sucursal));
-                Pulsar(grid, 2, fila);
-                Assert.Equal("false", Bd.Escalar(c, activo, sorteo.ToString(), sucursal));
-                Assert.Equal(false, ((DataRowView)grid.Rows[fila].DataBoundItem)["activo"]);
+                int fila = -1, parcial = -1;
+                Bd.Usar(forma,
+                    () => { control.construir_control(c, sorteo); fila = grid.Rows.Cast<DataGridViewRow>().First(r => suc(r.Index) == sucursal).Index; },
+                    () => Pulsar(grid, 2, fila),
+                    () => Assert.Equal("true", Bd.Escalar(c, activo, sorteo.ToString(), sucursal)),
+                    () => Pulsar(grid, 2, fila),
+                    () =>
+                    {
+                        Assert.Equal("false", Bd.Escalar(c, activo, sorteo.ToString(), sucursal));
+                        Assert.Equal(false, ((DataRowView)grid.Rows[fila].DataBoundItem)["activo"]);
+                        // A click on the box of the bottom row, shown only in part, ticks that branch alone.
+                        System.Drawing.Rectangle caja;
+                        parcial = Bd.FilaParcial(grid, 2, out caja);
+                        Bd.Clic(grid, caja);
+                    },
+                    () => Assert.Equal(new[] { "true", null }, new[] { Bd.Escalar(c, activo, sorteo.ToString(), suc(parcial)), Bd.Escalar(c, activo, sorteo.ToString(), suc(parcial + 1)) }));
             }
         }
 
@@ -65,15 +77,15 @@ namespace SistemaLealtad.Tests
             {
                 string uno = NuevoProducto(c), dos = NuevoProducto(c), a1 = NuevoProducto(c), a2 = NuevoProducto(c);
                 // Line 1, its article (after a code that does not exist), line 2, its article; then
-                // a click on each line and on the new-line row.
+                // a click on each line, on the new-line row and on line 2's row selector.
                 var vistos = new System.Collections.Generic.List<string>();
-                var lineas = Detalle(c, vistos, uno, "+NO-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "|" + a1, dos, "+" + a2, "=1", "=2", "=3");
+                var lineas = Detalle(c, vistos, uno, "+NO-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "|" + a1, dos, "+" + a2, "=1", "=2", "=3", "^2");
                 Assert.Equal(new[] { uno, dos }, lineas.Select(l => l["codigoproducto"]));
                 Assert.Equal(new[] { a1 + "|PRODUCTO " + a1, a2 + "|PRODUCTO " + a2 },
                     lineas.Select(l => string.Join(",", l.GetChildRows("FK_detalleArticulos_articulosRelacionados").Select(a => a["codigoproducto"] + "|" + a["descripcion"]))));
                 Assert.Equal(2, lineas[0].Table.DataSet.Tables["articulosRelacionados"].Rows.Count);
                 // Each line shows its article and the band's add row (-); the new-line row, no row.
-                Assert.Equal(new[] { a1 + ",-", a2 + ",-", "" }, vistos);
+                Assert.Equal(new[] { a1 + ",-", a2 + ",-", "", a2 + ",-" }, vistos);
             }
         }
 
@@ -87,9 +99,9 @@ namespace SistemaLealtad.Tests
         /// <summary>
         /// In the product grid, for each entry: a click on the new-line row, then its codes (split
         /// by |), each typed and entered. An entry "+codes" does the same in the related articles'
-        /// band below; "=N" is a click on the grid's row N (from 1), and adds to pVistos the codes
-        /// of the rows the band below shows then ("-" for one with none). Gives back the lines the
-        /// grid keeps.
+        /// band below; "=N" is a click on the grid's row N (from 1), "^N" on its row selector, and
+        /// each adds to pVistos the codes of the rows the band below shows then ("-" for one with
+        /// none). Gives back the lines the grid keeps.
         /// </summary>
         static DataRow[] Detalle(Devart.Data.PostgreSql.PgSqlConnection c, System.Collections.Generic.List<string> pVistos, params string[] pEntradas)
         {
@@ -101,9 +113,9 @@ namespace SistemaLealtad.Tests
             var pasos = new System.Collections.Generic.List<Action>();
             foreach (string entrada in pEntradas)
             {
-                if (entrada.StartsWith("="))
+                if (entrada.StartsWith("=") || entrada.StartsWith("^"))
                 {
-                    pasos.Add(() => Bd.Clic(grid, grid.Columns["codigoproducto"].Index, int.Parse(entrada.Substring(1)) - 1));
+                    pasos.Add(() => Bd.Clic(grid, entrada[0] == '^' ? -1 : grid.Columns["codigoproducto"].Index, int.Parse(entrada.Substring(1)) - 1));
                     pasos.Add(() => pVistos.Add(string.Join(",", articulos.Rows.Cast<DataGridViewRow>()
                         .Where(r => r.Visible).Select(r => r.Cells["codigoproducto"].FormattedValue.ToString() == "" ? "-" : r.Cells["codigoproducto"].FormattedValue))));
                     continue;
@@ -118,15 +130,6 @@ namespace SistemaLealtad.Tests
             }
             Bd.Usar(forma, pasos.ToArray());
             return Bd.Campo<DataSet>(control, "dsDetalleControlDetalleArticulos2").Tables["detalleArticulos"].Select("", "detalleid desc");
-        }
-
-        static void Mostrar(Control pControl)
-        {
-            var forma = new Form();
-            pControl.Dock = DockStyle.Fill;
-            forma.Controls.Add(pControl);
-            forma.Show();
-            Application.DoEvents();
         }
 
         /// <summary>A click on a cell's content, as the grid raises it.</summary>

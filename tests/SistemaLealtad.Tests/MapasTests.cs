@@ -48,19 +48,33 @@ namespace SistemaLealtad.Tests
                 int[] sector = Sector(c);
                 object colonia = Bd.Escalar(c, "insert into lealtad.direcciones_ciudades_barrios_colonias (nombre_colonia, sectorid, ciudadid) values (:p0, :p1::int, :p2::int) returning coloniaid", Id, sector[0].ToString(), sector[1].ToString());
                 Taller(c, Id + " BODEGA", 1, Lat, Lon, colonia);
-                Taller(c, Id + " FARMACIA", 8, Lat, Lon, colonia);
+                // More types than the grid shows whole: the last one is shown in part.
+                Taller(c, Id + " T9", TalleresTests.Tipo(c), Lat, Lon, colonia);
                 Bd.Escalar(c, "insert into public.localidades (sucursal, descripcion, latitud, longitud) values (:p1, :p0, 15.5, -88)", Id, Id.Substring(0, 10));
                 var forma = new frmMapearTalleres(c);
-                forma.Show();
-                forma.CargarColonias(new ArrayList { sector[0] }, true);
                 var tipos = Bd.Campo<Datasets.dsMapas>(forma, "dsMapas1").establecimiento;
-                tipos.Select("tipo = 8")[0]["marcado"] = false;
-                Bd.Invocar(forma, "ultraButton2_Click", forma, EventArgs.Empty);
-                var textos = Textos(forma.gMapControl1);
-                Assert.Contains(Id + " BODEGA", textos);
-                Assert.DoesNotContain(Id + " FARMACIA", textos);
-                Assert.Contains("GALNELIN - " + Id, textos);
-                forma.Close();
+                DataGridView grid = Bd.Vista(Bd.Campo<Control>(forma, "grdFiltros"));
+                int ver = grid.Columns["marcado"].Index;
+                Func<string> marcados = () => string.Join("", tipos.Rows.Cast<System.Data.DataRow>().Select(t => (bool)t["marcado"] ? "1" : "0"));
+                string todos = null;
+                Action cabecera = () => Bd.Clic(grid, new System.Drawing.Rectangle(grid.GetCellDisplayRectangle(ver, -1, false).X + 4, 0, 13, grid.ColumnHeadersHeight));
+                // The header's box clears every type, then ticks them all; a click on the last
+                // type's box, shown in part, clears that type alone.
+                Bd.Usar(forma,
+                    () => { todos = marcados(); cabecera(); },
+                    () => Assert.Equal(todos.Replace('1', '0'), marcados()),
+                    cabecera,
+                    () => { Assert.Equal(todos, marcados()); System.Drawing.Rectangle caja; Bd.FilaParcial(grid, ver, out caja); Bd.Clic(grid, caja); },
+                    () =>
+                    {
+                        Assert.Equal(todos.Substring(1) + "0", marcados());
+                        forma.CargarColonias(new ArrayList { sector[0] }, true);
+                        Bd.Invocar(forma, "ultraButton2_Click", forma, EventArgs.Empty);
+                        var textos = Textos(forma.gMapControl1);
+                        Assert.Contains(Id + " BODEGA", textos);
+                        Assert.DoesNotContain(Id + " T9", textos);
+                        Assert.Contains("GALNELIN - " + Id, textos);
+                    });
             }
         }
 

@@ -17,18 +17,6 @@ namespace SistemaLealtad.Tests
         static readonly Random Azar = new Random();
         static string Unico() { return "P" + Azar.Next(100000000, 999999999); }
 
-        /// <summary>
-        /// The grid's bottom row, shown only in part, and in pCaja the part of its pColumna cell
-        /// that shows, from the top of the check box down.
-        /// </summary>
-        static int FilaParcial(DataGridView pGrid, int pColumna, out System.Drawing.Rectangle pCaja)
-        {
-            int fila = Enumerable.Range(0, pGrid.Rows.Count).First(i => pGrid.GetCellDisplayRectangle(pColumna, i, false).Bottom > pGrid.ClientSize.Height);
-            var celda = pGrid.GetCellDisplayRectangle(pColumna, fila, false);
-            pCaja = new System.Drawing.Rectangle(celda.X, celda.Y + 5, celda.Width, pGrid.ClientSize.Height - celda.Y - 7);
-            return fila;
-        }
-
         /// <summary>A current promotion enabled at the branch, with one product query and, if given, one client query.</summary>
         static int Promo(PgSqlConnection cn, int tipo, string sucursal, bool todos, string productos, string clientes = null)
         {
@@ -211,7 +199,7 @@ namespace SistemaLealtad.Tests
                     {
                         // A click on the box of the bottom row, shown only in part, ticks that row alone.
                         System.Drawing.Rectangle caja;
-                        parcial = FilaParcial(vista, columna, out caja);
+                        parcial = Bd.FilaParcial(vista, columna, out caja);
                         antes = new[] { habilitada(parcial), habilitada(parcial + 1) };
                         Bd.Clic(vista, caja);
                     },
@@ -317,7 +305,7 @@ namespace SistemaLealtad.Tests
                     () =>
                     {
                         System.Drawing.Rectangle caja;
-                        parcial = FilaParcial(sucursales, columna, out caja);
+                        parcial = Bd.FilaParcial(sucursales, columna, out caja);
                         antes = ahora();
                         Bd.Clic(sucursales, caja);
                     },

@@ -376,7 +376,7 @@ namespace SistemaLealtad.Tests
             return ids.Split(',').Select(int.Parse).ToArray();
         }
 
-        static int Tipo(PgSqlConnection c)
+        internal static int Tipo(PgSqlConnection c)
         {
             Bd.Escalar(c, "insert into lealtad.talleres_tipo_establecimiento values (909, 'T9 TALLER', 909) on conflict do nothing");
             return 909;
