@@ -179,6 +179,15 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        // Typed text that names an item picks it, as in the library; the caret stays put. On key up,
+        // not on TextChanged: Mono raises none for a backspace back to the text it last raised one for.
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            base.OnKeyUp(e);
+            int i = escrito && SelectedIndex < 0 && Text != "" ? FindStringExact(Text) : -1;
+            if (i >= 0) { int p = SelectionStart; SelectedIndex = i; Select(p, 0); }
+        }
+
         void UltraGridBase.LayoutCambio() { }
         void UltraGridBase.ColumnaCambio(UltraGridColumn c) { }
         void UltraGridBase.Refiltrar() { }

@@ -51,7 +51,7 @@ namespace SistemaLealtad.Tests
             using (var c = Bd.Conexion())
             {
                 string u = Unico();
-                int categoria = Categoria(c, u, 888000 + new Random().Next(99999));
+                int categoria = Categoria(c, u, 888000 + new Random().Next(99999)), plata = Categoria(c, u + " PLATA", 999000 + new Random().Next(99999));
                 Bd.Escalar(c, "insert into lealtad.cuentas_credito (cuenta, nombre_comercial) values (:p0, :p0)", u);
                 var forma = new frmCambiarCategoriaClienteExperto_CuentaCredito(c, frmCambiarCategoriaClienteExperto_CuentaCredito.TipoCliente.ClienteCredito,
                     u, u, "SIN CLASIFICAR", 0, 100m, u, categoria, Program.UsuarioActual);
@@ -64,6 +64,15 @@ namespace SistemaLealtad.Tests
                 Assert.Equal(u, historial.Cells["clasificacion"].Value);
                 Assert.Equal(Program.CodigoEmpleado, historial.Cells["nombre"].Value);
                 Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), historial.Cells["fecha"].Text);
+
+                // Another category typed in full over the picked one is taken as that category.
+                UltraCombo combo = Bd.Campo<UltraCombo>(forma, "cbxClasificacion");
+                Bd.Usar(forma,
+                    () => Bd.Clic(combo, new System.Drawing.Rectangle(0, 0, combo.Width / 2, combo.Height)),
+                    () => Bd.Xdotool("key ctrl+a"),
+                    () => Bd.Xdotool("type \"" + u + " PLATA\""),
+                    () => Bd.Clic(Bd.Campo<Control>(forma, "cmdGuardar")));
+                Assert.Equal(plata, Convert.ToInt32(Bd.Escalar(c, "select clasificacion_id from lealtad.clasificacion_clientes_experto_credito where tipo_cliente = 2 and codigo_cliente = :p0", u)));
             }
         }
 
