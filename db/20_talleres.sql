@@ -44,6 +44,7 @@ RETURNS TABLE (categoria_id int, descripcion varchar) AS $$
 $$ LANGUAGE sql STABLE;
 
 -- A new workshop; the services, the days open ('{1,3}') and the category come as text.
+-- With no colonia id (one typed, not picked), it and the update store the city's NO DEFINIDA colonia.
 CREATE FUNCTION lealtad.v2_sp_insertar_taller(p_nombretaller varchar, p_ciudad int, p_direccion_calle1 varchar,
     p_direccion_calle2 varchar, p_latitud numeric, p_longitud numeric, p_calle varchar, p_avenida varchar,
     p_coloniaid int, p_establecimientoid int, p_cantidad_empleados int, p_cantidad_vehiculos_atencion int,
@@ -55,7 +56,8 @@ CREATE FUNCTION lealtad.v2_sp_insertar_taller(p_nombretaller varchar, p_ciudad i
         cantidad_elevadores, cantidad_parqueos, servicios_disponibles, acepta_tarjetas_credito, dias_atencion,
         es_competidor, categoria_id, colonia_digitada)
     VALUES (p_nombretaller, p_ciudad, p_direccion_calle1, p_direccion_calle2, p_latitud, p_longitud,
-        p_calle, p_avenida, p_coloniaid, p_establecimientoid, coalesce(p_cantidad_empleados, 0),
+        p_calle, p_avenida, coalesce(p_coloniaid, lealtad.ft_recupera_id_colonia_no_definida(p_ciudad)),
+        p_establecimientoid, coalesce(p_cantidad_empleados, 0),
         coalesce(p_cantidad_vehiculos_atencion, 0), coalesce(p_cantidad_elevadores, 0), coalesce(p_cantidad_parqueos, 0),
         p_servicios_disponibles::int[], coalesce(p_acepta_tarjetas_credito, 0) <> 0, p_dias_atencion::int[],
         coalesce(p_es_competidor, false), nullif(p_categoria_id, '')::int, p_colonia_digitada)
@@ -72,7 +74,8 @@ CREATE FUNCTION lealtad.v2_sp_actualizar_taller(p_tallerid int, p_nombretaller v
     UPDATE lealtad.talleres
        SET nombretaller = p_nombretaller, ciudadid = p_ciudad, direccion_calle1 = p_direccion_calle1,
            direccion_calle2 = p_direccion_calle2, latitud = p_latitud, longitud = p_longitud, calle = p_calle,
-           avenida = p_avenida, coloniaid = p_coloniaid, tipo_establecimiento = p_establecimientoid,
+           avenida = p_avenida, coloniaid = coalesce(p_coloniaid, lealtad.ft_recupera_id_colonia_no_definida(p_ciudad)),
+           tipo_establecimiento = p_establecimientoid,
            cantidad_empleados = coalesce(p_cantidad_empleados, 0),
            cantidad_vehiculos_atencion = coalesce(p_cantidad_vehiculos_atencion, 0),
            cantidad_elevadores = coalesce(p_cantidad_elevadores, 0), cantidad_parqueos = coalesce(p_cantidad_parqueos, 0),

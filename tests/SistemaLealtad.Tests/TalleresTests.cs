@@ -38,6 +38,8 @@ namespace SistemaLealtad.Tests
                     Bd.Campo<UltraCombo>(f, "cmbCiudad").Value = g[2];
                     Bd.Campo<UltraCombo>(f, "cmbBarrioColonia").Value = g[3];
                     Assert.Equal("T9G" + n + " SECTOR", Bd.Campo<UltraTextEditor>(f, "txtSector").Value);
+                    // ... and then a colonia typed that is not in the list: it goes as the city's NO DEFINIDA one.
+                    Bd.Campo<UltraCombo>(f, "cmbBarrioColonia").Value = "COLONIA NUEVA " + n;
                     Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
                     Bd.Campo<UltraCombo>(f, "cbxCategoriaTaller").Value = cat;
                     Bd.Campo<UltraTextEditor>(f, "txtDireccion1").Value = "EDIFICIO 9";
@@ -46,12 +48,15 @@ namespace SistemaLealtad.Tests
                     Bd.Campo<UltraNumericEditor>(f, "txtLongitud").Value = -88.0188091;
                     Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
                     string id = Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value.ToString();
-                    string sql = "select concat_ws('|', nombretaller, ciudadid, coloniaid, tipo_establecimiento, categoria_id, direccion_calle1, latitud::float8, longitud::float8) from lealtad.talleres where tallerid = :p0::int";
-                    Assert.Equal(string.Join("|", "T9 NUEVO " + n, g[2], g[3], Tipo(c), cat, "EDIFICIO 9", "15.5011166", "-88.0188091"), Bd.Escalar(c, sql, id));
+                    string sql = "select concat_ws('|', nombretaller, ciudadid, coloniaid, colonia_digitada, tipo_establecimiento, categoria_id, direccion_calle1, latitud::float8, longitud::float8) from lealtad.talleres where tallerid = :p0::int";
+                    object noDefinida = Bd.Escalar(c, "select lealtad.ft_recupera_id_colonia_no_definida(:p0::int)", g[2].ToString());
+                    Assert.Equal(string.Join("|", "T9 NUEVO " + n, g[2], noDefinida, "COLONIA NUEVA " + n, Tipo(c), cat, "EDIFICIO 9", "15.5011166", "-88.0188091"), Bd.Escalar(c, sql, id));
+                    // The saved workshop is loaded again: the typed text is shown, and kept by the next save.
+                    Assert.Equal("COLONIA NUEVA " + n, Bd.Campo<UltraCombo>(f, "cmbBarrioColonia").Text);
 
                     f.txtNombreTaller.Value = "T9 MODIFICADO " + n;
                     Bd.ConVentanas(() => Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty), Cancelar, Cancelar, Cancelar, Cancelar);
-                    Assert.Equal("T9 MODIFICADO " + n, Bd.Escalar(c, "select nombretaller from lealtad.talleres where tallerid = :p0::int", id));
+                    Assert.Equal("T9 MODIFICADO " + n + "|COLONIA NUEVA " + n, Bd.Escalar(c, "select concat_ws('|', nombretaller, colonia_digitada) from lealtad.talleres where tallerid = :p0::int", id));
                     // Nuevo (after the update) leaves a blank workshop, the building text too.
                     Assert.Equal(DBNull.Value, Bd.Campo<UltraTextEditor>(f, "txtDireccion1").Value);
                     // ... and no establishment type: saving it asks for one.
