@@ -106,7 +106,8 @@ namespace SistemaLealtad.Tests
 
         /// <summary>
         /// The grid's bottom row, shown only in part, and in pCaja the part of its pColumna cell
-        /// that shows, from the top of the check box down.
+        /// that shows, from the top of the check box down. (Mono gives rows scrolled out above the
+        /// grid rectangles below it.)
         /// </summary>
         public static int FilaParcial(DataGridView pGrid, int pColumna, out System.Drawing.Rectangle pCaja)
         {

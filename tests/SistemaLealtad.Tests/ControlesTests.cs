@@ -17,7 +17,7 @@ namespace SistemaLealtad.Tests
                 string sucursal = "CT" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 int sorteo = new Random().Next(100000, int.MaxValue);
                 // More branches than the grid shows whole.
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < 14; i++)
                     Bd.Escalar(c, "insert into public.localidades (sucursal, descripcion) values (:p0, 'CONTROLES')", i == 0 ? sucursal : sucursal.Substring(0, 8) + i);
                 var control = new ctl_mantenimiento_sorteo_sucursales { Dock = DockStyle.Fill };
                 var forma = new Form();

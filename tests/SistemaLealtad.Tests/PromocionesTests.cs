@@ -174,7 +174,7 @@ namespace SistemaLealtad.Tests
             using (var cn = Bd.Conexion())
             {
                 // More branches than the grid shows whole.
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < 12; i++)
                 {
                     string suc = Unico().Substring(0, 10);
                     Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p1)", suc, "SUCURSAL " + suc);
@@ -290,7 +290,7 @@ namespace SistemaLealtad.Tests
                 // bottom row, shown only in part.
                 string primera = "0" + suc.Substring(1);
                 Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p0), (:p1, :p2)", suc, primera, "ZZ" + primera);
-                for (int i = 0; i < 6; i++) Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p0)", Unico().Substring(0, 10));
+                for (int i = 0; i < 10; i++) Bd.Escalar(cn, "insert into public.localidades (sucursal, descripcion) values (:p0, :p0)", Unico().Substring(0, 10));
                 var forma = new frmPromocionesEspeciales(cn);
                 DataGridView sucursales = Bd.Campo<DataGridView>(forma, "grdSucursales");
                 int columna = sucursales.Columns["activa"].Index, parcial = 0;
