@@ -35,7 +35,11 @@ namespace SistemaLealtad.Tests
                     {
                         Assert.Equal("false", Bd.Escalar(c, activo, sorteo.ToString(), sucursal));
                         Assert.Equal(false, ((DataRowView)grid.Rows[fila].DataBoundItem)["activo"]);
-                        // A click on the box of the bottom row, shown only in part, ticks that branch alone.
+                        grid.CurrentCell = grid[0, 0];
+                    },
+                    () =>
+                    {
+                        // From the top, a click on the box of the bottom row, shown only in part, ticks that branch alone.
                         System.Drawing.Rectangle caja;
                         parcial = Bd.FilaParcial(grid, 2, out caja);
                         Bd.Clic(grid, caja);
