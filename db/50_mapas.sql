@@ -10,16 +10,17 @@ CREATE FUNCTION lealtad.es_punto_cercano(p_latitud double precision, p_longitud 
              * power(sin(radians(p_longitud_centro - p_longitud) / 2), 2))) <= 2;
 $$ LANGUAGE sql IMMUTABLE;
 
--- "COLONIA LAS FLORES, calle avenida": the colonia of the workshop and its street.
+-- "COLONIA LAS FLORES, calle avenida": the colonia of the workshop (the typed one where it has its
+-- city's NO DEFINIDA colonia) and its street.
 CREATE FUNCTION lealtad.sp_devuelve_direccion_taller_lealtad_abreviada(p_tallerid int) RETURNS text AS $$
 DECLARE
     v_direccion text;
 BEGIN
-    SELECT trim(concat_ws(', ', nullif(trim(concat_ws(' ', c.tipo, c.nombre_colonia)), ''),
+    SELECT trim(concat_ws(', ', nullif(trim(concat_ws(' ', c.tipo, coalesce(c.nombre_colonia, t.colonia_digitada))), ''),
                                 nullif(trim(concat_ws(' ', t.calle, t.avenida)), '')))
       INTO v_direccion
       FROM lealtad.talleres t
-      LEFT JOIN lealtad.direcciones_ciudades_barrios_colonias c ON c.coloniaid = t.coloniaid
+      LEFT JOIN lealtad.direcciones_ciudades_barrios_colonias c ON c.coloniaid = t.coloniaid AND NOT c.no_definida
      WHERE t.tallerid = p_tallerid;
     RETURN coalesce(v_direccion, '');
 END;

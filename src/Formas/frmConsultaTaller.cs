@@ -15,10 +15,10 @@ namespace SistemaLealtad.Formas
                                    ci.descripcion_ciudad as ciudad,
                                    concat_ws(' ', t.calle, t.avenida, t.direccion_calle1) as direccion
                             from lealtad.talleres t
-                                 left join lealtad.direcciones_ciudades_barrios_colonias co on co.coloniaid = t.coloniaid
+                                 left join lealtad.direcciones_ciudades_barrios_colonias co on co.coloniaid = t.coloniaid and not co.no_definida
                                  left join crm.paises_departamentos_ciudades ci on ci.ciudadid = t.ciudadid
                             where t.nombretaller ilike '%' || :texto || '%'
-                               or co.nombre_colonia ilike '%' || :texto || '%'
+                               or coalesce(co.nombre_colonia, t.colonia_digitada) ilike '%' || :texto || '%'
                                or ci.descripcion_ciudad ilike '%' || :texto || '%'
                             order by t.nombretaller")
         {

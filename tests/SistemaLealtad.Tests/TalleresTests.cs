@@ -26,6 +26,7 @@ namespace SistemaLealtad.Tests
             {
                 int[] g = Geografia(c, "T9G" + n);
                 int cat = Convert.ToInt32(Bd.Escalar(c, "insert into lealtad.talleres_categorias (descripcion) values (:p0) returning categoria_id", "T9 CAT " + n));
+                Tipo(c); // before the form loads its types
                 using (var f = Forma(c))
                 {
                     Bd.Mensajes.Clear();
@@ -64,6 +65,14 @@ namespace SistemaLealtad.Tests
                     Bd.Mensajes.Clear();
                     Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
                     Assert.Equal("Error: !Debe seleccionar el tipo de establecimiento!", Bd.Mensajes.Single());
+                    // Outside the form too the typed colonia stands in NO DEFINIDA's place: the search finds it by it, the addresses show it.
+                    object colonia = null;
+                    Bd.ConVentanas(() => Bd.Invocar(f, "cmdBuscar_Click", f, EventArgs.Empty), d => { Elegir(d, "colonia nueva " + n); colonia = Bd.Campo<UltraGrid>(d, "grdDetalle").Rows[0].Cells["colonia"].Value; });
+                    Assert.Equal("T9 MODIFICADO " + n + "|COLONIA NUEVA " + n, f.txtNombreTaller.Value + "|" + colonia);
+                    var taller = new Core.Lealtad.Clases.TallerClienteExperto(c);
+                    taller.RecuperarRegistro(Convert.ToInt32(id));
+                    Assert.Equal("EDIFICIO 9, COLONIA NUEVA " + n + ", T9G" + n + ", T9G" + n, taller.DireccionCompleta);
+                    Assert.Equal("COLONIA NUEVA " + n, Bd.Escalar(c, "select lealtad.sp_devuelve_direccion_taller_lealtad_abreviada(:p0::int)", id));
                 }
             }
         }

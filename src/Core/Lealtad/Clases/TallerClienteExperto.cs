@@ -60,7 +60,7 @@ namespace Core.Lealtad.Clases
                                                             from lealtad.talleres_telefonos tt
                                                            where tt.tallerid = t.tallerid)
                                                     from lealtad.talleres t
-                                                         left join lealtad.direcciones_ciudades_barrios_colonias co on co.coloniaid = t.coloniaid
+                                                         left join lealtad.direcciones_ciudades_barrios_colonias co on co.coloniaid = t.coloniaid and not co.no_definida
                                                          left join crm.paises_departamentos_ciudades c on c.ciudadid = t.ciudadid
                                                          left join crm.paises_departamentos d on d.departamentoid = c.departamentoid
                                                    where t.tallerid = :tallerid", psConnection);
