@@ -56,7 +56,7 @@ namespace SistemaLealtad.Clases
                 pgsComando.Parameters.Add("p_cliente_id", PgSqlType.Int).Value = pClienteLealtad;
                 pgsComando.Parameters.Add("p_codigo_producto", PgSqlType.VarChar).Value = pCodigoProducto;
                 
-                PgSqlDataReader pgsrEjecutar = pgsComando.ExecuteReader();
+                using (PgSqlDataReader pgsrEjecutar = pgsComando.ExecuteReader())
                 while (pgsrEjecutar.Read())
                 {
                     Promocion mPromocion = new Promocion(psConnection);
