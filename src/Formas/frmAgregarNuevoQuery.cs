@@ -61,7 +61,7 @@ namespace SistemaLealtad.Formas
                 string strSQL = this.txtDetalleQuery.Text.Trim();
                 Devart.Data.PostgreSql.PgSqlCommand cm = new Devart.Data.PostgreSql.PgSqlCommand(strSQL, psConnection);
                 //solo ejecutar queries, no actualizar nada.
-                if (strSQL.Length >= 6 && strSQL.ToLower().Substring(0, 6).Contains("select"))
+                if (strSQL.Length >= 6 && strSQL.ToLower().Substring(0, 6).Contains("select") && !System.Text.RegularExpressions.Regex.Replace(strSQL, "'[^']*'", "").TrimEnd(';', ' ', '\t', '\r', '\n').Contains(";"))
                 {
                     Devart.Data.PostgreSql.PgSqlTransaction vTx = psConnection.BeginTransaction();
                     try {
