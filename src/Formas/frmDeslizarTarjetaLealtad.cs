@@ -115,10 +115,16 @@ namespace SistemaLealtad.Formas
 
                 // A value with no digits skips the lookup and shows no error, but the field is
                 // still cleared below.
-                if (CardData != "")
+                int iNumeroTarjeta = 0;
+                if (CardData != "" && !Int32.TryParse(CardData, out iNumeroTarjeta))
+                {
+                    if (bgwErrorLectura.IsBusy == false)
+                        bgwErrorLectura.RunWorkerAsync("No pudo ser recuperado el cliente de la tarjeta.");
+                }
+                else if (CardData != "")
                 {
                         //validando el cliente encontrado
-                        oCliente_Lealtad.RecuperarRegistro(Convert.ToInt32(CardData));
+                        oCliente_Lealtad.RecuperarRegistro(iNumeroTarjeta);
 
                         if (oCliente_Lealtad.Recuperado)
                         {
