@@ -46,8 +46,8 @@ namespace SistemaLealtad.Formas
         {
             InitializeComponent();
 
-            // DoWork of bgwErrorLectura changes lblError from a worker thread, and this setting
-            // keeps WinForms from throwing InvalidOperationException for those cross-thread calls.
+            // This setting keeps WinForms from throwing InvalidOperationException for cross-thread
+            // control calls.
             CheckForIllegalCrossThreadCalls = false;
 
             string sModoTeclado = System.Configuration.ConfigurationSettings.AppSettings.Get("LectorTarjetasModoTeclado");
@@ -139,11 +139,12 @@ namespace SistemaLealtad.Formas
 
                 // When nothing but non-digits was read, no lookup runs and no error is shown; the
                 // box is just cleared below.
-                if (sNumeroTarjeta != "")
+                int iNumeroTarjeta;
+                if (sNumeroTarjeta != "" && Int32.TryParse(sNumeroTarjeta, out iNumeroTarjeta))
                 {
-                    // The string holds only digits, so Convert.ToInt32 cannot see a sign, but more
-                    // than ten digits or a value above int.MaxValue throws OverflowException.
-                    Lector.RecuperarRegistro(Convert.ToInt32(sNumeroTarjeta));
+                    // The string holds only digits; more than ten digits or a value above
+                    // int.MaxValue is reported as an unreadable card in the branch below.
+                    Lector.RecuperarRegistro(iNumeroTarjeta);
 
                     if (Lector.Recuperado)
                     {
@@ -182,6 +183,10 @@ namespace SistemaLealtad.Formas
                         }
                         
                     }
+                }
+                else if (sNumeroTarjeta != "" && !bgwErrorLectura.IsBusy)
+                {
+                    bgwErrorLectura.RunWorkerAsync("No pudo ser recuperado el cliente de la tarjeta.");
                 }
             }
 
@@ -256,9 +261,6 @@ namespace SistemaLealtad.Formas
 
         private void frmDeslizarTarjeta_Load(object sender, EventArgs e)
         {
-            // bgwErrorLectura shows lblError from its thread: the label's window is made here, on
-            // the form's thread, which paints it (made on the worker it stayed a blank box).
-            IntPtr hError = lblError.Handle;
             // The reader port is opened and its events are hooked only outside keyboard mode, so
             // closing must skip it in keyboard mode too.
             if (!Lector_En_Modo_Teclado)
@@ -310,28 +312,34 @@ namespace SistemaLealtad.Formas
         /// </summary>
         private void bgwErrorLectura_DoWork(object sender, DoWorkEventArgs e)
         {
-            lblError.Visible = true;
-            lblError.Text = e.Argument.ToString();
+            Invoke((MethodInvoker)delegate
+            {
+                lblError.Visible = true;
+                lblError.Text = e.Argument.ToString();
+            });
 
             // Ten steps of 300 ms flash the label for about 3 seconds; odd i ends on a white
             // background just before the label is hidden.
             for (int i = 0; i < 10; i++)
             {
-                if (i % 2 == 0)
+                Invoke((MethodInvoker)delegate
                 {
-                    lblError.Appearance.BackColor = Color.Red;
-                    lblError.Appearance.ForeColor = Color.White;
-                }
-                else
-                {
-                    lblError.Appearance.BackColor = Color.White;
-                    lblError.Appearance.ForeColor = Color.Red;
-                }
+                    if (i % 2 == 0)
+                    {
+                        lblError.Appearance.BackColor = Color.Red;
+                        lblError.Appearance.ForeColor = Color.White;
+                    }
+                    else
+                    {
+                        lblError.Appearance.BackColor = Color.White;
+                        lblError.Appearance.ForeColor = Color.Red;
+                    }
+                });
 
                 Thread.Sleep(300);
             }
 
-            lblError.Visible = false;
+            Invoke((MethodInvoker)delegate { lblError.Visible = false; });
         }
 
         protected override void Dispose(bool disposing)
