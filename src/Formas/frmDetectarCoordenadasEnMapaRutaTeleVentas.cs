@@ -186,7 +186,8 @@ namespace SistemaLealtad.Formas
             // other overload zooms to the green marker alone.
             cmdDibujarTalleres_Click(this, new EventArgs());
 
-            gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
+            if (pLatitud != 0 || pLongitud != 0)
+                gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
             return true;
         }
 
@@ -513,10 +514,12 @@ namespace SistemaLealtad.Formas
                 marker.ToolTipText = (i++).ToString();
                 gMapControl1.Overlays[0].Markers.Add(marker);
             }
+            gMapControl1.OnMapZoomChanged -= gMapControl1_OnMapZoomChanged;
             gMapControl1.ZoomAndCenterMarkers(gMapControl1.Overlays[0].Id);
             // ZoomActual is stored after the fit, so the zoom-changed handler keeps the fitted
             // zoom instead of restoring an older one.
             ZoomActual = gMapControl1.Zoom;
+            gMapControl1.OnMapZoomChanged += gMapControl1_OnMapZoomChanged;
             Data.Close();
         }
         #endregion
