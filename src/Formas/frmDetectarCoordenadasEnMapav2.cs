@@ -142,7 +142,8 @@ namespace SistemaLealtad.Formas
             }
 
             this.cmdDibujarTalleres_Click( this, new EventArgs() );
-            this.gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
+            if (pLatitud != 0 || pLongitud != 0)
+                this.gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
             return true;
         }
         public bool OrientarANuevasCoordenadas(double pLatitud, double pLongitud)
@@ -156,7 +157,8 @@ namespace SistemaLealtad.Formas
             {
                 this.gMapControl1.SetPositionByKeywords("SAN PEDRO SULA, HONDURAS");
             }
-            this.gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
+            if (pLatitud != 0 || pLongitud != 0)
+                this.gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
             this.cmdDibujarTalleres_Click(this, new EventArgs());
             return true;
         }
