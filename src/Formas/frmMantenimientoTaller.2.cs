@@ -18,6 +18,8 @@ namespace SistemaLealtad.Formas
 {
     public partial class frmMantenimientoTaller : Form
     {
+        // True while a client is being linked inside a transaction in cmdGuardar_Click.
+        private bool vinculoEnTransaccion;
 
         /// <summary>
         /// Two paths share this button. With no Cliente_Temporal it checks the workshop fields in
@@ -396,7 +398,9 @@ namespace SistemaLealtad.Formas
                                 ClienteID = Cliente_Temporal.GuardarCliente();
                                 TallerID = GuardarTaller();
 
+                                vinculoEnTransaccion = true;
                                 AgregarNuevoMiembroATaller(TallerID, ClienteID);
+                                vinculoEnTransaccion = false;
 
 
                                 trans.Commit();
@@ -412,6 +416,7 @@ namespace SistemaLealtad.Formas
 
                             catch (Exception error)
                             {
+                                vinculoEnTransaccion = false;
                                 trans.Rollback();
                                 MessageBox.Show("¡No se pudieron guardar los datos!\n" + error.Message
                                                         , "Error"
@@ -435,7 +440,9 @@ namespace SistemaLealtad.Formas
                             ModificarTaller();
                             // The code is passed as text; AgregarNuevoMiembroATaller converts it
                             // when reloading members.
+                            vinculoEnTransaccion = true;
                             AgregarNuevoMiembroATaller(txtCodigoTaller.Text, ClienteID);
+                            vinculoEnTransaccion = false;
 
 
                             trans.Commit();
@@ -451,6 +458,7 @@ namespace SistemaLealtad.Formas
 
                         catch (Exception)
                         {
+                            vinculoEnTransaccion = false;
                             trans.Rollback();
                             MessageBox.Show("¡Un error ha ocurrido! No se pudo Guardar ni vincular al Experto con el Taller.",
                                                     "Error",
@@ -568,15 +576,15 @@ namespace SistemaLealtad.Formas
                 ospCommand.Parameters.Add("tallerid", PgSqlType.Integer).Value = p_CodigoTaller;
 
 
-                // Insert failures are shown and swallowed, not rethrown. Callers carry on,
-                // including the transactional paths in cmdGuardar_Click, whose catch blocks never
-                // see this error.
+                // Insert failures are shown and swallowed outside a transaction. Inside the
+                // transactional paths in cmdGuardar_Click they are rethrown to their catch blocks.
                 try
                 {
                     ospCommand.ExecuteNonQuery();
                 }
                 catch (Exception error)
                 {
+                    if (vinculoEnTransaccion) throw;
                     CajaDialogo.Error("Este miembro ya esta asociado al taller." + error.Message);
                 }
             }
@@ -650,8 +658,10 @@ namespace SistemaLealtad.Formas
                         catch (Exception error)
                         {
 
-                            // A failed move still returns true, so the caller does not insert a
-                            // link the client may already have elsewhere.
+                            // Inside a transaction a failed move is rethrown. Otherwise it still
+                            // returns true, so the caller does not insert a link the client may
+                            // already have elsewhere.
+                            if (vinculoEnTransaccion) throw;
                             CajaDialogo.Error("Este miembro ya esta asociado al taller." + error.Message);
                             return true;
                         }
