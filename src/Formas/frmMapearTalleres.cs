@@ -157,7 +157,10 @@ namespace SistemaLealtad.Formas
             {
                 gMapControl1.SetPositionByKeywords("SAN PEDRO SULA, HONDURAS");
             }
-            gMapControl1.ZoomAndCenterMarkers(overlay1.Id); //centrar dentro del mapa todos los Markers CARGADOS
+            else
+            {
+                gMapControl1.ZoomAndCenterMarkers(overlay1.Id); //centrar dentro del mapa todos los Markers CARGADOS
+            }
             return true;
         }
 
