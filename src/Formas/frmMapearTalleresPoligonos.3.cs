@@ -20,6 +20,10 @@ namespace SistemaLealtad.Formas
         private void button1_Click(object sender, EventArgs e)
         {
             
+            if (Overlay1 != null)
+            {
+                gMapPrueba.Overlays.Remove(Overlay1);
+            }
             Overlay1 = new GMapOverlay();
             gMapPrueba.MapProvider = GMapProviders.GoogleMap;
             gMapPrueba.MinZoom = 1;
@@ -48,6 +52,7 @@ namespace SistemaLealtad.Formas
                 tallerCoordenadas.poligono_id = cmd.IsDBNull(3) ? 0 : cmd.GetInt32(3);
                 EstablecimientoCoordenadas.Add(tallerCoordenadas);
             }
+            cmd.Close();
 
             //lista poligonos
             foreach (PoligonoPropertys polys in ListaPoligonos)
@@ -134,7 +139,10 @@ namespace SistemaLealtad.Formas
 
 
                 Overlay1.Polygons.Add(polygon);
-                gMapPrueba.Overlays.Add(Overlay1);
+                if (!gMapPrueba.Overlays.Contains(Overlay1))
+                {
+                    gMapPrueba.Overlays.Add(Overlay1);
+                }
 
             }
         }
