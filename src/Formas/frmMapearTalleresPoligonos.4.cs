@@ -231,6 +231,8 @@ namespace SistemaLealtad.Formas
                             
                         }
 
+                        reader.Close();
+
                         // The grid query uses inner joins. An establishment with no matching type,
                         // neighbourhood, sector or zone row appears on the map but not in the
                         // grid. In PostgreSQL, || with a NULL operand yields NULL, so a missing
@@ -475,6 +477,8 @@ namespace SistemaLealtad.Formas
 
                             
                         }
+
+                        reader.Close();
 
                         gMapDetallePoligono.Overlays.Add(DetallePolygonoOverlay);
 
