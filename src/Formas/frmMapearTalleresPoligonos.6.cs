@@ -214,6 +214,8 @@ namespace SistemaLealtad.Formas
                             }
                         }
 
+                        reader.Close();
+
                         // This is the table query. Its inner joins drop any workshop without a
                         // matching type, colonia, sector or zone row, so the table can list fewer
                         // rows than the map has markers. It has no trailing semicolon because type
@@ -430,6 +432,8 @@ namespace SistemaLealtad.Formas
                                     break;
                             }
                         }
+
+                        reader.Close();
 
                         // Attaching the overlay makes the markers visible. The zoom is fixed at 14
                         // and the map centre is not moved, so markers outside the current view
