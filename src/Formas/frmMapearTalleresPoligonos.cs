@@ -149,6 +149,7 @@ namespace SistemaLealtad.Formas
                 cmbEstablecimientos.Items.Add(valor);
                 contador++;
             }
+            pgsqlReder.Close();
 
             if (contador >= 2)
             {
@@ -257,6 +258,7 @@ namespace SistemaLealtad.Formas
                     PoligonoGrabadoEnTabla.nombre = pgsqlReder.GetString(1);
                     ListaPoligonos.Add(PoligonoGrabadoEnTabla);
                 }
+                pgsqlReder.Close();
                 // Column 0 is the polygon id and column 1 its name.
                 return ListaPoligonos;
             }
@@ -293,6 +295,7 @@ namespace SistemaLealtad.Formas
 
                     puntoPoligono.Add(puntos);
                 }
+                pgReader.Close();
 
                 return puntoPoligono;
             }
