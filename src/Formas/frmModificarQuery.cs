@@ -83,7 +83,7 @@ namespace SistemaLealtad.Formas
                 string strSQL = this.txtDetalleQuery.Text.Trim();
                 PgSqlCommand pgCommand = new PgSqlCommand(strSQL, this.psConnection);
 
-                if (strSQL.ToLower().StartsWith("select"))
+                if (strSQL.ToLower().StartsWith("select") && System.Text.RegularExpressions.Regex.Replace(strSQL, "'[^']*'", "").TrimEnd(';').IndexOf(';') < 0)
                 {
                     PgSqlTransaction pgTransaction = this.psConnection.BeginTransaction();
 
