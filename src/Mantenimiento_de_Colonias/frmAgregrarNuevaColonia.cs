@@ -291,6 +291,11 @@ namespace SistemaLealtad.Mantenimiento_de_Colonias
                 DataRow NewRow5 = dsLocalidadesNewColonia1.tipo_colonia.NewRow();
                 NewRow5["tipo"] = "TRAMO";
                 dsLocalidadesNewColonia1.tipo_colonia.Rows.Add(NewRow5);
+
+                if (!ColoniaNueva)
+                {
+                    cbxTipoColonia.Value = colonia.TipoColonia;
+                }
             }
             catch (Exception ex)
             {
