@@ -786,13 +786,15 @@ namespace SistemaLealtad.Poligonos
         //Tambien se utilizará para actualizar la carga de Poligonos
         public void CargarInicialPoligonosGuardados()
         {
-            // Only the polygons of ove1 are cleared, so markers and the preview line stay on the
-            // map.
+            // The polygons of ove1 are cleared here; markers and the preview line are cleared
+            // below together with the points.
             if (gMapaCrearPoligono.Overlays.Count > 0)
                 gMapaCrearPoligono.Overlays[0].Polygons.Clear();
 
-            // Points not yet stored with Generar Polígono are dropped here.
+            // Points not yet stored with Generar Polígono are dropped here, with their markers.
             PuntosPoligonosDouble.Clear();
+            ove1.Markers.Clear();
+            ove1.Routes.Clear();
             ListaPoligonos.Clear();
 
             // The list is rebuilt from the checked types, so it holds only polygons that are drawn
