@@ -622,7 +622,7 @@ namespace SistemaLealtad
                     frmModificarPromocion pForma = new frmModificarPromocion(psConnection, PromocionID );
                     if (pForma.ShowDialog() == DialogResult.OK)
                     {
-                        CargarPromocion(Convert.ToInt32(txtPromocionID.Value));
+                        CargarPromocion(PromocionID);
                     }
                     break;
 
