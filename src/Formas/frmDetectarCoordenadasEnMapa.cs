@@ -153,7 +153,8 @@ namespace SistemaLealtad.Formas
             this.cmdDibujarTalleres_Click(this, new EventArgs());
 
             // The fit happens after drawing, so it takes in the nearby business markers too.
-            gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
+            if (pLatitud != 0 || pLongitud != 0)
+                gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
 
             return true;
         }
@@ -177,7 +178,8 @@ namespace SistemaLealtad.Formas
             }
 
             // The fit happens before drawing, so it covers only the green marker.
-            gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
+            if (pLatitud != 0 || pLongitud != 0)
+                gMapControl1.ZoomAndCenterMarkers(overlay1.Id);
 
             this.cmdDibujarTalleres_Click(this, new EventArgs());
 
