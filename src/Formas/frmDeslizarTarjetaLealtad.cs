@@ -238,9 +238,6 @@ namespace SistemaLealtad.Formas
 
         private void frmDeslizarTarjeta_Load(object sender, EventArgs e)
         {
-            // bgwErrorLectura shows lblError from its thread: the label's window is made here, on
-            // the form's thread, which paints it (made on the worker it stayed a blank box).
-            IntPtr hError = lblError.Handle;
             // The port and its handlers are set up only in reader mode; FormClosing checks the
             // same flag before closing the port.
             if (Lector_En_Modo_Teclado == false)
@@ -281,26 +278,32 @@ namespace SistemaLealtad.Formas
 
         private void bgwErrorLectura_DoWork(object sender, DoWorkEventArgs e)
         {
-            lblError.Visible = true;
-            lblError.Text = e.Argument.ToString();
+            Invoke((MethodInvoker)delegate
+            {
+                lblError.Visible = true;
+                lblError.Text = e.Argument.ToString();
+            });
             // Even steps show white on red and odd steps red on white, so the last step (i = 9)
             // leaves red on white before the label is hidden.
             for (int i = 0; i < 10; i++)
             {
-                if (i % 2 == 0)
+                Invoke((MethodInvoker)delegate
                 {
-                    lblError.Appearance.BackColor = Color.Red;
-                    lblError.Appearance.ForeColor = Color.White;
-                }
-                else
-                {
-                    lblError.Appearance.BackColor = Color.White;
-                    lblError.Appearance.ForeColor = Color.Red;
-                }
+                    if (i % 2 == 0)
+                    {
+                        lblError.Appearance.BackColor = Color.Red;
+                        lblError.Appearance.ForeColor = Color.White;
+                    }
+                    else
+                    {
+                        lblError.Appearance.BackColor = Color.White;
+                        lblError.Appearance.ForeColor = Color.Red;
+                    }
+                });
                 System.Threading.Thread.Sleep(300);
             }
 
-            lblError.Visible = false;
+            Invoke((MethodInvoker)delegate { lblError.Visible = false; });
         }
     }
 }

@@ -32,8 +32,8 @@ namespace SistemaLealtad.LectorTarjetaCliente
         public frmLectorTarjetaCliente(PgSqlConnection pConnection)
         {
             InitializeComponent();
-            // bgwErrorLectura_DoWork sets lblError from its worker thread. It depends on this
-            // check being off to avoid an InvalidOperationException.
+            // This check stays off to avoid an InvalidOperationException for cross-thread control
+            // calls.
             CheckForIllegalCrossThreadCalls = false;
 
             //-----------------------------------------
@@ -206,9 +206,6 @@ namespace SistemaLealtad.LectorTarjetaCliente
 
         private void frmDeslizarTarjeta_Load(object sender, EventArgs e)
         {
-            // bgwErrorLectura shows lblError from its thread: the label's window is made here, on
-            // the form's thread, which paints it (made on the worker it stayed a blank box).
-            IntPtr hError = lblError.Handle;
             this.txtNumeroTarjeta.Value = DBNull.Value;
             this.txtNumeroTarjeta.SelectAll();
             this.txtNumeroTarjeta.Focus();
@@ -273,27 +270,33 @@ namespace SistemaLealtad.LectorTarjetaCliente
 
         private void bgwErrorLectura_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.lblError.Visible = true;
-            this.lblError.Text = e.Argument.ToString();
+            Invoke((MethodInvoker)delegate
+            {
+                this.lblError.Visible = true;
+                this.lblError.Text = e.Argument.ToString();
+            });
             // The loop runs 10 steps of 300 ms, about 3 s of alternating colours, and then the
             // label is hidden.
             for (int x = 0; x < 10; x++)
             {
-                if (x % 2 == 0)
+                Invoke((MethodInvoker)delegate
                 {
-                    this.lblError.Appearance.BackColor = Color.Crimson;
-                    this.lblError.Appearance.ForeColor = Color.White;
-                }
-                else
-                {
-                    this.lblError.Appearance.BackColor = Color.White;
-                    this.lblError.Appearance.ForeColor = Color.Crimson;
-                }
+                    if (x % 2 == 0)
+                    {
+                        this.lblError.Appearance.BackColor = Color.Crimson;
+                        this.lblError.Appearance.ForeColor = Color.White;
+                    }
+                    else
+                    {
+                        this.lblError.Appearance.BackColor = Color.White;
+                        this.lblError.Appearance.ForeColor = Color.Crimson;
+                    }
+                });
 
                 Thread.Sleep(300);
             }
 
-            this.lblError.Visible = false;
+            Invoke((MethodInvoker)delegate { this.lblError.Visible = false; });
         }
 
         private void ultraPictureBox1_Click(object sender, EventArgs e)
