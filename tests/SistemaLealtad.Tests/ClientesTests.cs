@@ -74,6 +74,9 @@ namespace SistemaLealtad.Tests
                 Assert.Contains("inhabilitado", error.Text);
                 Deslizar(forma, exclusivo.ToString());
                 Assert.Contains("Debe pasar una tarjeta de cliente experto.", Bd.Campo<ErrorProvider>(forma, "errorProvider1").GetError(Bd.Campo<Control>(forma, "txtNumeroTarjeta")));
+                // A number past the int range is an unknown card, not an overflow.
+                Deslizar(forma, "98765432101");
+                Assert.Equal(-1, forma.ClienteID_Encontrado);
                 forma.Close();
             }
         }
@@ -87,6 +90,10 @@ namespace SistemaLealtad.Tests
                 var forma = new frmDetectarClienteTarjeta(c);
                 forma.Show();
                 Assert.DoesNotContain("Cliente", forma.Text);
+                Deslizar(forma, "98765432101");
+                Control error = Bd.Campo<Control>(forma, "lblError");
+                for (int i = 0; i < 100 && !error.Text.Contains("No pudo"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Equal("No pudo ser recuperado el cliente de la tarjeta.", error.Text);
                 Deslizar(forma, tarjeta.ToString());
                 Assert.Equal(id, forma.ClienteID_Encontrado);
                 Assert.EndsWith(" - Cliente Experto.", forma.Text);

@@ -51,6 +51,16 @@ namespace SistemaLealtad.Tests
                 Bd.Mensajes.Clear();
                 Bd.Invocar(forma, "CargarPromocion", -5);
                 Assert.Contains("Error: No se pudo recuperar la promoción No. -5", Bd.Mensajes);
+
+                // Modificar on another row than the one shown shows that row's promotion, changed.
+                Bd.Invocar(forma, "CargarPromocion", id);
+                int otra = Promo(cn, 1, suc, true, "select 'A1'");
+                Bd.Invocar(forma, "CargarDetallePromociones");
+                var fila = Bd.Campo<UltraGrid>(forma, "grdPromociones").Rows.Cast<UltraGridRow>().First(r => Convert.ToInt32(r.Cells["promocionid"].Value) == otra);
+                Bd.Respuesta = DialogResult.Yes;
+                Bd.ConVentanas(() => Bd.Invocar(forma, "grdPromociones_ClickCellButton", forma, new CellEventArgs(fila.Cells["modificar"])),
+                    v => { Bd.Campo<UltraTextEditor>(v, "txtDescripcion").Value = "OTRA " + suc; Bd.Invocar(v, "cmdGuardar_Click", v, EventArgs.Empty); });
+                Assert.Equal("OTRA " + suc, Bd.Campo<UltraTextEditor>(forma, "txtDescripcion").Value);
                 forma.Close();
             }
         }
@@ -162,6 +172,13 @@ namespace SistemaLealtad.Tests
 
                 Bd.Mensajes.Clear();
                 dialogo.txtDetalleQuery.Value = "delete from lealtad.promociones";
+                Bd.Invocar(dialogo, "cmdAceptar_Click", dialogo, EventArgs.Empty);
+                Assert.Equal(new[] { "Error: Solo se pueden ejecutar sentencias SELECT." }, Bd.Mensajes);
+                Assert.NotEqual(DialogResult.OK, dialogo.DialogResult);
+
+                // A SELECT followed by another statement is refused too.
+                Bd.Mensajes.Clear();
+                dialogo.txtDetalleQuery.Value = "select 'X'; select 'Y'";
                 Bd.Invocar(dialogo, "cmdAceptar_Click", dialogo, EventArgs.Empty);
                 Assert.Equal(new[] { "Error: Solo se pueden ejecutar sentencias SELECT." }, Bd.Mensajes);
                 Assert.NotEqual(DialogResult.OK, dialogo.DialogResult);
