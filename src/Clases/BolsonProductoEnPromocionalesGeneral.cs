@@ -65,8 +65,7 @@ namespace SistemaLealtad.Clases
                 Promocion promocion_actual = new Promocion(psConnection);
                 promocion_actual.RecuperarRegistro(codigo_promocion);
 
-                DateTime HoyTime = Galnelin.Core.Tools.Now(psConnection);
-                DateTime hoy = HoyTime.Date;
+                DateTime hoy = Galnelin.Core.Tools.Now(psConnection).Date;
 
                 PgSqlDataReader ResultReader = cmd.ExecuteReader();
                 

@@ -43,11 +43,10 @@ namespace SistemaLealtad.Controles
             // Cleared first so TarjetaIDLeida never holds the previous card's number while the new
             // one is being processed.
             TarjetaIDLeida = "";
-            object data_leida = QuitarCaracterEspeciales(this.axUSBHID1.CardData.ToString().Trim());
-            TarjetaIDLeida = data_leida.ToString();
+            TarjetaIDLeida = QuitarCaracterEspeciales(this.axUSBHID1.CardData.ToString().Trim());
 
             if (this.OnLecturaTarjeta != null) //let EventConsumers know we have changed something
-                this.OnLecturaTarjeta((object)TarjetaIDLeida, new EventArgs());
+                this.OnLecturaTarjeta(TarjetaIDLeida, new EventArgs());
         }
 
         /// <summary>
@@ -104,7 +103,7 @@ namespace SistemaLealtad.Controles
             // A failed read clears the last number, so TarjetaIDLeida is empty after an error.
             TarjetaIDLeida = "";
             if (this.OnErrordeLectura != null) //let EventConsumers know we have changed something
-                this.OnErrordeLectura((object)"Error al leer la tarjeta, vuelva a intentarlo.", new EventArgs());
+                this.OnErrordeLectura("Error al leer la tarjeta, vuelva a intentarlo.", new EventArgs());
         }
 
       

@@ -270,7 +270,7 @@ namespace SistemaLealtad.Formas
                     // whatever the hour editors show.
                     if (TipoPromo == Tipos_Promociones_Mercadeo.Promocion_Compre_X_Unidades_Lleve_Z)
                     {
-                      if (!string.IsNullOrEmpty(txtHoraInicio.Text.ToString())
+                      if (!string.IsNullOrEmpty(txtHoraInicio.Text)
                             && (txtHoraInicio.Value != null)
                             && (txtHoraInicio.Value != DBNull.Value)
                           )
@@ -279,7 +279,7 @@ namespace SistemaLealtad.Formas
                         Hora_Inicio = ((DateTime)txtHoraInicio.Value).TimeOfDay;
                         HorarioValido = true;
                       }
-                      if (!string.IsNullOrEmpty(txtHoraFin.Text.ToString())
+                      if (!string.IsNullOrEmpty(txtHoraFin.Text)
                             && (txtHoraFin.Value != null)
                             && (txtHoraFin.Value != DBNull.Value)
                             )

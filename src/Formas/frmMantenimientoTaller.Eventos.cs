@@ -590,8 +590,7 @@ namespace SistemaLealtad.Formas
 		/// </summary>
 		private void OnKeyDownFunction(KeyEventArgs key_pressed)
 		{
-			Keys nKeyCode = key_pressed.KeyCode;
-			switch (nKeyCode) {
+			switch (key_pressed.KeyCode) {
 				case Keys.F8:
 					this.cmdNuevo_Click(this, key_pressed);
 					break;

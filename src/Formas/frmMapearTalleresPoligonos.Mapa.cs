@@ -306,8 +306,8 @@ namespace SistemaLealtad.Formas
         {
             // These boxes track the last pointer position over the map. The polygon click handler
             // reads them back to centre the detail map on the point that was clicked.
-            this.txtLongitud.Value = (object)this.gMapControl1.FromLocalToLatLng(e.X, e.Y).Lng;
-            this.txtLatitud.Value = (object)this.gMapControl1.FromLocalToLatLng(e.X, e.Y).Lat;
+            this.txtLongitud.Value = this.gMapControl1.FromLocalToLatLng(e.X, e.Y).Lng;
+            this.txtLatitud.Value = this.gMapControl1.FromLocalToLatLng(e.X, e.Y).Lat;
         }
 
 
@@ -349,10 +349,10 @@ namespace SistemaLealtad.Formas
                         {
                             // The outline is loaded by zone id. The drawing call empties this
                             // list, so the clear further down finds it already empty.
-                            ArrayList A = CargarPuntosDePoligono(Convert.ToInt32(POL.id));
+                            ArrayList A = CargarPuntosDePoligono(POL.id);
                             // This also clears the detail overlay's markers. Every marker added
                             // below therefore lands at an index equal to the counter i.
-                            TrazarPoligonoDetalle(POL.nombre.ToString(), A);
+                            TrazarPoligonoDetalle(POL.nombre, A);
                             // The zone id is kept so the parameterised query below and later
                             // actions refer to the zone shown in detail.
                             PoligonoEnDetalle = POL.id;

@@ -68,8 +68,7 @@ namespace SistemaLealtad.Formas
                 idColonia = Convert.ToInt32(cmdCountColoniaIntersec.ExecuteScalar());
                 #endregion
 
-                ArrayList cargarPuntos = CargarPuntosDePoligono(Convert.ToInt32
-                    (polys.id));
+                ArrayList cargarPuntos = CargarPuntosDePoligono(polys.id);
 
                 List<PointLatLng> points = new List<PointLatLng>();
                 foreach (PoligonosMapLatLon item in cargarPuntos)
@@ -101,8 +100,8 @@ namespace SistemaLealtad.Formas
                     int indice = 0;
                     foreach (PoligonosMapLatLon latLng in cargarPuntos)
                     {
-                        polyX[indice] = (float)(float)latLng.latitud;
-                        polyY[indice] = (float)(float)latLng.longitud;
+                        polyX[indice] = (float)latLng.latitud;
+                        polyY[indice] = (float)latLng.longitud;
                         indice++;
                     }
 
@@ -110,7 +109,7 @@ namespace SistemaLealtad.Formas
                     // passed in the same order.
                     if (pointInPolygon(idColonia, polyX, polyY, (float)item.latitud, (float)item.longitud))
                     {
-                        Overlay1.Markers.Add(new GMarkerGoogle(new GMap.NET.PointLatLng((double)item.latitud, (double)item.longitud), GMarkerGoogleType.red_dot));
+                        Overlay1.Markers.Add(new GMarkerGoogle(new GMap.NET.PointLatLng(item.latitud, item.longitud), GMarkerGoogleType.red_dot));
 
 
                         // Each update gets its own transaction. A failure rolls back only that

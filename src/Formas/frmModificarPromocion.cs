@@ -485,7 +485,7 @@ namespace SistemaLealtad.Formas
         /// </summary>
         private void cmdEditarQUuery_Click(object sender, EventArgs e)
         {
-            frmModificarQuery frmmodificarquery = new frmModificarQuery(psConnection, Convert.ToInt32(txtPromocionID.Value), txtCodigoProductoQuery.Text.ToString());
+            frmModificarQuery frmmodificarquery = new frmModificarQuery(psConnection, Convert.ToInt32(txtPromocionID.Value), txtCodigoProductoQuery.Text);
             if (frmmodificarquery.ShowDialog() == DialogResult.OK)
             {
                 txtCodigoProductoQuery.Value = NormalizarCaracteresDeQuery(frmmodificarquery.txtDetalleQuery.Value.ToString().Trim());
