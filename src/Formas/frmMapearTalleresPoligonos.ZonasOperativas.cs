@@ -34,7 +34,7 @@ namespace SistemaLealtad.Formas
             ArrayList EstablecimientoCoordenadas = new ArrayList();
 
             //Lista Talleres
-            PgSqlDataReader cmd = new PgSqlCommand(@"SELECT 
+            PgSqlDataReader lector = new PgSqlCommand(@"SELECT 
                                     tallerid,
                                     latitud,
                                     longitud,
@@ -42,30 +42,30 @@ namespace SistemaLealtad.Formas
                             FROM lealtad.talleres lt
                             where lt.poligono_id is null", psConnection).ExecuteReader();
             EstablecimientoCoordenadas.Clear();
-            while (cmd.Read())
+            while (lector.Read())
             {
                 EstablecimientoCoordenadasPoligono tallerCoordenadas = new EstablecimientoCoordenadasPoligono(psConnection);
-                tallerCoordenadas.tallerid = cmd.GetInt32(0);
-                tallerCoordenadas.latitud = cmd.GetDouble(1);
-                tallerCoordenadas.longitud = cmd.GetDouble(2);
+                tallerCoordenadas.tallerid = lector.GetInt32(0);
+                tallerCoordenadas.latitud = lector.GetDouble(1);
+                tallerCoordenadas.longitud = lector.GetDouble(2);
                 // The query only returns rows whose poligono_id is null, so this is always 0 here.
-                tallerCoordenadas.poligono_id = cmd.IsDBNull(3) ? 0 : cmd.GetInt32(3);
+                tallerCoordenadas.poligono_id = lector.IsDBNull(3) ? 0 : lector.GetInt32(3);
                 EstablecimientoCoordenadas.Add(tallerCoordenadas);
             }
-            cmd.Close();
+            lector.Close();
 
             //lista poligonos
             foreach (PoligonoPropertys polys in ListaPoligonos)
             {
-                int idColonia = 0;
+                int cantidadPuntos = 0;
 
                 #region "Count"
 
-                PgSqlCommand cmdCountColoniaIntersec = new PgSqlCommand(@"SELECT count(id_colonia)
+                PgSqlCommand cmdContarPuntos = new PgSqlCommand(@"SELECT count(id_colonia)
                                 FROM poligonos.perimetros p
                                 where p.id_colonia = :id", psConnection);
-                cmdCountColoniaIntersec.Parameters.Add("id", PgSqlType.Int).Value = polys.id;
-                idColonia = Convert.ToInt32(cmdCountColoniaIntersec.ExecuteScalar());
+                cmdContarPuntos.Parameters.Add("id", PgSqlType.Int).Value = polys.id;
+                cantidadPuntos = Convert.ToInt32(cmdContarPuntos.ExecuteScalar());
                 #endregion
 
                 ArrayList cargarPuntos = CargarPuntosDePoligono(polys.id);
@@ -93,8 +93,8 @@ namespace SistemaLealtad.Formas
                     // Both arrays are sized by the perimeter row count. The loop below fills one
                     // slot per loaded point, so that count must equal the number of points
                     // CargarPuntosDePoligono returns.
-                    float[] polyX = new float[idColonia];
-                    float[] polyY = new float[idColonia];
+                    float[] polyX = new float[cantidadPuntos];
+                    float[] polyY = new float[cantidadPuntos];
 
 
                     int indice = 0;
@@ -107,7 +107,7 @@ namespace SistemaLealtad.Formas
 
                     // The arrays hold latitude in X and longitude in Y, so the tested point is
                     // passed in the same order.
-                    if (pointInPolygon(idColonia, polyX, polyY, (float)item.latitud, (float)item.longitud))
+                    if (pointInPolygon(cantidadPuntos, polyX, polyY, (float)item.latitud, (float)item.longitud))
                     {
                         Overlay1.Markers.Add(new GMarkerGoogle(new GMap.NET.PointLatLng(item.latitud, item.longitud), GMarkerGoogleType.red_dot));
 
