@@ -49,7 +49,7 @@ namespace SistemaLealtad.Tests
                 object colonia = Bd.Escalar(c, "insert into lealtad.direcciones_ciudades_barrios_colonias (nombre_colonia, sectorid, ciudadid) values (:p0, :p1::int, :p2::int) returning coloniaid", Id, sector[0].ToString(), sector[1].ToString());
                 Taller(c, Id + " BODEGA", 1, Lat, Lon, colonia);
                 // More types than the grid shows whole: the last one is shown in part.
-                Taller(c, Id + " T9", TalleresTests.Tipo(c), Lat, Lon, colonia);
+                Taller(c, Id + " TL", TalleresTests.Tipo(c), Lat, Lon, colonia);
                 Bd.Escalar(c, "insert into public.localidades (sucursal, descripcion, latitud, longitud) values (:p1, :p0, 15.5, -88)", Id, Id.Substring(0, 10));
                 var forma = new frmMapearTalleres(c);
                 var tipos = Bd.Campo<Datasets.dsMapas>(forma, "dsMapas1").establecimiento;
@@ -72,7 +72,7 @@ namespace SistemaLealtad.Tests
                         Bd.Invocar(forma, "ultraButton2_Click", forma, EventArgs.Empty);
                         var textos = Textos(forma.gMapControl1);
                         Assert.Contains(Id + " BODEGA", textos);
-                        Assert.DoesNotContain(Id + " T9", textos);
+                        Assert.DoesNotContain(Id + " TL", textos);
                         Assert.Contains("GALNELIN - " + Id, textos);
                     });
             }

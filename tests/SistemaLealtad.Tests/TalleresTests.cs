@@ -24,8 +24,8 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int[] g = Geografia(c, "T9G" + n);
-                int cat = Convert.ToInt32(Bd.Escalar(c, "insert into lealtad.talleres_categorias (descripcion) values (:p0) returning categoria_id", "T9 CAT " + n));
+                int[] g = Geografia(c, "TLG" + n);
+                int cat = Convert.ToInt32(Bd.Escalar(c, "insert into lealtad.talleres_categorias (descripcion) values (:p0) returning categoria_id", "TL CAT " + n));
                 Tipo(c); // before the form loads its types
                 using (var f = Forma(c))
                 {
@@ -33,12 +33,12 @@ namespace SistemaLealtad.Tests
                     Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
                     Assert.Contains("Error: Debe ingresar el nombre del taller.", Bd.Mensajes);
 
-                    f.txtNombreTaller.Value = "T9 NUEVO " + n;
+                    f.txtNombreTaller.Value = "TL NUEVO " + n;
                     Bd.Campo<UltraCombo>(f, "cmbPais").Value = g[0];
                     Bd.Campo<UltraCombo>(f, "cmbDepartamento").Value = g[1];
                     Bd.Campo<UltraCombo>(f, "cmbCiudad").Value = g[2];
                     Bd.Campo<UltraCombo>(f, "cmbBarrioColonia").Value = g[3];
-                    Assert.Equal("T9G" + n + " SECTOR", Bd.Campo<UltraTextEditor>(f, "txtSector").Value);
+                    Assert.Equal("TLG" + n + " SECTOR", Bd.Campo<UltraTextEditor>(f, "txtSector").Value);
                     // ... and then a colonia typed that is not in the list: it goes as the city's NO DEFINIDA one.
                     Bd.Campo<UltraCombo>(f, "cmbBarrioColonia").Value = "COLONIA NUEVA " + n;
                     Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
@@ -51,27 +51,27 @@ namespace SistemaLealtad.Tests
                     string id = Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value.ToString();
                     string sql = "select concat_ws('|', nombretaller, ciudadid, coloniaid, colonia_digitada, tipo_establecimiento, categoria_id, direccion_calle1, latitud::float8, longitud::float8) from lealtad.talleres where tallerid = :p0::int";
                     object noDefinida = Bd.Escalar(c, "select lealtad.ft_recupera_id_colonia_no_definida(:p0::int)", g[2].ToString());
-                    Assert.Equal(string.Join("|", "T9 NUEVO " + n, g[2], noDefinida, "COLONIA NUEVA " + n, Tipo(c), cat, "EDIFICIO 9", "15.5011166", "-88.0188091"), Bd.Escalar(c, sql, id));
+                    Assert.Equal(string.Join("|", "TL NUEVO " + n, g[2], noDefinida, "COLONIA NUEVA " + n, Tipo(c), cat, "EDIFICIO 9", "15.5011166", "-88.0188091"), Bd.Escalar(c, sql, id));
                     // The saved workshop is loaded again: the typed text is shown, and kept by the next save.
                     Assert.Equal("COLONIA NUEVA " + n, Bd.Campo<UltraCombo>(f, "cmbBarrioColonia").Text);
 
-                    f.txtNombreTaller.Value = "T9 MODIFICADO " + n;
+                    f.txtNombreTaller.Value = "TL MODIFICADO " + n;
                     Bd.ConVentanas(() => Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty), Cancelar, Cancelar, Cancelar, Cancelar);
-                    Assert.Equal("T9 MODIFICADO " + n + "|COLONIA NUEVA " + n, Bd.Escalar(c, "select concat_ws('|', nombretaller, colonia_digitada) from lealtad.talleres where tallerid = :p0::int", id));
+                    Assert.Equal("TL MODIFICADO " + n + "|COLONIA NUEVA " + n, Bd.Escalar(c, "select concat_ws('|', nombretaller, colonia_digitada) from lealtad.talleres where tallerid = :p0::int", id));
                     // Nuevo (after the update) leaves a blank workshop, the building text too.
                     Assert.Equal(DBNull.Value, Bd.Campo<UltraTextEditor>(f, "txtDireccion1").Value);
                     // ... and no establishment type: saving it asks for one.
-                    f.txtNombreTaller.Value = "T9 SIN TIPO " + n;
+                    f.txtNombreTaller.Value = "TL SIN TIPO " + n;
                     Bd.Mensajes.Clear();
                     Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
                     Assert.Equal("Error: !Debe seleccionar el tipo de establecimiento!", Bd.Mensajes.Single());
                     // Outside the form too the typed colonia stands in NO DEFINIDA's place: the search finds it by it, the addresses show it.
                     object colonia = null;
                     Bd.ConVentanas(() => Bd.Invocar(f, "cmdBuscar_Click", f, EventArgs.Empty), d => { Elegir(d, "colonia nueva " + n); colonia = Bd.Campo<UltraGrid>(d, "grdDetalle").Rows[0].Cells["colonia"].Value; });
-                    Assert.Equal("T9 MODIFICADO " + n + "|COLONIA NUEVA " + n, f.txtNombreTaller.Value + "|" + colonia);
+                    Assert.Equal("TL MODIFICADO " + n + "|COLONIA NUEVA " + n, f.txtNombreTaller.Value + "|" + colonia);
                     var taller = new Core.Lealtad.Clases.TallerClienteExperto(c);
                     taller.RecuperarRegistro(Convert.ToInt32(id));
-                    Assert.Equal("EDIFICIO 9, COLONIA NUEVA " + n + ", T9G" + n + ", T9G" + n, taller.DireccionCompleta);
+                    Assert.Equal("EDIFICIO 9, COLONIA NUEVA " + n + ", TLG" + n + ", TLG" + n, taller.DireccionCompleta);
                     Assert.Equal("COLONIA NUEVA " + n, Bd.Escalar(c, "select lealtad.sp_devuelve_direccion_taller_lealtad_abreviada(:p0::int)", id));
                 }
             }
@@ -82,16 +82,16 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int a = Taller(c, "T9 CODIGO " + n), b = Taller(c, "T9 BUSCADO " + n);
+                int a = Taller(c, "TL CODIGO " + n), b = Taller(c, "TL BUSCADO " + n);
                 using (var f = Forma(c))
                 {
                     Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = a;
                     Bd.Invocar(f, "txtCodigoTaller_Validating", f, new CancelEventArgs());
-                    Assert.Equal("T9 CODIGO " + n, f.txtNombreTaller.Value);
+                    Assert.Equal("TL CODIGO " + n, f.txtNombreTaller.Value);
                     Assert.Equal(Tipo(c), Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value);
 
-                    Bd.ConVentanas(() => Bd.Invocar(f, "cmdBuscar_Click", f, EventArgs.Empty), d => Elegir(d, "T9 BUSCADO " + n));
-                    Assert.Equal("T9 BUSCADO " + n, f.txtNombreTaller.Value);
+                    Bd.ConVentanas(() => Bd.Invocar(f, "cmdBuscar_Click", f, EventArgs.Empty), d => Elegir(d, "TL BUSCADO " + n));
+                    Assert.Equal("TL BUSCADO " + n, f.txtNombreTaller.Value);
                     Assert.Equal(b, Convert.ToInt32(Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value));
                 }
             }
@@ -102,14 +102,14 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int t = Taller(c, "T9 DEL EXPERTO " + n);
+                int t = Taller(c, "TL DEL EXPERTO " + n);
                 int tarjeta;
                 int cliente = Cliente(c, 30, out tarjeta);
                 Miembro(c, t, cliente);
                 using (var f = Forma(c))
                 {
                     Bd.ConVentanas(() => Bd.Invocar(f, "cmdNuevo_Click", f, EventArgs.Empty), d => Deslizar(d, tarjeta));
-                    Assert.Equal("T9 DEL EXPERTO " + n, f.txtNombreTaller.Value);
+                    Assert.Equal("TL DEL EXPERTO " + n, f.txtNombreTaller.Value);
                     Assert.Equal(System.Drawing.Color.Yellow, Fila(Bd.Campo<UltraGrid>(f, "grdMiembros"), cliente).Appearance.BackColor);
 
                     Bd.ConVentanas(() => Bd.Invocar(f, "cmdNuevo_Click", f, EventArgs.Empty), Cancelar, d => Elegir(d, tarjeta.ToString()));
@@ -123,7 +123,7 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int t = Taller(c, "T9 TELEFONOS " + n);
+                int t = Taller(c, "TL TELEFONOS " + n);
                 using (var f = Cargada(c, t))
                 {
                     Bd.ConVentanas(() => Bd.Invocar(f, "cmdAgregarTelefono_Click", f, EventArgs.Empty), d => Telefono(d, "(+504)2222-3333", "FIJO"));
@@ -148,7 +148,7 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int t = Taller(c, "T9 MIEMBROS " + n);
+                int t = Taller(c, "TL MIEMBROS " + n);
                 int tarjeta, otra;
                 int uno = Cliente(c, 30, out otra), dos = Cliente(c, 30, out tarjeta);
                 using (var f = Cargada(c, t))
@@ -172,7 +172,7 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int a = Taller(c, "T9 ORIGEN " + n), b = Taller(c, "T9 DESTINO " + n), d = Taller(c, "T9 TERCERO " + n);
+                int a = Taller(c, "TL ORIGEN " + n), b = Taller(c, "TL DESTINO " + n), d = Taller(c, "TL TERCERO " + n);
                 int tarjeta;
                 int cliente = Cliente(c, 30, out tarjeta);
                 Miembro(c, a, cliente);
@@ -184,7 +184,7 @@ namespace SistemaLealtad.Tests
                     Assert.Contains("Error: Esta queriendo asociar el cliente experto al mismo taller.", Bd.Mensajes);
 
                     UltraGrid grd = Bd.Campo<UltraGrid>(f, "grdMiembros");
-                    Bd.ConVentanas(() => Bd.Invocar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, cliente).Cells["cambiar_taller"])), x => Elegir(x, "T9 DESTINO " + n));
+                    Bd.ConVentanas(() => Bd.Invocar(f, "grdMiembros_ClickCellButton", grd, new CellEventArgs(Fila(grd, cliente).Cells["cambiar_taller"])), x => Elegir(x, "TL DESTINO " + n));
                     Assert.Equal(b, Convert.ToInt32(Bd.Escalar(c, sql, cliente.ToString())));
                     Assert.Equal(0, grd.Rows.Count);
                 }
@@ -202,7 +202,7 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int t = Taller(c, "T9 PUNTOS " + n);
+                int t = Taller(c, "TL PUNTOS " + n);
                 int tarjeta;
                 int viejo = Cliente(c, 30, out tarjeta), nuevo = Cliente(c, 0, out tarjeta);
                 Miembro(c, t, viejo);
@@ -238,9 +238,9 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int t = Taller(c, "T9 CREDITO " + n);
-                string cuenta = "T9C" + n;
-                Bd.Escalar(c, "insert into lealtad.cuentas_credito (cuenta, nombre_comercial) values (:p0, 'T9 CUENTA')", cuenta);
+                int t = Taller(c, "TL CREDITO " + n);
+                string cuenta = "TLC" + n;
+                Bd.Escalar(c, "insert into lealtad.cuentas_credito (cuenta, nombre_comercial) values (:p0, 'TL CUENTA')", cuenta);
                 string sql = "select count(*) from lealtad.talleres_cuentas_credito where cuenta = :p0";
                 using (var f = Cargada(c, t))
                 {
@@ -262,16 +262,16 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int[] g = Geografia(c, "T9X" + n);
+                int[] g = Geografia(c, "TLX" + n);
                 var tmp = new ClienteTMP(c, Program.Sucursal)
                 {
-                    tipo_cliente = 2, tarjetaid = Tarjeta(), nombres = "T9 NUEVO", apellido1 = "EXPERTO", apellido2 = n,
-                    cedula = "T9-" + n, genero = 'M', fecha_nacimiento = new DateTime(1990, 1, 2), correo_electronico = "", CodigoPublicoAfiliador = "",
-                    ColoniaID = g[3], empresa_taller = "T9 TALLER DEL EXPERTO " + n
+                    tipo_cliente = 2, tarjetaid = Tarjeta(), nombres = "TL NUEVO", apellido1 = "EXPERTO", apellido2 = n,
+                    cedula = "TL-" + n, genero = 'M', fecha_nacimiento = new DateTime(1990, 1, 2), correo_electronico = "", CodigoPublicoAfiliador = "",
+                    ColoniaID = g[3], empresa_taller = "TL TALLER DEL EXPERTO " + n
                 };
                 var f = new frmMantenimientoTaller(c, Program.Sucursal, tmp);
                 Esperar(f);
-                f.txtNombreTaller.Value = "T9 TALLER DEL EXPERTO " + n;
+                f.txtNombreTaller.Value = "TL TALLER DEL EXPERTO " + n;
                 Bd.Campo<UltraCombo>(f, "cmbPais").Value = g[0];
                 Bd.Campo<UltraCombo>(f, "cmbDepartamento").Value = g[1];
                 Bd.Campo<UltraCombo>(f, "cmbCiudad").Value = g[2];
@@ -279,9 +279,9 @@ namespace SistemaLealtad.Tests
                 Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
                 Bd.ConVentanas(() => Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty), v => v.DialogResult = DialogResult.OK);
                 Assert.Equal(DialogResult.OK, f.DialogResult);
-                Assert.Equal("T9 TALLER DEL EXPERTO " + n, Bd.Escalar(c, @"select t.nombretaller from lealtad.clientes cl
+                Assert.Equal("TL TALLER DEL EXPERTO " + n, Bd.Escalar(c, @"select t.nombretaller from lealtad.clientes cl
                     join lealtad.talleres_miembros m on m.cliente_experto_id = cl.clienteid join lealtad.talleres t on t.tallerid = m.tallerid
-                    where cl.cedula = :p0", "T9-" + n));
+                    where cl.cedula = :p0", "TL-" + n));
                 f.Dispose();
             }
         }
@@ -292,7 +292,7 @@ namespace SistemaLealtad.Tests
         {
             using (var c = Bd.Conexion())
             {
-                int t = Taller(c, "T9 TICKET " + n);
+                int t = Taller(c, "TL TICKET " + n);
                 int tarjeta;
                 int cliente = Cliente(c, 30, out tarjeta);
                 Miembro(c, t, cliente);
@@ -304,7 +304,7 @@ namespace SistemaLealtad.Tests
                 var f = new frmMantenimientoTaller(c, Program.Sucursal, ticket);
                 Esperar(f);
                 Bd.Invocar(f, "cmdNuevo_Click", f, EventArgs.Empty);
-                Assert.Equal("T9 TICKET " + n, f.txtNombreTaller.Value);
+                Assert.Equal("TL TICKET " + n, f.txtNombreTaller.Value);
                 Assert.Equal(System.Drawing.Color.Yellow, Fila(Bd.Campo<UltraGrid>(f, "grdMiembros"), cliente).Appearance.BackColor);
                 Bd.Campo<UltraCombo>(f, "cmbTipoEstablecimiento_").Value = Tipo(c);
                 Bd.Invocar(f, "cmdGuardar_Click", f, EventArgs.Empty);
@@ -392,7 +392,7 @@ namespace SistemaLealtad.Tests
 
         internal static int Tipo(PgSqlConnection c)
         {
-            Bd.Escalar(c, "insert into lealtad.talleres_tipo_establecimiento values (909, 'T9 TALLER', 909) on conflict do nothing");
+            Bd.Escalar(c, "insert into lealtad.talleres_tipo_establecimiento values (909, 'TL TALLER', 909) on conflict do nothing");
             return 909;
         }
 
@@ -408,7 +408,7 @@ namespace SistemaLealtad.Tests
         {
             pTarjeta = Tarjeta();
             return Convert.ToInt32(Bd.Escalar(c, @"insert into lealtad.clientes (tarjetaid, tipo_cliente, nombres, apellido1, cedula, fecha_nacimiento, fecha_hora_posteo)
-                values (:p0::int, 2, 'T9 EXPERTO', :p0, 'T9-' || :p0, '1980-01-02', now() - make_interval(days => :p1::int)) returning clienteid", pTarjeta.ToString(), pDias.ToString()));
+                values (:p0::int, 2, 'TL EXPERTO', :p0, 'TL-' || :p0, '1980-01-02', now() - make_interval(days => :p1::int)) returning clienteid", pTarjeta.ToString(), pDias.ToString()));
         }
 
         static void Miembro(PgSqlConnection c, int pTaller, int pCliente)
