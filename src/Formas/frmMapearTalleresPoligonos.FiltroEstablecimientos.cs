@@ -480,7 +480,10 @@ namespace SistemaLealtad.Formas
 
                         reader.Close();
 
-                        gMapDetallePoligono.Overlays.Add(DetallePolygonoOverlay);
+                        if (!gMapDetallePoligono.Overlays.Contains(DetallePolygonoOverlay))
+                        {
+                            gMapDetallePoligono.Overlays.Add(DetallePolygonoOverlay);
+                        }
 
                         gMapDetallePoligono.Zoom = 14;
 

@@ -438,7 +438,10 @@ namespace SistemaLealtad.Formas
                         // Attaching the overlay makes the markers visible. The zoom is fixed at 14
                         // and the map centre is not moved, so markers outside the current view
                         // need panning.
-                        gMapDetallePoligono.Overlays.Add(DetallePolygonoOverlay);
+                        if (!gMapDetallePoligono.Overlays.Contains(DetallePolygonoOverlay))
+                        {
+                            gMapDetallePoligono.Overlays.Add(DetallePolygonoOverlay);
+                        }
                         gMapDetallePoligono.Zoom = 14;
 
                         // This is the same table query without the type condition, so every
