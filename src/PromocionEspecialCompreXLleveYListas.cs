@@ -72,6 +72,7 @@ namespace SistemaLealtad
                     EsExcluyente = line.GetBoolean(9);
                     Recuperado = resultado = true;
                 }
+                line.Close();
             }
             catch (Exception ex)
             {

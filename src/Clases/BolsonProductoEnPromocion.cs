@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using Devart.Data.PostgreSql;
+using Core.Clases.CajaDialogo;
 
 namespace SistemaLealtad.Clases
 {
@@ -44,7 +45,7 @@ namespace SistemaLealtad.Clases
         /// Merges the promotions found for this branch, customer and code into the cache, then
         /// returns the cached entry for pCodigoProducto, or null when there is none. The pSucursal
         /// argument is used here, not the sSucursal field. Any exception during the query is
-        /// swallowed, and the cache is searched as it stands.
+        /// shown, and the cache is searched as it stands.
         /// </summary>
         public ProductoConfiguracionPromocion ProductoTienePromocion(string pCodigoProducto,int pClienteLealtad,string pSucursal)
         {
@@ -100,8 +101,9 @@ namespace SistemaLealtad.Clases
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CajaDialogo.Error("¡No se pudieron recuperar las promociones del producto!", ex);
             }
             #endregion
             // Codes are compared by exact string equality with no trimming or case folding, so "

@@ -214,7 +214,8 @@ namespace SistemaLealtad.Formas {
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             
 
-            if (frmMapa != null) {
+            // The map is ready once the worker that sets it up has finished.
+            if (frmMapa != null && !backgroundWorker1.IsBusy) {
 
                 
                 

@@ -427,7 +427,8 @@ namespace SistemaLealtad.Formas
 
 		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			if (frmMapa != null)
+			// The map is ready once the worker that sets it up has finished.
+			if (frmMapa != null && !backgroundWorker1.IsBusy)
 			{
 				// The workshop code takes precedence. No or zero coordinates with no workshop fall
 				// back to the branch location.

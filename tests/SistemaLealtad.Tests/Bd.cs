@@ -61,6 +61,15 @@ namespace SistemaLealtad.Tests
             Assert.Empty(pendientes);
         }
 
+        /// <summary>Runs pAccion; pVentana, if it is shown meanwhile, is closed at once.</summary>
+        public static void SinMostrar(Form pVentana, Action pAccion)
+        {
+            EventHandler cerrar = (s, e) => pVentana.Close();
+            pVentana.Shown += cerrar;
+            try { pAccion(); }
+            finally { pVentana.Shown -= cerrar; }
+        }
+
         /// <summary>
         /// Shows pForma as the program does, in a message loop of its own (keys reach it as typed),
         /// and gives it, one at a time, what a user would: each step once the window has handled

@@ -261,6 +261,13 @@ namespace SistemaLealtad.Tests
                 var producto = bolson.ProductoTienePromocion(codigo, 77, suc);
                 Assert.Equal(id, ((Promocion)producto.PromocionesAsociadas.Cast<Promocion>().Single()).PromocionID);
                 Assert.Single(bolson.ProductoTienePromocion(codigo, 77, suc).PromocionesAsociadas);
+
+                // A promotion whose customer list no longer runs: the error is shown.
+                string otro = Unico();
+                Promo(cn, 3, suc, false, "select '" + otro + "'", "select clienteid from lealtad.clientes_dados_de_baja");
+                Bd.Mensajes.Clear();
+                Assert.Null(bolson.ProductoTienePromocion(otro, 77, suc));
+                Assert.Contains(Bd.Mensajes, m => m.Contains("¡No se pudieron recuperar las promociones del producto!"));
             }
         }
 

@@ -27,6 +27,14 @@ namespace SistemaLealtad.Tests
                 int[] g = Geografia(c, "TLG" + n);
                 int cat = Convert.ToInt32(Bd.Escalar(c, "insert into lealtad.talleres_categorias (descripcion) values (:p0) returning categoria_id", "TL CAT " + n));
                 Tipo(c); // before the form loads its types
+                // While the map is still being set up, the coordinates link only asks to wait.
+                using (var f = new frmMantenimientoTaller(c, Program.Sucursal))
+                {
+                    Bd.Mensajes.Clear();
+                    Bd.SinMostrar(Bd.Campo<frmDetectarCoordenadasEnMapa>(f, "frmMapa"), () => Bd.Invocar(f, "linkLabel1_LinkClicked", f, null));
+                    Assert.Contains(Bd.Mensajes, m => m.StartsWith("Advertencia: Espere un momento"));
+                    Esperar(f);
+                }
                 using (var f = Forma(c))
                 {
                     Bd.Mensajes.Clear();
