@@ -61,6 +61,13 @@ namespace SistemaLealtad.Tests
             Assert.Empty(pendientes);
         }
 
+        /// <summary>Waits, handling messages, until the form's map worker (backgroundWorker1) has finished.</summary>
+        public static void Esperar(Form pForma)
+        {
+            var trabajador = Campo<System.ComponentModel.BackgroundWorker>(pForma, "backgroundWorker1");
+            while (trabajador.IsBusy) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
         /// <summary>Runs pAccion; pVentana, if it is shown meanwhile, is closed at once.</summary>
         public static void SinMostrar(Form pVentana, Action pAccion)
         {

@@ -24,13 +24,11 @@ namespace SistemaLealtad.Tests
                 values (:p0::int, :p1::int, 'CLI' || :p0, 'PRUEBA', :p2::boolean, '1980-05-01') returning clienteid", pTarjeta.ToString(), pTipo.ToString(), pActivo.ToString()));
         }
 
-        /// <summary>The consulta form sets up its map on a worker over the same connection: wait for it (pMientras runs first).</summary>
-        static frmMegaConsultaClientesLealtad Consulta(PgSqlConnection c, Action<frmMegaConsultaClientesLealtad> pMientras = null)
+        /// <summary>The consulta form sets up its map on a worker over the same connection: wait for it.</summary>
+        static frmMegaConsultaClientesLealtad Consulta(PgSqlConnection c)
         {
             var forma = new frmMegaConsultaClientesLealtad(c, Program.UsuarioActual, Program.Sucursal);
-            if (pMientras != null) pMientras(forma);
-            var trabajador = Bd.Campo<BackgroundWorker>(forma, "backgroundWorker1");
-            for (int i = 0; i < 60 && trabajador.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            Bd.Esperar(forma);
             return forma;
         }
 
@@ -229,13 +227,12 @@ namespace SistemaLealtad.Tests
                 int conTaller = Cliente(c, Tarjeta(), 2), id = Cliente(c, Tarjeta(), 2);
                 object taller = Bd.Escalar(c, "insert into lealtad.talleres (nombretaller, latitud, longitud, tipo_establecimiento) values ('TALLER' || :p0, 14.1, -87.2, 1) returning tallerid", conTaller.ToString());
                 Bd.Escalar(c, "insert into lealtad.talleres_miembros (tallerid, cliente_experto_id) values (:p0::int, :p1::int)", taller.ToString(), conTaller.ToString());
-                var forma = Consulta(c, f =>
-                {
-                    // While the map is still being set up, its link only asks to wait.
-                    Bd.Mensajes.Clear();
-                    Bd.SinMostrar(Bd.Campo<frmDetectarCoordenadasEnMapa>(f, "frmMapa"), () => Bd.Invocar(f, "linkLabel1_LinkClicked", f, null));
-                    Assert.Contains(Bd.Mensajes, m => m.StartsWith("Advertencia: Espere un momento"));
-                });
+                var forma = new frmMegaConsultaClientesLealtad(c, Program.UsuarioActual, Program.Sucursal);
+                // While the map is still being set up, its link only asks to wait.
+                Bd.Mensajes.Clear();
+                Bd.SinMostrar(Bd.Campo<frmDetectarCoordenadasEnMapa>(forma, "frmMapa"), () => Bd.Invocar(forma, "linkLabel1_LinkClicked", forma, null));
+                Assert.Contains(Bd.Mensajes, m => m.StartsWith("Advertencia: Espere un momento"));
+                Bd.Esperar(forma);
                 Bd.Invocar(forma, "CargarDatos", conTaller);
                 Assert.Equal("TALLER" + conTaller, Bd.Campo<Control>(forma, "txtTallerAsociado").Text);
                 Bd.Invocar(forma, "CargarDatos", id);

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinEditors;
@@ -33,7 +32,7 @@ namespace SistemaLealtad.Tests
                     Bd.Mensajes.Clear();
                     Bd.SinMostrar(Bd.Campo<frmDetectarCoordenadasEnMapa>(f, "frmMapa"), () => Bd.Invocar(f, "linkLabel1_LinkClicked", f, null));
                     Assert.Contains(Bd.Mensajes, m => m.StartsWith("Advertencia: Espere un momento"));
-                    Esperar(f);
+                    Bd.Esperar(f);
                 }
                 using (var f = Forma(c))
                 {
@@ -278,7 +277,7 @@ namespace SistemaLealtad.Tests
                     ColoniaID = g[3], empresa_taller = "TL TALLER DEL EXPERTO " + n
                 };
                 var f = new frmMantenimientoTaller(c, Program.Sucursal, tmp);
-                Esperar(f);
+                Bd.Esperar(f);
                 f.txtNombreTaller.Value = "TL TALLER DEL EXPERTO " + n;
                 Bd.Campo<UltraCombo>(f, "cmbPais").Value = g[0];
                 Bd.Campo<UltraCombo>(f, "cmbDepartamento").Value = g[1];
@@ -310,7 +309,7 @@ namespace SistemaLealtad.Tests
                     Taller = new Core.Lealtad.Clases.TallerClienteExperto(c) { TallerID = t }
                 };
                 var f = new frmMantenimientoTaller(c, Program.Sucursal, ticket);
-                Esperar(f);
+                Bd.Esperar(f);
                 Bd.Invocar(f, "cmdNuevo_Click", f, EventArgs.Empty);
                 Assert.Equal("TL TICKET " + n, f.txtNombreTaller.Value);
                 Assert.Equal(System.Drawing.Color.Yellow, Fila(Bd.Campo<UltraGrid>(f, "grdMiembros"), cliente).Appearance.BackColor);
@@ -327,7 +326,7 @@ namespace SistemaLealtad.Tests
         static frmMantenimientoTaller Forma(PgSqlConnection c)
         {
             var f = new frmMantenimientoTaller(c, Program.Sucursal);
-            Esperar(f);
+            Bd.Esperar(f);
             typeof(frmMantenimientoTaller).GetField("PrimeraVez", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, false);
             f.Show();
             // The blank workshop that Nuevo leaves (it runs its card search too, which the tests answer themselves).
@@ -342,12 +341,6 @@ namespace SistemaLealtad.Tests
             Bd.Campo<UltraTextEditor>(f, "txtCodigoTaller").Value = pTaller;
             Bd.Invocar(f, "txtCodigoTaller_Validating", f, new CancelEventArgs());
             return f;
-        }
-
-        static void Esperar(frmMantenimientoTaller f)
-        {
-            var w = Bd.Campo<BackgroundWorker>(f, "backgroundWorker1");
-            while (w.IsBusy) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
         /// <summary>In a search dialog: search the text, take the first row, accept.</summary>
